@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class Formation : MonoBehaviour {
+	public Vector3[] points = new Vector3[0];
+	
+	public GameObject[] members;
+
+	private Transform _tform;
+	public Transform Tform {
+		get {
+			if( !_tform ) {
+				_tform = transform;
+			}
+			return _tform;
+		}
+	}
+	
+	/// <summary>
+	/// Returns the first slot whose member is null or inactive, or -1 when all are taken; members
+	/// must be at least as long as points.
+	/// </summary>
+	public int GetEmptySlot() {
+		for( int i = 0; i < points.Length; i++ ) {
+			if( members[i] == null  || !members[i].active ) {
+				return i;
+			}
+		}
+		return -1;
+	}
+	public void AssignSlot(int slot, GameObject obj) {
+		members[slot] = obj;
+	}
+	
+	public void OnDrawGizmosSelected() {
+		Gizmos.color = Color.green;
+		foreach( Vector3 v in points ) {
+			Gizmos.DrawSphere(transform.TransformPoint(v),1f);
+		}
+	}
+	
+	
+}

@@ -1,0 +1,45 @@
+using System.Xml; 
+using UnityEngine; 
+
+public class OpenSocialStrings : MonoBehaviour {
+	public TextAsset messageBundle;
+	
+	// Use this for initialization
+	void Awake () {
+		Parse(messageBundle.text);
+	}
+	
+	/// <summary>
+	/// Each msg child of the first node is stored under its name attribute; any parse error is
+	/// logged and entries already stored are kept.
+	/// </summary>
+	public void Parse( string data )
+	{
+		if(messageBundle != null)
+		{
+	        try
+	        { 
+	            XmlDocument msgBundle = new XmlDocument(); 
+	            // No resolver, so external entities and DTDs in the bundle are not fetched.
+	            msgBundle.XmlResolver = null;
+	            msgBundle.LoadXml(data); 
+	 
+	            XmlNode messageBundle = msgBundle.FirstChild; 
+	 
+	            foreach(XmlNode node in messageBundle)
+	            {
+	            	if(node.Name == "msg")
+					{
+						string id = node.Attributes.GetNamedItem("name").InnerText;
+						string message = node.InnerText;
+						Strings.Put(id, message);
+					}
+				}
+	        }
+			catch (System.Exception e)
+			{ 
+	            Debug.LogError("Parsing error: " + e);
+			}
+		}
+	}
+}
