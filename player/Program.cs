@@ -19,8 +19,11 @@ public static class Program
 		{
 			line = line.Trim();
 			if (line.Length == 0 || line.StartsWith("#")) continue;
+			string scene = Application.loadedLevelName;
 			Run(line, Console.Out);
+			if (Application.loadedLevelName != scene) Console.WriteLine("scene loaded: " + Application.loadedLevelName);
 		}
+		EngineHost.QuitApplication();
 		return 0;
 	}
 

@@ -14,5 +14,9 @@ public static class Scenes
 
 	static void Empty() { }
 
-	static void Start() { }
+	/// <summary>Starts Steam, makes the local user and goes on to the next scene.</summary>
+	static void Start()
+	{
+		new GameObject("Steam").AddComponent<SteamBehaviour>();
+	}
 }

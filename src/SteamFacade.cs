@@ -42,7 +42,7 @@ public class SteamFacade {
         }
     }
 
-    private CSUserCallbackAdapter UserCallbacks {
+    internal CSUserCallbackAdapter UserCallbacks {
         get {
             return userCallbacks;
         }
@@ -90,6 +90,9 @@ public class SteamFacade {
             initialized = steam_wrap.SteamAPI_Init();
             if (!initialized) {
                 this.ErrorMessage = "Could not initialize Steam. (SteamAPI_Init() failed)";
+            }
+            if (initialized && UserCallbacks == null) {
+                UserCallbacks = new CSUserCallbackAdapter();
             }
         }
         return initialized;

@@ -25,6 +25,20 @@ public class SteamUserData : UserData
 
 
 	/// <summary>
+	/// Takes the user from Steam and follows their persona and avatar changes.
+	/// </summary>
+	public SteamUserData()
+	{
+		RawUser = new User();
+		RawUser.UserId = SteamFacade.Instance.AccountIDLong;
+		PersonaName = SteamFacade.Instance.PersonaName;
+		SteamUserCallbacks = SteamFacade.Instance.UserCallbacks;
+		SteamUserCallbacks.PersonaChanged += SteamPersonaChanged;
+		SteamFacade.Instance.AvatarResolver.ErrorEncountered += ResolutionFailed;
+		SteamFacade.Instance.AvatarResolver.AvatarResolved += AvatarResolved;
+	}
+
+	/// <summary>
 	/// Runs on the finalizer thread and detaches the resolver and persona handlers.
 	/// </summary>
 	~SteamUserData()

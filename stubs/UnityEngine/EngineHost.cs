@@ -140,6 +140,12 @@ namespace UnityEngine
 			if (pendingLoad != null) { string name = pendingLoad; pendingLoad = null; LoadScene(name); }
 		}
 
+		/// <summary>Sends OnApplicationQuit to every behaviour, as the player does when it ends.</summary>
+		public static void QuitApplication()
+		{
+			foreach (MonoBehaviour b in Behaviours()) Call(b, "OnApplicationQuit", null, false);
+		}
+
 		/// <summary>Runs after each fixed step's FixedUpdate calls (physics).</summary>
 		public static event Action FixedStepped;
 		/// <summary>Runs after LateUpdate in each frame (the GUI pass).</summary>

@@ -114,6 +114,8 @@ namespace UnityEngine
 		/// <summary>Loads at the end of the frame through the host's scene table.</summary>
 		public static void LoadLevel(string name) { EngineHost.RequestLoad(name); }
 		public static void LoadLevel(int index) { EngineHost.RequestLoad(EngineHost.SceneName(index)); }
+		/// <summary>True for a scene of the host's table: every scene is local.</summary>
+		public static bool CanStreamedLevelBeLoaded(int index) { return index >= 0 && index < EngineHost.SceneNames.Count; }
 		/// <summary>Ends the host's frame loop.</summary>
 		public static void Quit() { EngineHost.QuitRequested = true; }
 	}

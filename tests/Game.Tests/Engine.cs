@@ -14,7 +14,7 @@ public abstract class EngineTest : IDisposable
 		EngineHost.PrefsFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 	}
 
-	public void Dispose()
+	public virtual void Dispose()
 	{
 		EngineHost.Reset();
 		if (Directory.Exists(EngineHost.PrefsFolder)) Directory.Delete(EngineHost.PrefsFolder, true);

@@ -1,0 +1,7 @@
+/// <summary>
+/// What this distribution of the game is: the standalone Steam build.
+/// </summary>
+public static class DistributionConfig
+{
+	public static bool IsSteam { get { return true; } }
+}

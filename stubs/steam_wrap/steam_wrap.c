@@ -1,0 +1,208 @@
+/*
+ * Stand-in for the Steam client behind the game's SWIG wrapper (libsteam_wrap.so); it is not
+ * Steam. It exports the entry points the game reaches and answers them for one signed-in user
+ * read from the file named by the environment variable STEAM_USER_FILE:
+ *   line 1: the 64-bit SteamID, line 2: the persona name, line 3: an avatar tag.
+ * Without a readable file SteamAPI_Init fails. While the API runs, each SteamAPI_RunCallbacks
+ * reads the file again and, when the name or the avatar tag changed, delivers a persona change
+ * (the Name and/or Avatar flag) to every connected UserCallbackAdapter, on the calling thread.
+ * Build: cc -shared -fPIC -o libsteam_wrap.so steam_wrap.c
+ */
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+typedef void (*exception_callback)(const char *message);
+typedef void (*argument_exception_callback)(const char *message, const char *param_name);
+typedef void (*director_callback)(void *param);
+
+enum { PERSONA_CHANGE_NAME = 0x001, PERSONA_CHANGE_AVATAR = 0x040 };
+
+struct user {
+	uint64_t steam_id;
+	char name[256];
+	char avatar[256];
+};
+
+struct persona_state_change {
+	uint64_t steam_id;
+	int change_flags;
+};
+
+struct adapter {
+	director_callback on_callback[4]; /* persona, overlay, server change, lobby join */
+	struct adapter *next;
+};
+
+static argument_exception_callback argument_null_exception;
+static int running;
+static struct user current;
+static struct adapter *adapters;
+static struct persona_state_change last_change; /* stays valid until the next change */
+static int user_interface, friends_interface;     /* their addresses are the interface pointers */
+
+/* Reads the user file; returns 0 when there is none or its first line is no SteamID. */
+static int read_user(struct user *u)
+{
+	const char *path = getenv("STEAM_USER_FILE");
+	FILE *f;
+	char line[256];
+	char *end;
+	if (path == NULL || (f = fopen(path, "r")) == NULL)
+		return 0;
+	memset(u, 0, sizeof *u);
+	if (fgets(line, sizeof line, f) != NULL)
+		u->steam_id = strtoull(line, &end, 10);
+	if (u->steam_id != 0 && fgets(u->name, sizeof u->name, f) != NULL)
+		fgets(u->avatar, sizeof u->avatar, f);
+	fclose(f);
+	u->name[strcspn(u->name, "\r\n")] = 0;
+	u->avatar[strcspn(u->avatar, "\r\n")] = 0;
+	return u->steam_id != 0;
+}
+
+void SWIGRegisterExceptionCallbacks_steam_wrap(exception_callback application,
+	exception_callback arithmetic, exception_callback divide_by_zero,
+	exception_callback index_out_of_range, exception_callback invalid_operation,
+	exception_callback io, exception_callback null_reference, exception_callback out_of_memory,
+	exception_callback overflow, exception_callback system)
+{
+}
+
+void SWIGRegisterExceptionArgumentCallbacks_steam_wrap(argument_exception_callback argument,
+	argument_exception_callback argument_null, argument_exception_callback argument_out_of_range)
+{
+	argument_null_exception = argument_null;
+}
+
+unsigned int CSharp_SteamAPI_Init(void)
+{
+	if (!running && read_user(&current))
+		running = 1;
+	return running;
+}
+
+void CSharp_SteamAPI_Shutdown(void)
+{
+	running = 0;
+}
+
+void CSharp_SteamAPI_RunCallbacks(void)
+{
+	struct user now;
+	struct adapter *a;
+	int flags = 0;
+	if (!running || !read_user(&now) || now.steam_id != current.steam_id)
+		return;
+	if (strcmp(now.name, current.name) != 0)
+		flags |= PERSONA_CHANGE_NAME;
+	if (strcmp(now.avatar, current.avatar) != 0)
+		flags |= PERSONA_CHANGE_AVATAR;
+	if (flags == 0)
+		return;
+	current = now;
+	last_change.steam_id = now.steam_id;
+	last_change.change_flags = flags;
+	for (a = adapters; a != NULL; a = a->next)
+		if (a->on_callback[0] != NULL)
+			a->on_callback[0](&last_change);
+}
+
+void *CSharp_SteamUser(void)
+{
+	return running ? &user_interface : NULL;
+}
+
+void *CSharp_SteamFriends(void)
+{
+	return running ? &friends_interface : NULL;
+}
+
+/* CSteamID: the packed 64-bit ID, allocated for the caller that owns the wrapper. */
+void *CSharp_new_CSteamID__SWIG_3(unsigned long long id)
+{
+	uint64_t *p = malloc(sizeof *p);
+	*p = id;
+	return p;
+}
+
+void CSharp_delete_CSteamID(void *p)
+{
+	free(p);
+}
+
+unsigned int CSharp_CSteamID_GetAccountID(void *p)
+{
+	return (unsigned int)(*(uint64_t *)p & 0xFFFFFFFFu);
+}
+
+unsigned long long CSharp_CSteamID_ConvertToUint64(void *p)
+{
+	return *(uint64_t *)p;
+}
+
+void *CSharp_ISteamUser_GetSteamID(void *self)
+{
+	return CSharp_new_CSteamID__SWIG_3(current.steam_id);
+}
+
+/* Returned strings are malloc'd: the runtime frees them. */
+char *CSharp_ISteamFriends_GetPersonaName(void *self)
+{
+	return strdup(current.name);
+}
+
+/* Only the signed-in user is known here; Steam names anyone else "[unknown]". */
+char *CSharp_ISteamFriends_GetFriendPersonaName(void *self, void *steam_id)
+{
+	if (steam_id == NULL) {
+		argument_null_exception("Attempt to dereference null CSteamID", 0);
+		return NULL;
+	}
+	return strdup(*(uint64_t *)steam_id == current.steam_id ? current.name : "[unknown]");
+}
+
+void *CSharp_new_UserCallbackAdapter(void)
+{
+	struct adapter *a = calloc(1, sizeof *a);
+	a->next = adapters;
+	adapters = a;
+	return a;
+}
+
+void *CSharp_UserCallbackAdapterUpcast(void *p)
+{
+	return p;
+}
+
+void CSharp_UserCallbackAdapter_director_connect(void *self, director_callback persona,
+	director_callback overlay, director_callback server_change, director_callback lobby_join)
+{
+	struct adapter *a = self;
+	a->on_callback[0] = persona;
+	a->on_callback[1] = overlay;
+	a->on_callback[2] = server_change;
+	a->on_callback[3] = lobby_join;
+}
+
+void CSharp_delete_UserCallbackAdapter(void *self)
+{
+	struct adapter **a;
+	for (a = &adapters; *a != NULL; a = &(*a)->next)
+		if (*a == self) {
+			*a = (*a)->next;
+			free(self);
+			return;
+		}
+}
+
+unsigned long long CSharp_PersonaStateChange_t_m_ulSteamID_get(void *p)
+{
+	return ((struct persona_state_change *)p)->steam_id;
+}
+
+int CSharp_PersonaStateChange_t_m_nChangeFlags_get(void *p)
+{
+	return ((struct persona_state_change *)p)->change_flags;
+}
