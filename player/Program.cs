@@ -3,8 +3,11 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 public static class Program
 {
@@ -46,6 +49,7 @@ public static class Program
 				case "frames": EngineHost.Step(int.Parse(w[1])); break;
 				case "seconds": EngineHost.Seconds(Number(w[1])); break;
 				case "objects": Objects(rest, output); break;
+				case "sprites": Sprites(output); break;
 				case "mouse": EngineHost.SetMouse(Number(w[1]), Number(w[2])); break;
 				case "press": EngineHost.SetButton("mouse0", true); break;
 				case "release": EngineHost.SetButton("mouse0", false); break;
@@ -73,6 +77,51 @@ public static class Program
 		if (go == null) { output.WriteLine("no object named " + w[1]); return; }
 		string arg = w.Length > 3 ? string.Join(" ", w.Skip(3)) : null;
 		go.SendMessage(w[2], arg, SendMessageOptions.DontRequireReceiver);
+	}
+
+	/// <summary>The sprite UI's visible sprites and texts: their rectangles in mouse coordinates
+	/// (pixels, origin bottom left) and their alpha in the mesh.</summary>
+	static void Sprites(TextWriter output)
+	{
+		FieldInfo content = typeof(UIMutableText).GetField("content", BindingFlags.NonPublic | BindingFlags.Instance);
+		foreach (UISpriteManager ui in Object.FindObjectsOfType(typeof(UISpriteManager)))
+		{
+			Color[] colors = ui.GetComponent<MeshFilter>().mesh.colors;
+			var texts = new Dictionary<UIMutableText, Rect>();
+			for (int i = 0; i < ui.UISprites.Length; i++)
+			{
+				UISprite s = ui.UISprites[i];
+				if (!s.InUse || s.IndexUL >= colors.Length || colors[s.IndexUL].a <= 0) continue;
+				Rect g = s.guiRect;
+				Rect r = new Rect(g.x, Screen.height - g.y - g.height, g.width, g.height);
+				UIMutableText text = s.parent as UIMutableText;
+				if (text == null) output.WriteLine(string.Format(CultureInfo.InvariantCulture,
+					"sprite #{0} {1} {2}", i, Describe(r), Describe(colors[s.IndexUL])));
+				else if (r.width > 0) texts[text] = texts.ContainsKey(text) ? Union(texts[text], r) : r;
+			}
+			foreach (var t in texts)
+			{
+				output.WriteLine(string.Format("text \"{0}\" {1} {2}",
+					content.GetValue(t.Key), Describe(t.Value), Describe(colors[t.Key.Sprites[0].IndexUL])));
+			}
+		}
+	}
+
+	static Rect Union(Rect a, Rect b)
+	{
+		float x = Mathf.Min(a.x, b.x), y = Mathf.Min(a.y, b.y);
+		return new Rect(x, y, Mathf.Max(a.xMax, b.xMax) - x, Mathf.Max(a.yMax, b.yMax) - y);
+	}
+
+	static string Describe(Color c)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "alpha {0:0.00}", c.a)
+			+ (c.r == 1 && c.g == 1 && c.b == 1 ? "" : string.Format(CultureInfo.InvariantCulture, " tint {0:0.00},{1:0.00},{2:0.00}", c.r, c.g, c.b));
+	}
+
+	static string Describe(Rect r)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "x {0:0}..{1:0} y {2:0}..{3:0}", r.x, r.xMax, r.y, r.yMax);
 	}
 
 	static void Objects(string filter, TextWriter output)

@@ -10,6 +10,26 @@ public static class Scenes
 		EngineHost.AddScene("upsell", Empty);
 		EngineHost.AddScene("menu", Empty);
 		EngineHost.AddScene("lobby", Empty);
+		EngineHost.AddScene("testmenu", TestMenuScene);
+		EngineHost.AddScene("singlecharacter", SingleCharacterScene);
+	}
+
+	/// <summary>An object with the sprite manager and its atlas material, as the sprite scenes hold.</summary>
+	static GameObject SpriteUI(string name)
+	{
+		GameObject ui = new GameObject(name);
+		ui.AddComponent<UISpriteManager>().materials = new[] { Art.Blank("atlas") };
+		return ui;
+	}
+
+	static void TestMenuScene()
+	{
+		SpriteUI("TestMenu").AddComponent<TestMenu>();
+	}
+
+	static void SingleCharacterScene()
+	{
+		SpriteUI("SingleCharacter").AddComponent<SingleCharacter>().font = Art.Font("font");
 	}
 
 	static void Empty() { }

@@ -23,7 +23,7 @@ public class UIFont : ScriptableObject {
     this.Initialize(normalLayer, chars);
   }
 
-  public static readonly UIChar nullChar = new UIChar('\0', 0, 0, 0, 0, 0, 0, 0, 0);
+  public static readonly UIChar nullChar = new UIChar('\0', 0, 0, 0, 0, 1, 1, 0, 0);
 
   /// <summary>
   /// Table size is the highest character code plus one; unused codes hold nullChar. A duplicate

@@ -49,8 +49,8 @@ public class UIMutableNumber : UIGroup {
           if (tmp < 10) {
             if (tmp == 0) {
               // Leading zeros just before and after the point are still drawn, so 5 with dec 2
-              // shows "0.05".
-              if (decPoint + 1 < i) {
+              // shows "0.05"; with no point only the units zero is, so 0 shows "0".
+              if ((decPoint == 0 ? 0 : decPoint + 1) < i) {
                 negs = true;
                 if (!positive)
                   chars[tmpLen - 1 - i] = font.Character('-');

@@ -167,7 +167,7 @@ public class UISpriteManager : MonoBehaviour
 		int num = UISpritesTemp.Count;
 		// Existing sprites are kept and only new slots are appended. Lowering the length cuts the
 		// visible count but leaves the extra objects in the list.
-		UISpritesTemp.Capacity = length;
+		if (length > UISpritesTemp.Capacity) UISpritesTemp.Capacity = length;
 		spriteCount = length;
 		for (int i = num; i < spriteCount; i++) {
 			UISpritesTemp.Add(CreateNewSprite());
@@ -298,7 +298,7 @@ public class UISpriteManager : MonoBehaviour
 		// The loop goes from the highest index down, so sprites drawn later (on top after the
 		// depth sort) are hit first. Only one click fires per press.
 		for (int i = spriteCount - 1; i > -1; i--) {
-			if (UISprites[i].isClickable && !hit) {
+			if (UISprites[i].InUse && UISprites[i].isClickable && !hit) {
 				if (UISprites[i].hitTest(new Vector2(mouse.x,mouse.y))) {
 					hit = true;
 					UISprites[i].DoClick(i);
@@ -314,7 +314,7 @@ public class UISpriteManager : MonoBehaviour
         // one before Enter goes to the new one.
         for (int i = spriteCount - 1; i > -1 && !hit; i--)
         {
-            if (UISprites[i].isHoverable)
+            if (UISprites[i].InUse && UISprites[i].isHoverable)
             {
                 if (UISprites[i].hitTest(new Vector2(mouse.x, mouse.y))) 
                 {
@@ -574,6 +574,8 @@ public class UISpriteManager : MonoBehaviour
 		// Adding a material clears the mesh and rebuilds the renderer and triangle lists. The new
 		// submesh index is the old length.
 		ResetSubMeshLength();
+		// The cleared mesh is filled again in the next LateUpdate.
+		if (spriteCount > 0) updateMesh = true;
 		return len;
 	}
 	#endregion

@@ -285,6 +285,13 @@ namespace UnityEngine
 				}
 			return r;
 		}
+		public override string ToString()
+		{
+			var rows = new System.Text.StringBuilder();
+			for (int r = 0; r < 4; r++)
+				rows.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0:F5}\t{1:F5}\t{2:F5}\t{3:F5}", this[r, 0], this[r, 1], this[r, 2], this[r, 3]));
+			return rows.ToString();
+		}
 		public Matrix4x4 inverse
 		{
 			get

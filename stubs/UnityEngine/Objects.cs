@@ -202,6 +202,8 @@ namespace UnityEngine
 		public override string name { get { return owner.name; } set { owner.name = value; } }
 		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 		public bool CompareTag(string t) { return owner.tag == t; }
+		/// <summary>Unity 4's shortcut to the object's Renderer.</summary>
+		public Renderer renderer { get { return owner.GetComponent<Renderer>(); } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }

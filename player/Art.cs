@@ -1,0 +1,30 @@
+// Placeholder art made by the host for what the scenes reference and the repository lacks: blank
+// materials, and a font of blank glyphs for printable ASCII.
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Art
+{
+	public const int GlyphWidth = 24, GlyphHeight = 40, Columns = 16;
+
+	public static Material Blank(string name)
+	{
+		Material m = new Material();
+		m.name = name + " (placeholder)";
+		return m;
+	}
+
+	/// <summary>Printable ASCII in a 16-column grid of 24 x 40 pixel cells on a 512 x 256 sheet.</summary>
+	public static UIFont Font(string name)
+	{
+		List<UIChar> chars = new List<UIChar>();
+		for (char c = ' '; c <= '~'; c++)
+		{
+			int cell = c - ' ', x = cell % Columns * GlyphWidth, y = cell / Columns * GlyphHeight;
+			chars.Add(new UIChar(c, x, y, x + GlyphWidth, y + GlyphHeight, 512, 256, 1, 1));
+		}
+		UIFont font = new UIFont(name, true, GlyphHeight, 0, chars.ToArray());
+		font.material = Blank(name);
+		return font;
+	}
+}
