@@ -1,6 +1,8 @@
 // Placeholder art made by the host for what the scenes reference and the repository lacks: blank
 // materials, and a font of blank glyphs for printable ASCII.
+using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 public static class Art
@@ -12,6 +14,21 @@ public static class Art
 		Material m = new Material();
 		m.name = name + " (placeholder)";
 		return m;
+	}
+
+	public static GUISkin Skin()
+	{
+		GUISkin skin = new GUISkin();
+		skin.name = "PrimarySkin (placeholder)";
+		return skin;
+	}
+
+	/// <summary>A text asset from the game's Resources folder.</summary>
+	public static TextAsset Text(string name)
+	{
+		TextAsset asset = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", name + ".json")));
+		asset.name = name;
+		return asset;
 	}
 
 	/// <summary>Printable ASCII in a 16-column grid of 24 x 40 pixel cells on a 512 x 256 sheet.</summary>

@@ -50,6 +50,13 @@ public static class Program
 				case "seconds": EngineHost.Seconds(Number(w[1])); break;
 				case "objects": Objects(rest, output); break;
 				case "sprites": Sprites(output); break;
+				case "gui": Gui(output); break;
+				case "click":
+					bool found = rest.StartsWith("#") ? EngineHost.Press(int.Parse(rest.Substring(1))) : EngineHost.Press(rest);
+					if (!found) output.WriteLine("no control to press: " + rest);
+					break;
+				case "type": EngineHost.Type(rest); break;
+				case "slide": EngineHost.Slide(Number(w[1])); break;
 				case "mouse": EngineHost.SetMouse(Number(w[1]), Number(w[2])); break;
 				case "press": EngineHost.SetButton("mouse0", true); break;
 				case "release": EngineHost.SetButton("mouse0", false); break;
@@ -77,6 +84,17 @@ public static class Program
 		if (go == null) { output.WriteLine("no object named " + w[1]); return; }
 		string arg = w.Length > 3 ? string.Join(" ", w.Skip(3)) : null;
 		go.SendMessage(w[2], arg, SendMessageOptions.DontRequireReceiver);
+	}
+
+	/// <summary>The IMGUI controls drawn in the last frame, numbered for click #N.</summary>
+	static void Gui(TextWriter output)
+	{
+		var controls = EngineHost.GuiControls;
+		for (int i = 0; i < controls.Count; i++)
+		{
+			var c = controls[i];
+			output.WriteLine("#" + i + " " + (c.Window == "" ? "" : c.Window + ": ") + c.Kind + " \"" + c.Text + "\"" + (c.Enabled ? "" : " (disabled)"));
+		}
 	}
 
 	/// <summary>The sprite UI's visible sprites and texts: their rectangles in mouse coordinates

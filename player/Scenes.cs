@@ -6,6 +6,8 @@ public static class Scenes
 {
 	public static void Register()
 	{
+		// The skin asset the window library is given.
+		MuseWinSettings.PrimarySkin = Art.Skin();
 		EngineHost.AddScene("start", Start);
 		EngineHost.AddScene("upsell", Empty);
 		EngineHost.AddScene("menu", Empty);
@@ -34,9 +36,13 @@ public static class Scenes
 
 	static void Empty() { }
 
-	/// <summary>Starts Steam, makes the local user and goes on to the next scene.</summary>
+	/// <summary>One object that lives on through every scene: the text table, the translation
+	/// receiver a hosting page sends to, and Steam, which starts the user and the next scene.</summary>
 	static void Start()
 	{
-		new GameObject("Steam").AddComponent<SteamBehaviour>();
+		GameObject persistent = new GameObject("TranslationManager");
+		persistent.AddComponent<Strings>().sourceFile = Art.Text("strings");
+		persistent.AddComponent<TranslationManager>();
+		persistent.AddComponent<SteamBehaviour>();
 	}
 }

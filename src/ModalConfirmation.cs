@@ -14,7 +14,7 @@ public class ModalConfirmation : MonoBehaviour {
 	public string windowStyle;
 	public Rect confirmRect;
 	
-	private MuseWindow window;
+	private MuseWindow window = new MuseWindow(new Rect(0, 0, 840, 480));
 	
 	private ConfirmAction currentAction;
 	private string currentQ;

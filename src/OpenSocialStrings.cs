@@ -6,16 +6,17 @@ public class OpenSocialStrings : MonoBehaviour {
 	
 	// Use this for initialization
 	void Awake () {
-		Parse(messageBundle.text);
+		if(messageBundle != null)
+			Parse(messageBundle.text);
 	}
 	
 	/// <summary>
-	/// Each msg child of the first node is stored under its name attribute; any parse error is
-	/// logged and entries already stored are kept.
+	/// Each msg child of the root element is stored under its name attribute, then the string
+	/// fields are refreshed; any parse error is logged and entries already stored are kept.
 	/// </summary>
 	public void Parse( string data )
 	{
-		if(messageBundle != null)
+		if(data != null)
 		{
 	        try
 	        { 
@@ -24,7 +25,7 @@ public class OpenSocialStrings : MonoBehaviour {
 	            msgBundle.XmlResolver = null;
 	            msgBundle.LoadXml(data); 
 	 
-	            XmlNode messageBundle = msgBundle.FirstChild; 
+	            XmlNode messageBundle = msgBundle.DocumentElement; 
 	 
 	            foreach(XmlNode node in messageBundle)
 	            {
@@ -35,6 +36,7 @@ public class OpenSocialStrings : MonoBehaviour {
 						Strings.Put(id, message);
 					}
 				}
+				Strings.DoStrings();
 	        }
 			catch (System.Exception e)
 			{ 

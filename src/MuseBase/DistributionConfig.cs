@@ -1,3 +1,4 @@
+// Written for this build in place of the maker's library, which the repository lacks.
 /// <summary>
 /// What this distribution of the game is: the standalone Steam build.
 /// </summary>

@@ -1,3 +1,4 @@
+// Written for this build in place of the maker's library, which the repository lacks.
 using System.Collections;
 using UnityEngine;
 

@@ -1,3 +1,4 @@
+// Written for this build in place of the maker's library, which the repository lacks.
 /// <summary>
 /// The signed-in user as the game knows them, whatever platform signed them in.
 /// </summary>

@@ -87,6 +87,7 @@ namespace UnityEngine
 			pendingLoad = null; loading = 0; QuitRequested = false;
 			Time.frameTime = Time.frameDelta = Time.fixedStepTime = Time.unscaled = 0; Time.frameCount = 0;
 			Time.timeScale = 1f; Time.fixedDeltaTime = 0.02f;
+			lastPass = new List<Control>(); pressText = typeText = null; pressIndex = -1; slideValue = null;
 			Input.axes.Clear(); Input.held.Clear(); Input.heldLastFrame.Clear(); Input.mouse = Vector3.zero;
 			Application.loadedLevelName = "";
 		}
@@ -122,7 +123,6 @@ namespace UnityEngine
 				{
 					Time.fixedStepTime += Time.fixedDeltaTime;
 					foreach (MonoBehaviour b in Behaviours()) if (Runs(b) && b.started) Call(b, "FixedUpdate", null, false);
-					if (FixedStepped != null) FixedStepped();
 				}
 			}
 			finally { Time.inFixedStep = false; }
@@ -131,7 +131,7 @@ namespace UnityEngine
 			RunCoroutines();
 			RunInvokes();
 			foreach (MonoBehaviour b in Behaviours()) if (Runs(b) && b.started) Call(b, "LateUpdate", null, false);
-			if (FrameEnded != null) FrameEnded();
+			RunGui();
 
 			Input.heldLastFrame.Clear();
 			Input.heldLastFrame.UnionWith(Input.held);
@@ -146,10 +146,6 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Behaviours()) Call(b, "OnApplicationQuit", null, false);
 		}
 
-		/// <summary>Runs after each fixed step's FixedUpdate calls (physics).</summary>
-		public static event Action FixedStepped;
-		/// <summary>Runs after LateUpdate in each frame (the GUI pass).</summary>
-		public static event Action FrameEnded;
 
 		static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.enableCalled; }
 		/// <summary>Live behaviours in the scene, in creation order.</summary>
@@ -182,6 +178,92 @@ namespace UnityEngine
 		internal static void Register(GameObject go)
 		{
 			objects.Add(go);
+		}
+
+		// ---- the GUI record -----------------------------------------------------------------
+
+		/// <summary>One control drawn in a GUI pass.</summary>
+		public sealed class Control
+		{
+			public string Window, Kind, Text;
+			public bool Enabled, Pressable;
+		}
+		static List<Control> pass = new List<Control>(), lastPass = new List<Control>();
+		static readonly Stack<string> windows = new Stack<string>();
+		static string window = "", pressText, typeText;
+		static int pressIndex = -1;
+		static float? slideValue;
+		internal static Rect LastRect;
+
+		/// <summary>The controls drawn in the last frame's GUI pass, in drawing order.</summary>
+		public static IList<Control> GuiControls { get { return lastPass; } }
+		static bool Pressable(Control c) { return c.Pressable && c.Enabled; }
+		static bool Matches(string text, string part) { return text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0; }
+
+		/// <summary>Presses, in the next pass, the first enabled control whose text contains text;
+		/// false when the last pass drew no such control.</summary>
+		public static bool Press(string text)
+		{
+			if (!lastPass.Any(c => Pressable(c) && Matches(c.Text, text))) return false;
+			pressText = text;
+			return true;
+		}
+		/// <summary>Presses, in the next pass, the control drawn at this place in the last one.</summary>
+		public static bool Press(int number)
+		{
+			if (number < 0 || number >= lastPass.Count || !Pressable(lastPass[number])) return false;
+			pressIndex = number;
+			return true;
+		}
+		/// <summary>The next slider drawn returns this value.</summary>
+		public static void Slide(float value) { slideValue = value; }
+		/// <summary>The next text field drawn returns this text.</summary>
+		public static void Type(string text) { typeText = text; }
+
+		internal static void BeginWindow(string title, Rect r)
+		{
+			Record("window", title, false, r);
+			windows.Push(window);
+			window = title;
+		}
+		internal static void EndWindow() { window = windows.Pop(); }
+
+		internal static bool Record(string kind, string text, bool pressable, Rect r)
+		{
+			LastRect = r;
+			pass.Add(new Control { Window = window, Kind = kind, Text = text ?? "", Enabled = GUI.enabled, Pressable = pressable });
+			if (!pressable || !GUI.enabled) return false;
+			bool hit = pressIndex == pass.Count - 1 || pressText != null && Matches(text ?? "", pressText);
+			if (hit) { pressIndex = -1; pressText = null; }
+			return hit;
+		}
+		internal static string RecordText(string kind, string text, Rect r)
+		{
+			Record(kind, text, false, r);
+			if (typeText == null || !GUI.enabled) return text;
+			string typed = typeText;
+			typeText = null;
+			return typed;
+		}
+		internal static float RecordSlider(float value, Rect r)
+		{
+			Record("slider", value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), false, r);
+			if (slideValue == null || !GUI.enabled) return value;
+			float v = slideValue.Value;
+			slideValue = null;
+			return v;
+		}
+
+		/// <summary>One OnGUI call per running behaviour, as one Repaint event; then the record is kept.</summary>
+		static void RunGui()
+		{
+			pass = new List<Control>();
+			window = "";
+			Event.current = new Event();
+			foreach (MonoBehaviour b in Behaviours())
+				if (Runs(b) && b.started && HasMethod(b, "OnGUI")) { GUI.BeginCall(); Call(b, "OnGUI", null, false); }
+			lastPass = pass;
+			pressText = typeText = null; pressIndex = -1; slideValue = null;
 		}
 
 		// ---- messages ----------------------------------------------------------------------
