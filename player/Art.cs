@@ -16,6 +16,13 @@ public static class Art
 		return m;
 	}
 
+	public static Texture2D Image(string name, int width, int height)
+	{
+		Texture2D image = new Texture2D(width, height);
+		image.name = name + " (placeholder)";
+		return image;
+	}
+
 	public static GUISkin Skin()
 	{
 		GUISkin skin = new GUISkin();

@@ -9,7 +9,7 @@ public static class Scenes
 		// The skin asset the window library is given.
 		MuseWinSettings.PrimarySkin = Art.Skin();
 		EngineHost.AddScene("start", Start);
-		EngineHost.AddScene("upsell", Empty);
+		EngineHost.AddScene("upsell", UpsellScene);
 		EngineHost.AddScene("menu", Empty);
 		EngineHost.AddScene("lobby", Empty);
 		EngineHost.AddScene("testmenu", TestMenuScene);
@@ -35,6 +35,17 @@ public static class Scenes
 	}
 
 	static void Empty() { }
+
+	/// <summary>The splash offering the full version before the menu.</summary>
+	static void UpsellScene()
+	{
+		Upsell upsell = new GameObject("Upsell").AddComponent<Upsell>();
+		upsell.skin = Art.Skin();
+		upsell.upsellScreen = Art.Image("upsell", 840, 480);
+		upsell.buyButton = new Rect(560, 400, 240, 50);
+		upsell.boughtButton = new Rect(300, 400, 240, 50);
+		upsell.proceedButton = new Rect(280, 450, 280, 24);
+	}
 
 	/// <summary>One object that lives on through every scene: the text table, the translation
 	/// receiver a hosting page sends to, and Steam, which starts the user and the next scene.</summary>

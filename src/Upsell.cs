@@ -24,8 +24,10 @@ public class Upsell : MonoBehaviour
 			}
 
 			// Players who own the full version, or builds using modular purchase, skip the splash.
-			if ((DistributionConfig.NetworkEnabled && 
-				MuseBase.MuseGames.Game.FullVersionPurchased) ||
+			// Without a game record (offline) the full version is not owned.
+			MuseBase.MuseGames.GameInfo game = MuseBase.MuseGames.Game;
+			if ((DistributionConfig.NetworkEnabled && game != null &&
+				game.FullVersionPurchased) ||
 				DistributionConfig.ModularPurchase) 
 			{
 				show = false;

@@ -116,6 +116,9 @@ namespace UnityEngine
 		public static void LoadLevel(int index) { EngineHost.RequestLoad(EngineHost.SceneName(index)); }
 		/// <summary>True for a scene of the host's table: every scene is local.</summary>
 		public static bool CanStreamedLevelBeLoaded(int index) { return index >= 0 && index < EngineHost.SceneNames.Count; }
+		public static bool CanStreamedLevelBeLoaded(string name) { return EngineHost.SceneIndex(name) >= 0; }
+		/// <summary>Nothing to open a browser with here: the address is logged.</summary>
+		public static void OpenURL(string url) { Debug.Log("Open URL: " + url); }
 		/// <summary>Ends the host's frame loop.</summary>
 		public static void Quit() { EngineHost.QuitRequested = true; }
 	}
@@ -125,6 +128,21 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
+	}
+
+	/// <summary>The game's Resources folder, beside the assemblies: text files load as TextAssets.</summary>
+	public static class Resources
+	{
+		public static Object Load(string path)
+		{
+			string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+			foreach (string ext in new[] { ".json", ".txt", ".xml" })
+			{
+				string file = Path.Combine(folder, path + ext);
+				if (File.Exists(file)) { TextAsset t = new TextAsset(File.ReadAllText(file)); t.name = Path.GetFileName(path); return t; }
+			}
+			return null;
+		}
 	}
 
 	public class YieldInstruction { }

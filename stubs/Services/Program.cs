@@ -1,0 +1,23 @@
+// Runs the services stand-in on 127.0.0.1 at the port of settings.json until it is stopped.
+using System;
+using System.IO;
+using System.Text.Json;
+using System.Threading;
+
+namespace Services
+{
+	public static class Program
+	{
+		public static void Main()
+		{
+			using (JsonDocument settings = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "settings.json"))))
+			{
+				int port = settings.RootElement.GetProperty("port").GetInt32();
+				ServiceServer server = new ServiceServer(port, settings.RootElement.GetProperty("standaloneVersion").GetInt32());
+				server.Start();
+				Console.WriteLine("Services listening on 127.0.0.1:" + server.Port);
+				Thread.Sleep(Timeout.Infinite);
+			}
+		}
+	}
+}
