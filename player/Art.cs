@@ -23,6 +23,12 @@ public static class Art
 		return image;
 	}
 
+	/// <summary>A silent clip of this length.</summary>
+	public static AudioClip Sound(string name, float seconds)
+	{
+		return AudioClip.Create(name + " (placeholder)", (int)(44100 * seconds), 1, 44100, false);
+	}
+
 	public static GUISkin Skin()
 	{
 		GUISkin skin = new GUISkin();

@@ -56,7 +56,10 @@ public static class Program
 					if (!found) output.WriteLine("no control to press: " + rest);
 					break;
 				case "type": EngineHost.Type(rest); break;
-				case "slide": EngineHost.Slide(Number(w[1])); break;
+				case "slide":
+					if (w[1].StartsWith("#")) EngineHost.Slide(Number(w[2]), int.Parse(w[1].Substring(1)));
+					else EngineHost.Slide(Number(w[1]));
+					break;
 				case "mouse": EngineHost.SetMouse(Number(w[1]), Number(w[2])); break;
 				case "press": EngineHost.SetButton("mouse0", true); break;
 				case "release": EngineHost.SetButton("mouse0", false); break;
@@ -93,7 +96,10 @@ public static class Program
 		for (int i = 0; i < controls.Count; i++)
 		{
 			var c = controls[i];
-			output.WriteLine("#" + i + " " + (c.Window == "" ? "" : c.Window + ": ") + c.Kind + " \"" + c.Text + "\"" + (c.Enabled ? "" : " (disabled)"));
+			output.WriteLine("#" + i + " " + (c.Window == "" ? "" : c.Window + ": ") + c.Kind + " \"" + c.Text + "\""
+				+ (c.Placed && c.Kind != "window" ? " " + Describe(c.Area) : "")
+				+ (c.Alpha < 1 ? string.Format(CultureInfo.InvariantCulture, " alpha {0:0.00}", c.Alpha) : "")
+				+ (c.Enabled ? "" : " (disabled)"));
 		}
 	}
 

@@ -199,14 +199,14 @@ public class Menu : MonoBehaviour {
 		menuWheel.localPosition = new Vector2(-50, -2);
         multiplayerText.MakeHover(StartHoverMP, EndHoverMP);
 
-		intoTheBreachText = UI.AddSpriteTextButton(Strings.intoTheBreachTitle, TrajanBoldGrad, new Vector2(70, 210f + Screen.height * 0.25f), new Vector2(0.75f, 0.75f), IntoTheBreach);
+		intoTheBreachText = UI.AddSpriteTextButton(Strings.intoTheBreachTitle, TrajanBoldGrad, new Vector2(60, 210f + Screen.height * 0.25f), new Vector2(0.75f, 0.75f), IntoTheBreach);
 		breachLock = UI.AddSprite(true, new Vector2(0,0), new Vector2(1,1), HUDSprites.MenuWheel);
 		breachLock.parent = intoTheBreachText;
 		breachLock.scale = new Vector2(0.75f, 0.75f);
 		breachLock.localPosition = new Vector2(-50, -2);
         intoTheBreachText.MakeHover(StartHoverBreach, EndHoverBreach);
 
-		quitText = UI.AddSpriteTextButton(Strings.quitTitle, TrajanBoldGrad, new Vector2(50, Screen.height - 75), new Vector2(1, 1), Quit);
+		quitText = UI.AddSpriteTextButton(Strings.quitTitle, TrajanBoldGrad, new Vector2(75, Screen.height - 75), new Vector2(1, 1), Quit);
 		menuWheel = UI.AddSprite(true, new Vector2(0,0), new Vector2(1,1), HUDSprites.MenuWheel);
 		menuWheel.parent = quitText;
 		menuWheel.localPosition = new Vector2(-50, -2);
@@ -296,6 +296,8 @@ public class Menu : MonoBehaviour {
         // the main screen and flies the camera straight to the map.
         if (InCampaign) {
             main.Close();
+            CloseMainSprites();
+            (GetComponent(typeof(MuseLoginWindow)) as MuseLoginWindow).showLoginButton = false;
             cameraSpline.ChangeRoot(mainToMapSpline, 1.5f);
             cameraSpline.FollowSpline(OnMenuCamera);
         }
@@ -719,8 +721,8 @@ public class Menu : MonoBehaviour {
                     Rect buttonPos = new Rect(
                         set.buttonPosition.x * mapScale,
                         set.buttonPosition.y * mapScale,
-                        set.lockedButton.width * mapScale,
-                        set.lockedButton.height * mapScale
+                        (set.lockedButton != null ? set.lockedButton.width : 0) * mapScale,
+                        (set.lockedButton != null ? set.lockedButton.height : 0) * mapScale
                     );
                     if (set.lockedHover != null && hover == set.setId) {
                         GUI.DrawTexture(buttonPos, set.lockedHover);

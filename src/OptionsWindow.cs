@@ -5,7 +5,7 @@ using UnityEngine;
 /// snapshot and Save makes the working values the new snapshot.
 /// </summary>
 public class OptionsWindow : MonoBehaviour {
-	private MuseWindow window;
+	private MuseWindow window = new MuseWindow(new Rect(0, 0, 420, 440));
 	
 	public TextureSequence mouseAnimation;
 	public Texture2D howToPlay;
@@ -58,12 +58,13 @@ public class OptionsWindow : MonoBehaviour {
 		if(MusicManager.Instance != null) {
 			musicVolume = MusicManager.Instance.volume;
 		}
-		// Must run before the resolution fields are overwritten with the current screen, since
-		// LoadOptions uses them as defaults.
+		mainVolume = AudioListener.volume;
+		resolutionX = Screen.width;
+		resolutionY = Screen.height;
+		fullScreen = Screen.fullScreen;
+		// Must run after the fields hold the current volume and screen, since LoadOptions uses
+		// them as defaults for what was never saved.
 		LoadOptions();
-		originalX = resolutionX = Screen.width;
-		originalY = resolutionY = Screen.height;
-		originalFull = fullScreen = Screen.fullScreen;
 		resolutionOptions = new GUIContent[Screen.resolutions.Length];
 		for(int i = 0; i < Screen.resolutions.Length; ++i)
 		{ 
@@ -81,8 +82,8 @@ public class OptionsWindow : MonoBehaviour {
 	}
 	
 	private void Start() {
-		// Restores saved volume and quality at startup without touching the screen mode.
-		ApplyOptions(false);
+		// Restores saved volume, quality and screen mode at startup.
+		ApplyOptions(true);
 	}
 
 
@@ -241,7 +242,8 @@ public class OptionsWindow : MonoBehaviour {
 			Resolution resolution = Screen.resolutions[selectedResolution];
 			resolutionX = resolution.width;
 			resolutionY = resolution.height;
-			if( resolutionX != originalX || resolutionY != originalY || fullScreen != originalFull ) {
+			if( resolutionX != originalX || resolutionY != originalY || fullScreen != originalFull
+				|| tips != originalTips || invertY != originalInvert ) {
 				changed = true;
 			}
 			// Volume and quality edits are applied live for preview; resolution and fullscreen
@@ -323,8 +325,8 @@ public class OptionsWindow : MonoBehaviour {
 		tips = PlayerPrefs.GetInt( "HelpShowTips", 1) > 0 ? true : false;
 		invertY = PlayerPrefs.GetInt( "InvertY", 0) > 0 ? true : false;
 		
-		// Quality is never stored in preferences, so its snapshot is whatever selectedQuality
-		// holds now.
+		selectedQuality = PlayerPrefs.GetInt( "Quality", selectedQuality );
+		
 		originalQuality = selectedQuality;
 		originalX = resolutionX;
 		originalY = resolutionY;
@@ -360,5 +362,6 @@ public class OptionsWindow : MonoBehaviour {
 		PlayerPrefs.SetInt( "FullScreen", fullScreen ? 1 : 0 );
 		PlayerPrefs.SetInt( "HelpShowTips", tips ? 1 : 0 );
 		PlayerPrefs.SetInt( "InvertY", invertY ? 1 : 0 );
+		PlayerPrefs.SetInt( "Quality", selectedQuality );
 	}
 }

@@ -7,19 +7,25 @@ using UnityEngine;
 public static class GUIExtension
 {
 	/// <summary>
-	/// A button showing the selected item; pressing it opens the list below it in a window of its
-	/// own, and picking an item selects it, sets changeSeleceted and closes the list.
+	/// A laid-out button showing the selected item; pressing it opens the list in a window of its
+	/// own over listRect (as wide as the button where listRect has no width), and picking an item
+	/// selects it, sets changeSeleceted and closes the list.
 	/// </summary>
-	public static DropDownData DropDown(Rect rect, GUIContent[] items, DropDownData data, string buttonStyle, string listStyle, string scrollbarStyle) {
+	public static DropDownData DropDown(Rect listRect, GUIContent[] items, DropDownData data, string buttonStyle, string listStyle, string scrollbarStyle) {
 		GUIContent shown = data.selected >= 0 && data.selected < items.Length ? items[data.selected] : GUIContent.none;
-		if (GUI.Button(rect, shown, buttonStyle))
+		if (GUILayout.Button(shown, buttonStyle))
 			data.open = !data.open;
 		if (data.open) {
-			Vector2 corner = (Vector2)GUI.matrix.MultiplyPoint3x4(new Vector3(rect.x, rect.yMax, 0));
-			Rect list = new Rect(corner.x, corner.y, rect.width, rect.height * items.Length);
+			Rect button = GUILayoutUtility.GetLastRect();
+			Rect list = listRect;
+			if (list.width <= 0) {
+				list.x = button.x;
+				list.width = button.width;
+			}
+			float row = items.Length > 0 ? list.height / items.Length : 0;
 			GUI.Window(data.windowId, list, id => {
 				for (int i = 0; i < items.Length; i++) {
-					if (GUI.Button(new Rect(0, i * rect.height, rect.width, rect.height), items[i], listStyle)) {
+					if (GUI.Button(new Rect(0, i * row, list.width, row), items[i], listStyle)) {
 						data.selected = i;
 						data.changeSeleceted = true;
 						data.open = false;

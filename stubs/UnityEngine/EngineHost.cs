@@ -159,20 +159,21 @@ namespace UnityEngine
 		{
 			if (loading > 0) return;
 			foreach (Transform t in root.transform.SelfAndDescendants())
-			{
-				GameObject go = t.gameObject;
-				bool live = !go.destroyed && go.inScene && go.activeInHierarchy;
-				foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
-				{
-					if (b.destroyed) continue;
-					if (live && !b.awoken) { b.awoken = true; Call(b, "Awake", null, false); }
-					if (b.destroyed || go.destroyed) continue;
-					bool on = live && b.enabled && go.activeInHierarchy;
-					if (on && !b.enableCalled) { b.enableCalled = true; Call(b, "OnEnable", null, false); }
-					else if (!on && b.enableCalled) { b.enableCalled = false; Call(b, "OnDisable", null, false); }
-					if (!go.activeInHierarchy) StopCoroutines(b, null);
-				}
-			}
+				foreach (MonoBehaviour b in t.gameObject.components.OfType<MonoBehaviour>().ToList()) Refresh(b);
+		}
+
+		/// <summary>The same for one behaviour: AddComponent and enabled wake or switch only that one.</summary>
+		internal static void Refresh(MonoBehaviour b)
+		{
+			GameObject go = b.gameObject;
+			if (loading > 0 || b.destroyed) return;
+			bool live = !go.destroyed && go.inScene && go.activeInHierarchy;
+			if (live && !b.awoken) { b.awoken = true; Call(b, "Awake", null, false); }
+			if (b.destroyed || go.destroyed) return;
+			bool on = live && b.enabled && go.activeInHierarchy;
+			if (on && !b.enableCalled) { b.enableCalled = true; Call(b, "OnEnable", null, false); }
+			else if (!on && b.enableCalled) { b.enableCalled = false; Call(b, "OnDisable", null, false); }
+			if (!go.activeInHierarchy) StopCoroutines(b, null);
 		}
 
 		internal static void Register(GameObject go)
@@ -186,24 +187,33 @@ namespace UnityEngine
 		public sealed class Control
 		{
 			public string Window, Kind, Text;
-			public bool Enabled, Pressable;
+			public bool Enabled, Pressable, Placed;
+			/// <summary>GUI.color's alpha when drawn.</summary>
+			public float Alpha;
+			/// <summary>Where a control placed with a Rect lies, in mouse coordinates (origin bottom left).</summary>
+			public Rect Area;
 		}
 		static List<Control> pass = new List<Control>(), lastPass = new List<Control>();
 		static readonly Stack<string> windows = new Stack<string>();
 		static string window = "", pressText, typeText;
-		static int pressIndex = -1;
+		static int pressIndex = -1, slideIndex = -1;
 		static float? slideValue;
 		internal static Rect LastRect;
 
 		/// <summary>The controls drawn in the last frame's GUI pass, in drawing order.</summary>
 		public static IList<Control> GuiControls { get { return lastPass; } }
 		static bool Pressable(Control c) { return c.Pressable && c.Enabled; }
-		static bool Matches(string text, string part) { return text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0; }
+		static bool pressExact;
+		static bool Matches(string text, string part)
+		{
+			return pressExact ? string.Equals(text, part, StringComparison.OrdinalIgnoreCase) : text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+		}
 
-		/// <summary>Presses, in the next pass, the first enabled control whose text contains text;
-		/// false when the last pass drew no such control.</summary>
+		/// <summary>Presses, in the next pass, the first enabled control whose text is text, or else
+		/// contains it (in any case); false when the last pass drew no such control.</summary>
 		public static bool Press(string text)
 		{
+			pressExact = lastPass.Any(c => Pressable(c) && string.Equals(c.Text, text, StringComparison.OrdinalIgnoreCase));
 			if (!lastPass.Any(c => Pressable(c) && Matches(c.Text, text))) return false;
 			pressText = text;
 			return true;
@@ -215,23 +225,31 @@ namespace UnityEngine
 			pressIndex = number;
 			return true;
 		}
-		/// <summary>The next slider drawn returns this value.</summary>
-		public static void Slide(float value) { slideValue = value; }
+		/// <summary>The next slider drawn returns this value; or the slider at this place of the last pass.</summary>
+		public static void Slide(float value, int number = -1) { slideValue = value; slideIndex = number; }
 		/// <summary>The next text field drawn returns this text.</summary>
 		public static void Type(string text) { typeText = text; }
 
 		internal static void BeginWindow(string title, Rect r)
 		{
-			Record("window", title, false, r);
+			Record("window", title, false, r, true);
 			windows.Push(window);
 			window = title;
 		}
 		internal static void EndWindow() { window = windows.Pop(); }
 
-		internal static bool Record(string kind, string text, bool pressable, Rect r)
+		internal static bool Record(string kind, string text, bool pressable, Rect r, bool placed)
 		{
 			LastRect = r;
-			pass.Add(new Control { Window = window, Kind = kind, Text = text ?? "", Enabled = GUI.enabled, Pressable = pressable });
+			Control c = new Control { Window = window, Kind = kind, Text = text ?? "", Enabled = GUI.enabled, Pressable = pressable, Placed = placed, Alpha = GUI.color.a };
+			if (placed)
+			{
+				Vector2 o = GUI.Offset;
+				Vector3 a = GUI.matrix.MultiplyPoint3x4(new Vector3(r.x + o.x, r.y + o.y, 0));
+				Vector3 b = GUI.matrix.MultiplyPoint3x4(new Vector3(r.xMax + o.x, r.yMax + o.y, 0));
+				c.Area = new Rect(Mathf.Min(a.x, b.x), Screen.height - Mathf.Max(a.y, b.y), Mathf.Abs(b.x - a.x), Mathf.Abs(b.y - a.y));
+			}
+			pass.Add(c);
 			if (!pressable || !GUI.enabled) return false;
 			bool hit = pressIndex == pass.Count - 1 || pressText != null && Matches(text ?? "", pressText);
 			if (hit) { pressIndex = -1; pressText = null; }
@@ -239,7 +257,7 @@ namespace UnityEngine
 		}
 		internal static string RecordText(string kind, string text, Rect r)
 		{
-			Record(kind, text, false, r);
+			Record(kind, text, false, r, false);
 			if (typeText == null || !GUI.enabled) return text;
 			string typed = typeText;
 			typeText = null;
@@ -247,8 +265,8 @@ namespace UnityEngine
 		}
 		internal static float RecordSlider(float value, Rect r)
 		{
-			Record("slider", value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), false, r);
-			if (slideValue == null || !GUI.enabled) return value;
+			Record("slider", value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), false, r, false);
+			if (slideValue == null || !GUI.enabled || slideIndex >= 0 && slideIndex != pass.Count - 1) return value;
 			float v = slideValue.Value;
 			slideValue = null;
 			return v;
@@ -261,9 +279,14 @@ namespace UnityEngine
 			window = "";
 			Event.current = new Event();
 			foreach (MonoBehaviour b in Behaviours())
-				if (Runs(b) && b.started && HasMethod(b, "OnGUI")) { GUI.BeginCall(); Call(b, "OnGUI", null, false); }
+				if (Runs(b) && b.started && HasMethod(b, "OnGUI"))
+				{
+					GUI.BeginCall();
+					try { Call(b, "OnGUI", null, false); }
+					finally { GUI.EndCall(); }
+				}
 			lastPass = pass;
-			pressText = typeText = null; pressIndex = -1; slideValue = null;
+			pressText = typeText = null; pressIndex = slideIndex = -1; slideValue = null;
 		}
 
 		// ---- messages ----------------------------------------------------------------------

@@ -127,15 +127,29 @@ namespace UnityEngine
 		public static Rect Window(int id, Rect rect, WindowFunction func, string text) { return Window(id, rect, func, C(text), null); }
 		public static Rect Window(int id, Rect rect, WindowFunction func, string text, GUIStyle style) { return Window(id, rect, func, C(text), style); }
 		public static Rect Window(int id, Rect rect, WindowFunction func, GUIContent content) { return Window(id, rect, func, content, null); }
-		/// <summary>Draws the window's controls at once, recorded under its title or function name.</summary>
+		/// <summary>The window's controls are drawn after the OnGUI call that asked for it, with the GUI
+		/// state of that moment, recorded under its title or function name.</summary>
 		public static Rect Window(int id, Rect rect, WindowFunction func, GUIContent content, GUIStyle style)
 		{
 			string title = string.IsNullOrEmpty(content.text) ? func.Method.Name : content.text;
-			EngineHost.BeginWindow(title, rect);
-			offsets.Push(new Vector2(rect.x, rect.y));
-			try { func(id); }
-			finally { offsets.Pop(); EngineHost.EndWindow(); }
+			Color c = color; bool e = enabled; Matrix4x4 m = matrix; GUISkin s = currentSkin;
+			windows.Enqueue(() =>
+			{
+				color = c; enabled = e; matrix = m; currentSkin = s;
+				offsets.Clear();
+				EngineHost.BeginWindow(title, rect);
+				offsets.Push(new Vector2(rect.x, rect.y));
+				try { func(id); }
+				finally { offsets.Pop(); EngineHost.EndWindow(); }
+			});
 			return rect;
+		}
+
+		static readonly Queue<Action> windows = new Queue<Action>();
+		/// <summary>Draws the windows asked for by the OnGUI call that just ended.</summary>
+		internal static void EndCall()
+		{
+			while (windows.Count > 0) windows.Dequeue()();
 		}
 
 		public static void Label(Rect r, string text) { Label(r, C(text), null); }
@@ -146,7 +160,7 @@ namespace UnityEngine
 		public static void Label(Rect r, GUIContent content, GUIStyle style)
 		{
 			Hover(r, content);
-			EngineHost.Record("label", Describe(content, style), false, r);
+			EngineHost.Record("label", Describe(content, style), false, r, true);
 		}
 
 		public static bool Button(Rect r, string text) { return Button(r, C(text), null); }
@@ -157,7 +171,7 @@ namespace UnityEngine
 		public static bool Button(Rect r, GUIContent content, GUIStyle style)
 		{
 			Hover(r, content);
-			return EngineHost.Record("button", Describe(content, style), true, r);
+			return EngineHost.Record("button", Describe(content, style), true, r, true);
 		}
 
 		public static bool Toggle(Rect r, bool value, string text) { return Toggle(r, value, C(text), null); }
@@ -166,7 +180,7 @@ namespace UnityEngine
 		public static bool Toggle(Rect r, bool value, GUIContent content, GUIStyle style)
 		{
 			Hover(r, content);
-			return EngineHost.Record(value ? "toggle [x]" : "toggle [ ]", Describe(content, style), true, r) ? !value : value;
+			return EngineHost.Record(value ? "toggle [x]" : "toggle [ ]", Describe(content, style), true, r, true) ? !value : value;
 		}
 
 		public static void Box(Rect r, string text) { Box(r, C(text), null); }
@@ -176,14 +190,14 @@ namespace UnityEngine
 		public static void Box(Rect r, GUIContent content, GUIStyle style)
 		{
 			Hover(r, content);
-			EngineHost.Record("box", Describe(content, style), false, r);
+			EngineHost.Record("box", Describe(content, style), false, r, true);
 		}
 
 		public static void DrawTexture(Rect r, Texture image) { DrawTexture(r, image, ScaleMode.StretchToFill, true); }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { DrawTexture(r, image, mode, true); }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend)
 		{
-			EngineHost.Record("image", image == null ? "" : image.name, false, r);
+			EngineHost.Record("image", image == null ? "" : image.name, false, r, true);
 		}
 
 		public static void BeginGroup(Rect r) { offsets.Push(new Vector2(r.x, r.y)); }
@@ -223,7 +237,7 @@ namespace UnityEngine
 		public static void Label(GUIContent content, params GUILayoutOption[] o) { Label(content, null, o); }
 		public static void Label(GUIContent content, GUIStyle style, params GUILayoutOption[] o)
 		{
-			EngineHost.Record("label", GUI.Describe(content, style), false, Size(o));
+			EngineHost.Record("label", GUI.Describe(content, style), false, Size(o), false);
 		}
 
 		public static bool Button(string text, params GUILayoutOption[] o) { return Button(C(text), null, o); }
@@ -233,7 +247,7 @@ namespace UnityEngine
 		public static bool Button(GUIContent content, params GUILayoutOption[] o) { return Button(content, null, o); }
 		public static bool Button(GUIContent content, GUIStyle style, params GUILayoutOption[] o)
 		{
-			return EngineHost.Record("button", GUI.Describe(content, style), true, Size(o));
+			return EngineHost.Record("button", GUI.Describe(content, style), true, Size(o), false);
 		}
 
 		public static bool Toggle(bool value, string text, params GUILayoutOption[] o) { return Toggle(value, C(text), null, o); }
@@ -241,7 +255,7 @@ namespace UnityEngine
 		public static bool Toggle(bool value, GUIContent content, params GUILayoutOption[] o) { return Toggle(value, content, null, o); }
 		public static bool Toggle(bool value, GUIContent content, GUIStyle style, params GUILayoutOption[] o)
 		{
-			return EngineHost.Record(value ? "toggle [x]" : "toggle [ ]", GUI.Describe(content, style), true, Size(o)) ? !value : value;
+			return EngineHost.Record(value ? "toggle [x]" : "toggle [ ]", GUI.Describe(content, style), true, Size(o), false) ? !value : value;
 		}
 
 		public static void Box(string text, params GUILayoutOption[] o) { Label(C(text), null, o); }
@@ -284,7 +298,7 @@ namespace UnityEngine
 		{
 			int result = selected;
 			for (int i = 0; i < contents.Length; i++)
-				if (EngineHost.Record(i == selected ? "choice (*)" : "choice ( )", GUI.Describe(contents[i], style), true, Size(o))) result = i;
+				if (EngineHost.Record(i == selected ? "choice (*)" : "choice ( )", GUI.Describe(contents[i], style), true, Size(o), false)) result = i;
 			return result;
 		}
 

@@ -124,7 +124,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.owner = this;
 			components.Add(c);
-			EngineHost.Refresh(this);
+			if (c is MonoBehaviour) EngineHost.Refresh((MonoBehaviour)c);
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -233,7 +233,7 @@ namespace UnityEngine
 		public bool enabled
 		{
 			get { return isEnabled; }
-			set { if (isEnabled == value) return; isEnabled = value; if (owner != null) EngineHost.Refresh(owner); }
+			set { if (isEnabled == value) return; isEnabled = value; if (owner != null && this is MonoBehaviour) EngineHost.Refresh((MonoBehaviour)this); }
 		}
 	}
 

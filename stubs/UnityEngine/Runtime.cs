@@ -47,6 +47,18 @@ namespace UnityEngine
 	{
 		public static int width { get; internal set; } = 1024;
 		public static int height { get; internal set; } = 768;
+		public static bool fullScreen;
+		/// <summary>The sizes a monitor of this machine would offer.</summary>
+		public static Resolution[] resolutions
+		{
+			get
+			{
+				return new[] { new Resolution { width = 800, height = 600 }, new Resolution { width = 1024, height = 768 },
+					new Resolution { width = 1280, height = 720 }, new Resolution { width = 1280, height = 800 },
+					new Resolution { width = 1920, height = 1080 } };
+			}
+		}
+		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 	}
 
 	/// <summary>Saved to prefs.json in EngineHost.PrefsFolder on every change.</summary>
@@ -117,6 +129,8 @@ namespace UnityEngine
 		/// <summary>True for a scene of the host's table: every scene is local.</summary>
 		public static bool CanStreamedLevelBeLoaded(int index) { return index >= 0 && index < EngineHost.SceneNames.Count; }
 		public static bool CanStreamedLevelBeLoaded(string name) { return EngineHost.SceneIndex(name) >= 0; }
+		/// <summary>A standalone player has every scene of its table at once.</summary>
+		public static float GetStreamProgressForLevel(string name) { return EngineHost.SceneIndex(name) >= 0 ? 1f : 0f; }
 		/// <summary>Nothing to open a browser with here: the address is logged.</summary>
 		public static void OpenURL(string url) { Debug.Log("Open URL: " + url); }
 		/// <summary>Ends the host's frame loop.</summary>

@@ -1,6 +1,7 @@
 // Test helpers: every test starts from an empty engine stand-in with its own prefs folder.
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,20 @@ public abstract class EngineTest : IDisposable
 	{
 		EngineHost.Reset();
 		if (Directory.Exists(EngineHost.PrefsFolder)) Directory.Delete(EngineHost.PrefsFolder, true);
+	}
+
+	[DllImport("libc")] protected static extern int setenv(string name, string value, int overwrite);
+	[DllImport("libc")] protected static extern int unsetenv(string name);
+
+	/// <summary>What the action writes to the console, as the player shows it.</summary>
+	protected static string Capture(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try { action(); }
+		finally { Console.SetOut(console); }
+		return log.ToString();
 	}
 
 	/// <summary>Builds an object with one component, fields set before Awake as a scene load does.</summary>

@@ -28,21 +28,11 @@ public class ModelTests : EngineTest
 		base.Dispose();
 	}
 
-	static string Run(Action action)
-	{
-		TextWriter console = Console.Out;
-		StringWriter log = new StringWriter();
-		Console.SetOut(log);
-		try { action(); }
-		finally { Console.SetOut(console); }
-		return log.ToString();
-	}
-
 	/// <summary>From the upsell scene: the splash, Buy, then continue to the menu.</summary>
 	static string BuyThenContinue()
 	{
 		Scenes.Register();
-		return Run(() =>
+		return Capture(() =>
 		{
 			EngineHost.LoadScene("upsell");
 			EngineHost.Seconds(1.6f);

@@ -6,9 +6,6 @@ using Xunit;
 
 public class SteamTests : EngineTest
 {
-	[DllImport("libc")] static extern int setenv(string name, string value, int overwrite);
-	[DllImport("libc")] static extern int unsetenv(string name);
-
 	const ulong Id = 76561197960287930UL;
 	readonly string userFile = Path.GetTempFileName();
 
@@ -27,20 +24,10 @@ public class SteamTests : EngineTest
 		base.Dispose();
 	}
 
-	static string Run(Action action)
-	{
-		TextWriter console = Console.Out;
-		StringWriter log = new StringWriter();
-		Console.SetOut(log);
-		try { action(); }
-		finally { Console.SetOut(console); }
-		return log.ToString();
-	}
-
 	[Fact]
 	public void StartSignsInTheUserAndLoadsTheNextScene()
 	{
-		string log = Run(() => { EngineHost.LoadScene("start"); EngineHost.Step(3); });
+		string log = Capture(() => { EngineHost.LoadScene("start"); EngineHost.Step(3); });
 		Assert.Contains("User enabled: Test Pilot", log);
 		Assert.Equal("upsell", Application.loadedLevelName);
 		Assert.Equal(Id, UserData.LocalUser.RawUser.UserId);
@@ -51,7 +38,7 @@ public class SteamTests : EngineTest
 	public void StartWithoutSteamQuits()
 	{
 		unsetenv("STEAM_USER_FILE");
-		string log = Run(() => { EngineHost.LoadScene("start"); EngineHost.Step(3); });
+		string log = Capture(() => { EngineHost.LoadScene("start"); EngineHost.Step(3); });
 		Assert.Contains("Big faulure! Cause: Could not initialize Steam. (SteamAPI_Init() failed)", log);
 		Assert.True(EngineHost.QuitRequested);
 		Assert.Equal("start", Application.loadedLevelName);
@@ -83,7 +70,7 @@ public class SteamTests : EngineTest
 	{
 		EngineHost.Reset(); // no next scene: SteamBehaviour stays and ticks every frame
 		EngineHost.Build(() => new GameObject("Steam").AddComponent<SteamBehaviour>());
-		Run(() => EngineHost.Step(1));
+		Capture(() => EngineHost.Step(1));
 		File.WriteAllText(userFile, Id + "\nAce Pilot\navatar1\n");
 		EngineHost.Step(1);
 		Assert.Equal("Ace Pilot", UserData.LocalUser.PersonaName);

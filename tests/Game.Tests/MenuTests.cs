@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using MuseBase;
+using Services;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The menu scene, reached from the start as a player reaches it, with the services
+/// stand-in running.</summary>
+public class MenuTests : EngineTest
+{
+	readonly string userFile = Path.GetTempFileName();
+	ServiceServer server;
+	string log = "";
+
+	public MenuTests()
+	{
+		File.WriteAllText(userFile, "76561197960287930\nTest Pilot\navatar1\n");
+		setenv("STEAM_USER_FILE", userFile, 1);
+		// A new run of the program: the menu's first-load work happens again.
+		typeof(Menu).GetField("initialAwake", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+		typeof(MuseGames).GetProperty("User").SetValue(null, null);
+		Menu.InCampaign = false;
+		IcarusLevel.IsFullVersion = false;
+		QualitySettings.currentLevel = QualityLevel.Good;
+		AudioListener.volume = 1f;
+	}
+
+	public override void Dispose()
+	{
+		if (server != null) server.Stop();
+		SteamFacade.Instance.ShutDown();
+		unsetenv("STEAM_USER_FILE");
+		File.Delete(userFile);
+		base.Dispose();
+	}
+
+	/// <summary>From the start scene through the upsell splash to the menu, with the service running.</summary>
+	void ToMenu(int serviceVersion = 12)
+	{
+		if (server == null)
+		{
+			server = new ServiceServer(MuseConfig.ServicePort, serviceVersion);
+			server.Start();
+		}
+		Scenes.Register();
+		log += Capture(() =>
+		{
+			EngineHost.LoadScene("start");
+			EngineHost.Seconds(2f);
+			Assert.True(EngineHost.Press("continue"));
+			EngineHost.Step(3);
+			Assert.Equal("menu", Application.loadedLevelName);
+			EngineHost.Seconds(1f);
+		});
+	}
+
+	void Frames(int n) { log += Capture(() => EngineHost.Step(n)); }
+	void Seconds(float s) { log += Capture(() => EngineHost.Seconds(s)); }
+
+	static string[] Shown() { return EngineHost.GuiControls.Select(c => c.Text).ToArray(); }
+	static EngineHost.Control Control(string text) { return EngineHost.GuiControls.First(c => c.Text == text); }
+
+	void Press(string text)
+	{
+		Assert.True(EngineHost.Press(text), "no control " + text + " in " + string.Join(" | ", Shown()));
+		Frames(1);
+	}
+
+	/// <summary>The host's sprites command, as text lines.</summary>
+	static string[] Sprites()
+	{
+		StringWriter output = new StringWriter();
+		Program.Run("sprites", output);
+		return output.ToString().Split('\n');
+	}
+
+	static string SpriteLine(string text) { return Sprites().First(l => l.StartsWith("text \"" + text + "\"")); }
+
+	static Vector2 Centre(string line)
+	{
+		Match m = Regex.Match(line, @"x (-?\d+)\.\.(-?\d+) y (-?\d+)\.\.(-?\d+)");
+		return new Vector2((float.Parse(m.Groups[1].Value) + float.Parse(m.Groups[2].Value)) / 2, (float.Parse(m.Groups[3].Value) + float.Parse(m.Groups[4].Value)) / 2);
+	}
+
+	void ClickSprite(string text)
+	{
+		Vector2 at = Centre(SpriteLine(text));
+		EngineHost.SetMouse(at.x, at.y);
+		Frames(2);
+		EngineHost.SetButton("mouse0", true);
+		Frames(1);
+		EngineHost.SetButton("mouse0", false);
+		Frames(1);
+	}
+
+	void Hover(EngineHost.Control control)
+	{
+		EngineHost.SetMouse(control.Area.center.x, control.Area.center.y);
+		Frames(3);
+	}
+
+	[Fact]
+	public void MainMenuShowsItsEntriesAndSignsIn()
+	{
+		ToMenu();
+		foreach (string entry in new[] { "Campaign", "Multiplayer", "Options", "Credits", "Upgrade", "Quit" })
+			Assert.Contains("alpha 1.00", SpriteLine(entry));
+		Assert.Contains("alpha 0.50 tint 0.60,0.60,0.60", SpriteLine("Into the Breach"));
+		Assert.Contains("build 12", Shown());
+
+		Vector2 campaign = Centre(SpriteLine("Campaign"));
+		EngineHost.SetMouse(campaign.x, campaign.y);
+		Seconds(0.5f);
+		Assert.Contains("tint 0.98,0.33,0.40", SpriteLine("Campaign"));
+		EngineHost.SetMouse(500, 700);
+		Seconds(0.5f);
+		Assert.DoesNotContain("tint", SpriteLine("Campaign"));
+
+		Press("Sign in");
+		EngineHost.Type("pilot");
+		Press("Sign in");
+		Frames(1);
+		Assert.Equal("pilot", MuseGames.User.Name);
+		Assert.Contains("OnLoginSuccess", log);
+		Assert.DoesNotContain("Sign in", Shown());
+		Assert.False(IcarusLevel.IsFullVersion);
+		Assert.False(IcarusLevel.Get("thebreach").IsUnlocked);
+	}
+
+	/// <summary>A saved campaign that has beaten these levels.</summary>
+	static void Beaten(params string[] levels)
+	{
+		Campaign.LoadFromPrefs();
+		Campaign.Instance.unlocked.AddRange(levels);
+		Campaign.Instance.AddUpgrade("gatheringstorm", new Upgrade { type = UpgradeType.Gun, gun = Guns.Type.Cannon, count = 1 });
+		Campaign.Instance.SaveToPrefs();
+	}
+
+	void ToMap()
+	{
+		ClickSprite("Campaign");
+		Seconds(2.5f);
+		Assert.Contains("Select a route", Shown());
+	}
+
+	[Fact]
+	public void CampaignOpensTheMapOfTheReachableLevels()
+	{
+		Beaten("clearskies", "gatheringstorm", "sunrise");
+		ToMenu();
+		ToMap();
+		string[] buttons = EngineHost.GuiControls.Where(c => c.Kind == "button").Select(c => c.Text).ToArray();
+		foreach (string reachable in new[] { "clearskies", "gatheringstorm", "sunrise" })
+			Assert.Contains(reachable + " route", buttons);
+		// The fork's other branch is hidden once one branch has been taken.
+		Assert.DoesNotContain("nightbattle route", buttons);
+		Assert.DoesNotContain("thebreach route", buttons);
+		EngineHost.Control locked = EngineHost.GuiControls.First(c => c.Kind == "label" && c.Text == "duststorm route" && c.Alpha == 0.5f);
+		Assert.Contains(Strings.fullVersion, Shown());
+		Assert.DoesNotContain("duststorm route", buttons);
+
+		Hover(EngineHost.GuiControls.First(c => c.Kind == "button" && c.Text == "sunrise route"));
+		Assert.Contains("Sunrise (Medium)", Shown());
+	}
+
+	[Fact]
+	public void ACustomizerLevelLetsThePlayerPickGunsFirst()
+	{
+		Beaten("clearskies", "gatheringstorm");
+		ToMenu();
+		ToMap();
+		Press("sunrise route");
+		Seconds(1f);
+		Assert.Contains(Strings.equipYourShip, Shown());
+		Assert.Contains("Port: Gatling", Shown());
+		Assert.Contains("Cannon x1", Shown());
+		Press("Port: Cannon");
+		Assert.Contains("Port: Cannon", Shown());
+		Assert.DoesNotContain("Aft: Cannon", Shown());
+
+		Press(Strings.backToMap);
+		Seconds(1.5f);
+		Assert.Contains("Select a route", Shown());
+		Press("sunrise route");
+		Seconds(1f);
+		Press(Strings.startLevel);
+		Seconds(3f);
+		Assert.Contains(Strings.clickToContinue, Shown());
+		Press("[label]");
+		Seconds(1f);
+		Assert.Equal("sunrise", Application.loadedLevelName);
+		Campaign.LoadFromPrefs();
+		Assert.Equal(Guns.Type.Cannon, Campaign.Instance.GetGuns("sunrise")[Guns.Location.Port]);
+	}
+
+	[Fact]
+	public void AnotherLevelShowsItsSplashThenLoads()
+	{
+		ToMenu();
+		ToMap();
+		Press("clearskies route");
+		Seconds(1f);
+		Assert.Contains("clearskies splash", Shown());
+		Assert.DoesNotContain(Strings.clickToContinue, Shown());
+		Seconds(2f);
+		Assert.Contains(Strings.clickToContinue, Shown());
+		Press("[label]");
+		Seconds(1f);
+		Assert.Equal("clearskies", Application.loadedLevelName);
+		Assert.True(Menu.InCampaign);
+	}
+
+	[Fact]
+	public void SaveSlotsAreAddedSwitchedAndDeleted()
+	{
+		ToMenu();
+		ToMap();
+		Press(Strings.addACampaign);
+		Assert.Equal(new[] { 0, 1 }, Campaign.CampaignList);
+		Assert.Equal(1, Campaign.SaveSlot);
+		Press(Strings.campaignTitle + "1");
+		Assert.Equal(0, Campaign.SaveSlot);
+
+		Press("X");
+		Frames(1);
+		Assert.Contains(Strings.areYouSureYouWantToDelete, Shown());
+		Press(Strings.cancel);
+		Frames(1);
+		Assert.Equal(2, Campaign.CampaignList.Count);
+		Assert.DoesNotContain(Strings.areYouSureYouWantToDelete, Shown());
+		Press("X");
+		Frames(1);
+		Press(Strings.delete);
+		Assert.Equal(new[] { 1 }, Campaign.CampaignList);
+		Assert.Equal(1, Campaign.SaveSlot);
+		Frames(1);
+		Assert.DoesNotContain("X", Shown());
+	}
+
+	int Number(Func<EngineHost.Control, bool> which)
+	{
+		for (int i = 0; i < EngineHost.GuiControls.Count; i++) if (which(EngineHost.GuiControls[i])) return i;
+		throw new InvalidOperationException("no such control");
+	}
+
+	/// <summary>The control drawn after the label with this text.</summary>
+	int ToggleAfter(string label) { return Number(c => c.Text == label) + 1; }
+
+	[Fact]
+	public void OptionsChangeSaveCancelAndComeBack()
+	{
+		ToMenu();
+		ClickSprite("Options");
+		Frames(2);
+		Assert.False(Control(Strings.apply).Enabled);
+		Assert.False(Control(Strings.save).Enabled);
+
+		EngineHost.Slide(0.25f, Number(c => c.Kind == "slider"));
+		Frames(2);
+		Assert.True(Control(Strings.apply).Enabled);
+		Assert.Equal(0.25f, MusicManager.Instance.volume);
+		Press(Strings.cancel);
+		Frames(1);
+		Assert.Equal(1f, MusicManager.Instance.volume);
+		Assert.Contains("This is not the future", Shown());
+
+		ClickSprite("Options");
+		Frames(2);
+		Assert.False(Control(Strings.save).Enabled);
+		Assert.True(EngineHost.Press(ToggleAfter(Strings.showPopupTips)));
+		Frames(2);
+		Assert.True(Control(Strings.save).Enabled);
+		EngineHost.Slide(0.5f, ToggleAfter(Strings.masterVolume));
+		Frames(1);
+		Press("Med");
+		Assert.True(EngineHost.Press(ToggleAfter(Strings.fullscreen)));
+		Frames(1);
+		Press(Strings.apply);
+		Assert.True(Screen.fullScreen);
+		Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
+		Assert.Equal(0.5f, AudioListener.volume);
+
+		Press(Strings.backToMainMenu);
+		Frames(1);
+		Assert.Contains(Strings.applyUnsavedChanges, Shown());
+		Press(Strings.yes);
+		Assert.Equal(0, PlayerPrefs.GetInt("HelpShowTips", 1));
+
+		// A restart: the menu loads its saved options.
+		Screen.fullScreen = false;
+		AudioListener.volume = 1f;
+		QualitySettings.currentLevel = QualityLevel.Fantastic;
+		typeof(Menu).GetField("initialAwake", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+		ToMenu();
+		Assert.Equal(0.5f, AudioListener.volume);
+		Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
+		Assert.True(Screen.fullScreen);
+		ClickSprite("Options");
+		Frames(2);
+		Assert.Equal("toggle [ ]", EngineHost.GuiControls[ToggleAfter(Strings.showPopupTips)].Kind);
+	}
+
+	[Fact]
+	public void CreditsQuitAndUpgrade()
+	{
+		ToMenu();
+		ClickSprite("Credits");
+		Frames(1);
+		Assert.Contains("credits (placeholder)", Shown());
+		Press("[label]");
+		Frames(1);
+		Assert.DoesNotContain("credits (placeholder)", Shown());
+
+		ClickSprite("Upgrade");
+		Frames(2);
+		Assert.Contains("Open URL: " + MuseConfig.StoreUrl + "?item=0", log);
+
+		ClickSprite("Quit");
+		Frames(1);
+		Assert.Contains(Strings.areYouSureYouWantToQuit, Shown());
+		Press(Strings.keepPlaying);
+		Seconds(0.5f);
+		Assert.False(EngineHost.QuitRequested);
+		Assert.DoesNotContain(Strings.areYouSureYouWantToQuit, Shown());
+		ClickSprite("Quit");
+		Frames(1);
+		Press(Strings.quit);
+		Assert.True(EngineHost.QuitRequested);
+	}
+
+	[Fact]
+	public void AnOlderVersionIsAskedToDownload()
+	{
+		ToMenu(serviceVersion: 13);
+		Assert.Contains(Strings.aNewVersionIsAvailable, Shown());
+		Assert.Contains("alpha 0.50", SpriteLine("Multiplayer"));
+		Press(Strings.download);
+		Assert.Contains("Open URL: " + MuseConfig.StoreUrl, log);
+	}
+}
