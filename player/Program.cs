@@ -70,6 +70,7 @@ public static class Program
 				case "axis": EngineHost.SetAxis(w[1], Number(w[2])); break;
 				case "send": Send(w, output); break;
 				case "load": Load(rest); break;
+				case "stream": EngineHost.StreamSeconds = Number(w[1]); break;
 				case "quit": EngineHost.QuitRequested = true; break;
 				default: output.WriteLine("unknown command: " + w[0]); break;
 			}

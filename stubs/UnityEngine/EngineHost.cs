@@ -16,6 +16,10 @@ namespace UnityEngine
 		public static float FrameStep = 1f / 60f;
 		/// <summary>Folder of the PlayerPrefs file.</summary>
 		public static string PrefsFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "playerprefs");
+		/// <summary>Web-player streaming: above 0, the scene at build index i has streamed in once i - 1
+		/// times this many unscaled seconds have passed, over this many seconds; at 0, as in a
+		/// standalone player, every scene is there at once.</summary>
+		public static float StreamSeconds;
 		/// <summary>Set by Application.Quit; the host's loop ends.</summary>
 		public static bool QuitRequested;
 
@@ -40,6 +44,13 @@ namespace UnityEngine
 		public static IList<string> SceneNames { get { return scenes.Select(s => s.Key).ToList(); } }
 		internal static int SceneIndex(string name) { return scenes.FindIndex(s => s.Key == name); }
 		internal static string SceneName(int index) { return index >= 0 && index < scenes.Count ? scenes[index].Key : "#" + index; }
+
+		internal static float StreamProgress(int index)
+		{
+			if (index < 0 || index >= scenes.Count) return 0f;
+			if (StreamSeconds <= 0 || index == 0) return 1f;
+			return Mathf.Clamp01((Time.realtimeSinceStartup - (index - 1) * StreamSeconds) / StreamSeconds);
+		}
 
 		internal static void RequestLoad(string name)
 		{
@@ -84,7 +95,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects.ToList()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear(); scenes.Clear();
-			pendingLoad = null; loading = 0; QuitRequested = false;
+			pendingLoad = null; loading = 0; QuitRequested = false; StreamSeconds = 0;
 			Time.frameTime = Time.frameDelta = Time.fixedStepTime = Time.unscaled = 0; Time.frameCount = 0;
 			Time.timeScale = 1f; Time.fixedDeltaTime = 0.02f;
 			lastPass = new List<Control>(); pressText = typeText = null; pressIndex = -1; slideValue = null;

@@ -126,11 +126,10 @@ namespace UnityEngine
 		/// <summary>Loads at the end of the frame through the host's scene table.</summary>
 		public static void LoadLevel(string name) { EngineHost.RequestLoad(name); }
 		public static void LoadLevel(int index) { EngineHost.RequestLoad(EngineHost.SceneName(index)); }
-		/// <summary>True for a scene of the host's table: every scene is local.</summary>
-		public static bool CanStreamedLevelBeLoaded(int index) { return index >= 0 && index < EngineHost.SceneNames.Count; }
-		public static bool CanStreamedLevelBeLoaded(string name) { return EngineHost.SceneIndex(name) >= 0; }
-		/// <summary>A standalone player has every scene of its table at once.</summary>
-		public static float GetStreamProgressForLevel(string name) { return EngineHost.SceneIndex(name) >= 0 ? 1f : 0f; }
+		/// <summary>True for a scene of the host's table once it has streamed in (see EngineHost.StreamSeconds).</summary>
+		public static bool CanStreamedLevelBeLoaded(int index) { return EngineHost.StreamProgress(index) >= 1f; }
+		public static bool CanStreamedLevelBeLoaded(string name) { return CanStreamedLevelBeLoaded(EngineHost.SceneIndex(name)); }
+		public static float GetStreamProgressForLevel(string name) { return EngineHost.StreamProgress(EngineHost.SceneIndex(name)); }
 		/// <summary>Nothing to open a browser with here: the address is logged.</summary>
 		public static void OpenURL(string url) { Debug.Log("Open URL: " + url); }
 		/// <summary>Ends the host's frame loop.</summary>

@@ -203,11 +203,13 @@ public class MenuTests : EngineTest
 	{
 		ToMenu();
 		ToMap();
+		// The level is still streaming in, as in the web player.
+		EngineHost.StreamSeconds = 2f;
 		Press("clearskies route");
 		Seconds(1f);
 		Assert.Contains("clearskies splash", Shown());
-		Assert.DoesNotContain(Strings.clickToContinue, Shown());
-		Seconds(2f);
+		Assert.Contains(Shown(), t => Regex.IsMatch(t, "^" + Strings.downloading + "Clear Skies': \\d+%$"));
+		Seconds(8f);
 		Assert.Contains(Strings.clickToContinue, Shown());
 		Press("[label]");
 		Seconds(1f);
