@@ -31,7 +31,7 @@ namespace UnityEngine
 		static string pendingLoad;
 		static int loading;
 
-		class Invocation { public MonoBehaviour owner; public string method; public float time, repeat; }
+		class Invocation { public MonoBehaviour owner; public string method; public float time; }
 
 		// ---- scene table -------------------------------------------------------------------
 
@@ -414,17 +414,9 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
+		internal static void AddInvoke(MonoBehaviour owner, string method, float time)
 		{
-			invokes.Add(new Invocation { owner = owner, method = method, time = Time.time + time, repeat = repeat });
-		}
-		internal static void CancelInvoke(MonoBehaviour owner, string method)
-		{
-			invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return invokes.Any(i => i.owner == owner && i.method == method);
+			invokes.Add(new Invocation { owner = owner, method = method, time = Time.time + time });
 		}
 		static void RunInvokes()
 		{
@@ -432,7 +424,7 @@ namespace UnityEngine
 			{
 				if (Object.Dead(i.owner)) { invokes.Remove(i); continue; }
 				if (i.time > Time.time + 1e-5f || !i.owner.gameObject.activeInHierarchy) continue;
-				if (i.repeat > 0) i.time += i.repeat; else invokes.Remove(i);
+				invokes.Remove(i);
 				Call(i.owner, i.method, null, false);
 			}
 		}
@@ -555,17 +547,6 @@ namespace UnityEngine
 				return r;
 			}
 			return v;
-		}
-
-		/// <summary>A game or engine type by its simple name.</summary>
-		internal static Type FindType(string name)
-		{
-			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type t = a.GetTypes().FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x));
-				if (t != null) return t;
-			}
-			return null;
 		}
 	}
 }

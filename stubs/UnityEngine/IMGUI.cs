@@ -79,8 +79,6 @@ namespace UnityEngine
 		public static Event current { get; internal set; }
 	}
 
-	public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
-
 	public static class GUI
 	{
 		public delegate void WindowFunction(int id);
@@ -88,7 +86,7 @@ namespace UnityEngine
 		static GUISkin defaultSkin = new GUISkin();
 		static GUISkin currentSkin;
 		public static GUISkin skin { get { return currentSkin ?? defaultSkin; } set { currentSkin = value; } }
-		public static Color color = Color.white, contentColor = Color.white, backgroundColor = Color.white;
+		public static Color color = Color.white, contentColor = Color.white;
 		public static bool enabled = true;
 		public static int depth;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
@@ -97,7 +95,7 @@ namespace UnityEngine
 		/// <summary>Resets the per-call state, as Unity does before each OnGUI call.</summary>
 		internal static void BeginCall()
 		{
-			currentSkin = null; color = contentColor = backgroundColor = Color.white;
+			currentSkin = null; color = contentColor = Color.white;
 			enabled = true; depth = 0; matrix = Matrix4x4.identity; tooltip = "";
 			offsets.Clear();
 		}
@@ -193,9 +191,7 @@ namespace UnityEngine
 			EngineHost.Record("box", Describe(content, style), false, r, true);
 		}
 
-		public static void DrawTexture(Rect r, Texture image) { DrawTexture(r, image, ScaleMode.StretchToFill, true); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { DrawTexture(r, image, mode, true); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend)
+		public static void DrawTexture(Rect r, Texture image)
 		{
 			EngineHost.Record("image", image == null ? "" : image.name, false, r, true);
 		}
@@ -223,10 +219,8 @@ namespace UnityEngine
 
 		public static GUILayoutOption Width(float w) { return new GUILayoutOption("width", w); }
 		public static GUILayoutOption Height(float h) { return new GUILayoutOption("height", h); }
-		public static GUILayoutOption MinWidth(float w) { return new GUILayoutOption("minwidth", w); }
 		public static GUILayoutOption MinHeight(float h) { return new GUILayoutOption("minheight", h); }
 		public static GUILayoutOption MaxWidth(float w) { return new GUILayoutOption("maxwidth", w); }
-		public static GUILayoutOption MaxHeight(float h) { return new GUILayoutOption("maxheight", h); }
 		public static GUILayoutOption ExpandWidth(bool e) { return new GUILayoutOption("expandwidth", e ? 1 : 0); }
 		public static GUILayoutOption ExpandHeight(bool e) { return new GUILayoutOption("expandheight", e ? 1 : 0); }
 
@@ -258,8 +252,6 @@ namespace UnityEngine
 			return EngineHost.Record(value ? "toggle [x]" : "toggle [ ]", GUI.Describe(content, style), true, Size(o), false) ? !value : value;
 		}
 
-		public static void Box(string text, params GUILayoutOption[] o) { Label(C(text), null, o); }
-		public static void Box(string text, GUIStyle style, params GUILayoutOption[] o) { Label(C(text), style, o); }
 
 		public static string TextField(string text, params GUILayoutOption[] o) { return TextField(text, null, o); }
 		public static string TextField(string text, GUIStyle style, params GUILayoutOption[] o)

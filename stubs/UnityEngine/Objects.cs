@@ -16,7 +16,6 @@ namespace UnityEngine
 		readonly int id = nextId++;
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public int GetInstanceID() { return id; }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
 		/// <summary>Destroyed objects compare equal to null, as in Unity.</summary>
@@ -48,7 +47,6 @@ namespace UnityEngine
 		{
 			return EngineHost.Clone(original, position, rotation);
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
 		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 		public static Object[] FindObjectsOfType(Type type)
@@ -84,10 +82,6 @@ namespace UnityEngine
 			ownTransform.owner = this;
 			components.Add(ownTransform);
 			EngineHost.Register(this);
-		}
-		public GameObject(string name, params Type[] types) : this(name)
-		{
-			foreach (Type t in types) AddComponent(t);
 		}
 
 		public Transform transform { get { return ownTransform; } }
@@ -128,22 +122,15 @@ namespace UnityEngine
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(string typeName) { return AddComponent(EngineHost.FindType(typeName)); }
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public Component GetComponent(string typeName)
-		{
-			return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == typeName);
-		}
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
-		public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
 		public Component GetComponentInChildren(Type type)
 		{
 			return ownTransform.SelfAndDescendants().Where(t => t.gameObject.activeInHierarchy)
 				.Select(t => t.gameObject.GetComponent(type)).FirstOrDefault(c => c != null);
 		}
-		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive)
 		{
 			return ownTransform.SelfAndDescendants().Where(t => includeInactive || t.gameObject.activeInHierarchy)
@@ -186,8 +173,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return EngineHost.SceneObjects().Where(go => go.activeInHierarchy && go.tag == tag).ToArray();
@@ -207,11 +192,8 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }
-		public Component GetComponent(string typeName) { return owner.GetComponent(typeName); }
 		public Component[] GetComponents(Type type) { return owner.GetComponents(type); }
-		public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
 		public Component GetComponentInChildren(Type type) { return owner.GetComponentInChildren(type); }
-		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 		public Component[] GetComponentsInChildren(Type type) { return owner.GetComponentsInChildren(type); }
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return owner.GetComponentsInChildren(type, includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
@@ -240,7 +222,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started, enableCalled;
-		public bool useGUILayout = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine(string method) { return StartCoroutine(method, null); }
@@ -252,18 +233,9 @@ namespace UnityEngine
 		}
 		/// <summary>Stops the coroutines of this behaviour that were started by this method name.</summary>
 		public void StopCoroutine(string method) { EngineHost.StopCoroutines(this, method); }
-		public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
 
-		public void Invoke(string method, float time) { EngineHost.AddInvoke(this, method, time, -1f); }
-		public void InvokeRepeating(string method, float time, float repeatRate) { EngineHost.AddInvoke(this, method, time, repeatRate); }
-		public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
-		public void CancelInvoke(string method) { EngineHost.CancelInvoke(this, method); }
-		public bool IsInvoking(string method) { return EngineHost.IsInvoking(this, method); }
-
-		public static void print(object message) { Debug.Log(message); }
+		public void Invoke(string method, float time) { EngineHost.AddInvoke(this, method, time); }
 	}
-
-	public enum Space { World = 0, Self = 1 }
 
 	public class Transform : Component, IEnumerable
 	{
@@ -323,10 +295,7 @@ namespace UnityEngine
 		}
 		static float Nz(float f) { return f == 0 ? 1 : f; }
 		public Transform root { get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentTransform) if (t == p) return true; return false; }
 		internal IEnumerable<Transform> SelfAndDescendants()
 		{
 			yield return this;
@@ -344,25 +313,11 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string path) { return Find(path); }
 
 		public Vector3 TransformPoint(Vector3 p) { return localToWorldMatrix.MultiplyPoint3x4(p); }
 		public Vector3 InverseTransformPoint(Vector3 p) { return worldToLocalMatrix.MultiplyPoint3x4(p); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
-		public void Translate(Vector3 v) { Translate(v, Space.Self); }
-		public void Translate(Vector3 v, Space space) { position += space == Space.Self ? TransformDirection(v) : v; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-		public void Rotate(Vector3 eulers, Space space)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
-			if (space == Space.Self) localRot = localRot * q;
-			else rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 axis, float angle) { localRot = localRot * Quaternion.AngleAxis(angle, axis); }
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)
 		{
 			Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -377,7 +332,6 @@ namespace UnityEngine
 			Vector3 d = worldPosition - position;
 			if (d.sqrMagnitude > 1e-12f) rotation = Quaternion.LookRotation(d, worldUp);
 		}
-		public void DetachChildren() { foreach (Transform c in children.ToList()) c.parent = null; }
 	}
 
 	public class Texture : Object

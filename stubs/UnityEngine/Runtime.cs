@@ -30,15 +30,12 @@ namespace UnityEngine
 		internal static Vector3 mouse;
 
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-		public static float GetAxisRaw(string name) { return GetAxis(name); }
 		public static bool GetButton(string name) { return held.Contains(name); }
 		public static bool GetButtonDown(string name) { return held.Contains(name) && !heldLastFrame.Contains(name); }
 		public static bool GetButtonUp(string name) { return !held.Contains(name) && heldLastFrame.Contains(name); }
 		/// <summary>Screen pixels, origin at the bottom left.</summary>
 		public static Vector3 mousePosition { get { return mouse; } }
-		public static bool GetMouseButton(int button) { return GetButton("mouse" + button); }
 		public static bool GetMouseButtonDown(int button) { return GetButtonDown("mouse" + button); }
-		public static bool GetMouseButtonUp(int button) { return GetButtonUp("mouse" + button); }
 		/// <summary>Axes read zero until the host sets them again.</summary>
 		public static void ResetInputAxes() { axes.Clear(); }
 	}
@@ -114,7 +111,6 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue) { return Get(key, 's') ?? defaultValue; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 	}
 
 	public static class Application
@@ -139,7 +135,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 	}
 
