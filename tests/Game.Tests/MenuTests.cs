@@ -257,6 +257,7 @@ public class MenuTests : EngineTest
 	public void OptionsChangeSaveCancelAndComeBack()
 	{
 		ToMenu();
+		Assert.Equal(1f, AudioListener.volume);
 		ClickSprite("Options");
 		Frames(2);
 		Assert.False(Control(Strings.apply).Enabled);
