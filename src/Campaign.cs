@@ -107,9 +107,7 @@ public class Campaign
 		CampaignList.Sort();
 		SaveList();
 		SaveSlot = slot;
-		Instance = new Campaign();
-		Instance.CalculateUpgrades();
-		Instance.SaveToPrefs();
+		Reset();
 	}
 
 	/// <summary>Removes a slot; the last one stays. Deleting the current slot makes the first left
@@ -129,7 +127,6 @@ public class Campaign
 	/// <summary>Starts the current slot over.</summary>
 	public static void Reset() {
 		Instance = new Campaign();
-		Instance.CalculateUpgrades();
 		Instance.SaveToPrefs();
 	}
 
