@@ -55,7 +55,7 @@ public class CargoBay : MonoBehaviour {
 	void OnShipDeath(){
 		// Cargo is wiped on death only in NoCargo scoring mode, and only while the mission is
 		// still running.
-		if(MissionManager.Instance != null && ! MissionManager.Instance.MissionComplete && MissionManager.Instance.Level.scoringMode == LevelConfig.ScoreMode.NoCargo){
+		if(MissionManager.Instance != null && ! MissionManager.Instance.MissionComplete && MissionManager.Instance.Level.scoringMode == ScoringMode.NoCargo){
 			currentCargo = 0;
 		}
 	}

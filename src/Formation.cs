@@ -16,6 +16,21 @@ public class Formation : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// Lays out count slots spacing apart in a V: the first at the rig, then pairs further back on
+	/// either side. Members keep their slots, so it can run again with a new count.
+	/// </summary>
+	public void Init(int count, float spacing) {
+		points = new Vector3[count];
+		for( int i = 1; i < count; i++ ) {
+			int rank = (i + 1) / 2;
+			points[i] = new Vector3((i % 2 == 1 ? 1 : -1) * rank * spacing, 0, -rank * spacing);
+		}
+		GameObject[] old = members ?? new GameObject[0];
+		members = new GameObject[count];
+		System.Array.Copy(old, members, Mathf.Min(old.Length, count));
+	}
+
+	/// <summary>
 	/// Returns the first slot whose member is null or inactive, or -1 when all are taken; members
 	/// must be at least as long as points.
 	/// </summary>

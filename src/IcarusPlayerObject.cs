@@ -70,7 +70,7 @@ public class IcarusPlayerObject : MonoBehaviour {
 		me = transform;
 		// Spawn points are looked up as children of the game object by player number, so the
 		// avatar must be parented there before Start runs.
-		me.parent = GameObject.FindObjectOfType(typeof(MuseMultiplayerGame)).transform;
+		me.parent = (GameObject.FindObjectOfType(typeof(MuseMultiplayerGame)) as MuseMultiplayerGame).transform;
 		walker = this.GetComponent(typeof(CharacterWalker)) as CharacterWalker;
 		animations = this.GetComponentInChildren(typeof(AnimationManager)) as AnimationManager;
 

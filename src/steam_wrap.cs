@@ -28,6 +28,12 @@ public class steam_wrap {
     return ret;
   }
 
+  public static ISteamUserStats SteamUserStats() {
+    IntPtr cPtr = steam_wrapPINVOKE.SteamUserStats();
+    ISteamUserStats ret = (cPtr == IntPtr.Zero) ? null : new ISteamUserStats(cPtr, false);
+    return ret;
+  }
+
   public static ISteamUtils SteamUtils() {
     IntPtr cPtr = steam_wrapPINVOKE.SteamUtils();
     ISteamUtils ret = (cPtr == IntPtr.Zero) ? null : new ISteamUtils(cPtr, false);

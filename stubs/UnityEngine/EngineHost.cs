@@ -95,6 +95,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects.ToList()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear(); scenes.Clear();
+			Physics.touching.Clear();
 			pendingLoad = null; loading = 0; QuitRequested = false; StreamSeconds = 0;
 			Time.frameTime = Time.frameDelta = Time.fixedStepTime = Time.unscaled = 0; Time.frameCount = 0;
 			Time.timeScale = 1f; Time.fixedDeltaTime = 0.02f;
@@ -134,6 +135,7 @@ namespace UnityEngine
 				{
 					Time.fixedStepTime += Time.fixedDeltaTime;
 					foreach (MonoBehaviour b in Behaviours()) if (Runs(b) && b.started) Call(b, "FixedUpdate", null, false);
+					Physics.Step(Time.fixedDeltaTime);
 				}
 			}
 			finally { Time.inFixedStep = false; }

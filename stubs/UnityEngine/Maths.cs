@@ -243,6 +243,12 @@ namespace UnityEngine
 			for (int i = 0; i < 3; i++) { r[i, 0] = cx[i]; r[i, 1] = cy[i]; r[i, 2] = cz[i]; r[i, 3] = pos[i]; }
 			return r;
 		}
+		/// <summary>Writes a column into a copy of the storage, so other copies of this value keep theirs.</summary>
+		public void SetColumn(int col, Vector4 v)
+		{
+			m = (float[])M.Clone();
+			m[col] = v.x; m[4 + col] = v.y; m[8 + col] = v.z; m[12 + col] = v.w;
+		}
 		public Vector3 MultiplyPoint3x4(Vector3 p)
 		{
 			return new Vector3(
@@ -347,6 +353,7 @@ namespace UnityEngine
 		public const float Deg2Rad = PI / 180f;
 		public const float Rad2Deg = 180f / PI;
 		public static float Sin(float f) { return (float)Math.Sin(f); }
+		public static float Tan(float f) { return (float)Math.Tan(f); }
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int f) { return Math.Abs(f); }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }

@@ -11,6 +11,23 @@ namespace UnityEngine
 		public bool orthographic;
 		public float fieldOfView = 60f;
 
+		/// <summary>View space as Unity has it: the camera looks down its negative z.</summary>
+		public Matrix4x4 cameraToWorldMatrix { get { return transform.localToWorldMatrix * Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1, 1, -1)); } }
+		/// <summary>Perspective projection of the screen's aspect; z is the depth in world units.</summary>
+		public Vector3 WorldToViewportPoint(Vector3 p)
+		{
+			Vector3 v = transform.InverseTransformPoint(p);
+			Vector3 s = transform.lossyScale;
+			v = new Vector3(v.x * s.x, v.y * s.y, v.z * s.z);
+			float h = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * v.z, w = h * Screen.width / Screen.height;
+			return new Vector3(0.5f + 0.5f * v.x / w, 0.5f + 0.5f * v.y / h, v.z);
+		}
+		public Vector3 WorldToScreenPoint(Vector3 p)
+		{
+			Vector3 v = WorldToViewportPoint(p);
+			return new Vector3(v.x * Screen.width, v.y * Screen.height, v.z);
+		}
+
 		/// <summary>The first enabled camera tagged MainCamera.</summary>
 		public static Camera main
 		{
@@ -51,7 +68,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool loop;
-		public float volume = 1f;
+		public float volume = 1f, pitch = 1f, minVolume, maxVolume = 1f, rolloffFactor = 1f;
 		public bool ignoreListenerVolume;
 		float startedAt = float.NaN, pausedAt = float.NaN, oneShotUntil;
 
@@ -72,6 +89,17 @@ namespace UnityEngine
 		}
 		public void Pause() { if (!float.IsNaN(startedAt)) pausedAt = Time.time; }
 		public void Stop() { startedAt = pausedAt = float.NaN; }
+		/// <summary>Plays the clip from a new object at the point, which goes when the clip ends.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			if (clip == null) return;
+			GameObject go = new GameObject("One shot audio");
+			go.transform.position = position;
+			AudioSource a = go.AddComponent<AudioSource>();
+			a.clip = clip;
+			a.Play();
+			Object.Destroy(go, clip.length);
+		}
 		public void PlayOneShot(AudioClip shot)
 		{
 			if (shot != null) oneShotUntil = Mathf.Max(oneShotUntil, Time.time + shot.length);

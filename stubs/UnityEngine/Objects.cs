@@ -189,6 +189,10 @@ namespace UnityEngine
 		public bool CompareTag(string t) { return owner.tag == t; }
 		/// <summary>Unity 4's shortcut to the object's Renderer.</summary>
 		public Renderer renderer { get { return owner.GetComponent<Renderer>(); } }
+		public Collider collider { get { return owner.GetComponent<Collider>(); } }
+		public Rigidbody rigidbody { get { return owner.GetComponent<Rigidbody>(); } }
+		public Light light { get { return owner.GetComponent<Light>(); } }
+		public Camera camera { get { return owner.GetComponent<Camera>(); } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }

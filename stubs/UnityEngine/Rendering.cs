@@ -8,6 +8,8 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Texture mainTexture;
+		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		public void SetTexture(string name, Texture value) { textures[name] = value; }
 	}
 
 	public class ScriptableObject : Object
@@ -65,5 +67,45 @@ namespace UnityEngine
 
 	public class MeshRenderer : Renderer
 	{
+	}
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+	}
+
+	public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
+
+	public class Cubemap : Texture
+	{
+	}
+
+	public class Light : Behaviour
+	{
+		public float intensity = 1f;
+		public Color color = Color.white;
+	}
+
+	public class LensFlare : Behaviour
+	{
+		public float brightness = 1f;
+		public Color color = Color.white;
+	}
+
+	/// <summary>Keeps the global shader values the game sets.</summary>
+	public static class Shader
+	{
+		public static readonly Dictionary<string, object> Globals = new Dictionary<string, object>();
+		public static void SetGlobalColor(string name, Color value) { Globals[name] = value; }
+		public static void SetGlobalMatrix(string name, Matrix4x4 value) { Globals[name] = value; }
+		public static void SetGlobalTexture(string name, Texture value) { Globals[name] = value; }
+	}
+
+	/// <summary>Editor drawing of the selected object: there is no editor here.</summary>
+	public static class Gizmos
+	{
+		public static Color color;
+		public static void DrawSphere(Vector3 center, float radius) { }
+		public static void DrawLine(Vector3 from, Vector3 to) { }
+		public static void DrawRay(Vector3 from, Vector3 direction) { }
 	}
 }

@@ -35,16 +35,20 @@ namespace UnityEngine
 		public static bool GetButtonUp(string name) { return !held.Contains(name) && heldLastFrame.Contains(name); }
 		/// <summary>Screen pixels, origin at the bottom left.</summary>
 		public static Vector3 mousePosition { get { return mouse; } }
+		/// <summary>A key is held as the button of its KeyCode name.</summary>
+		public static bool GetKeyDown(KeyCode key) { return GetButtonDown(key.ToString()); }
 		public static bool GetMouseButtonDown(int button) { return GetButtonDown("mouse" + button); }
 		/// <summary>Axes read zero until the host sets them again.</summary>
 		public static void ResetInputAxes() { axes.Clear(); }
 	}
 
+	public enum KeyCode { Escape = 27 }
+
 	public static class Screen
 	{
 		public static int width { get; internal set; } = 1024;
 		public static int height { get; internal set; } = 768;
-		public static bool fullScreen;
+		public static bool fullScreen, lockCursor;
 		/// <summary>The sizes a monitor of this machine would offer.</summary>
 		public static Resolution[] resolutions
 		{
@@ -130,6 +134,13 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Debug.Log("Open URL: " + url); }
 		/// <summary>Ends the host's frame loop.</summary>
 		public static void Quit() { EngineHost.QuitRequested = true; }
+	}
+
+	/// <summary>Nothing is measured here.</summary>
+	public static class Profiler
+	{
+		public static void BeginSample(string name) { }
+		public static void EndSample() { }
 	}
 
 	public static class Debug

@@ -6,6 +6,9 @@
  * Without a readable file SteamAPI_Init fails. While the API runs, each SteamAPI_RunCallbacks
  * reads the file again and, when the name or the avatar tag changed, delivers a persona change
  * (the Name and/or Avatar flag) to every connected UserCallbackAdapter, on the calling thread.
+ * The user's stats and achievements are kept in the file beside it named STEAM_USER_FILE.stats,
+ * one "stat NAME VALUE" or "achievement NAME" per line: RequestCurrentStats reads it and
+ * StoreStats writes it. Every stat name is known and starts at 0.
  * Build: cc -shared -fPIC -o libsteam_wrap.so steam_wrap.c
  */
 #include <stdint.h>
@@ -40,7 +43,16 @@ static int running;
 static struct user current;
 static struct adapter *adapters;
 static struct persona_state_change last_change; /* stays valid until the next change */
-static int user_interface, friends_interface;     /* their addresses are the interface pointers */
+static int user_interface, friends_interface, user_stats_interface; /* their addresses are the interface pointers */
+
+enum { MAX_STATS = 128 };
+struct stat_entry {
+	char name[128];
+	int value;
+	int achieved; /* 1: an achievement, 0: a stat */
+};
+static struct stat_entry stats[MAX_STATS];
+static int stat_count;
 
 /* Reads the user file; returns 0 when there is none or its first line is no SteamID. */
 static int read_user(struct user *u)
@@ -112,6 +124,93 @@ void CSharp_SteamAPI_RunCallbacks(void)
 void *CSharp_SteamUser(void)
 {
 	return running ? &user_interface : NULL;
+}
+
+void *CSharp_SteamUserStats(void)
+{
+	return running ? &user_stats_interface : NULL;
+}
+
+static int stats_path(char *path, size_t size)
+{
+	const char *user_file = getenv("STEAM_USER_FILE");
+	return user_file != NULL && snprintf(path, size, "%s.stats", user_file) < (int)size;
+}
+
+static struct stat_entry *find_stat(const char *name, int achievement, int add)
+{
+	int i;
+	for (i = 0; i < stat_count; i++)
+		if (stats[i].achieved == achievement && strcmp(stats[i].name, name) == 0)
+			return &stats[i];
+	if (!add || stat_count == MAX_STATS || strlen(name) >= sizeof stats[0].name)
+		return NULL;
+	memset(&stats[stat_count], 0, sizeof stats[0]);
+	strcpy(stats[stat_count].name, name);
+	stats[stat_count].achieved = achievement;
+	return &stats[stat_count++];
+}
+
+unsigned int CSharp_ISteamUserStats_RequestCurrentStats(void *self)
+{
+	char path[1024], line[256], name[128];
+	int value;
+	FILE *f;
+	if (!running || !stats_path(path, sizeof path))
+		return 0;
+	stat_count = 0;
+	if ((f = fopen(path, "r")) == NULL)
+		return 1;
+	while (fgets(line, sizeof line, f) != NULL) {
+		struct stat_entry *e;
+		if (sscanf(line, "stat %127s %d", name, &value) == 2 && (e = find_stat(name, 0, 1)) != NULL)
+			e->value = value;
+		else if (sscanf(line, "achievement %127s", name) == 1)
+			find_stat(name, 1, 1);
+	}
+	fclose(f);
+	return 1;
+}
+
+unsigned int CSharp_ISteamUserStats_GetStat__SWIG_0(void *self, const char *name, int *data)
+{
+	struct stat_entry *e;
+	if (name == NULL || data == NULL)
+		return 0;
+	e = find_stat(name, 0, 0);
+	*data = e != NULL ? e->value : 0;
+	return 1;
+}
+
+unsigned int CSharp_ISteamUserStats_SetStat__SWIG_0(void *self, const char *name, int data)
+{
+	struct stat_entry *e = name != NULL ? find_stat(name, 0, 1) : NULL;
+	if (e == NULL)
+		return 0;
+	e->value = data;
+	return 1;
+}
+
+unsigned int CSharp_ISteamUserStats_SetAchievement(void *self, const char *name)
+{
+	return name != NULL && find_stat(name, 1, 1) != NULL;
+}
+
+unsigned int CSharp_ISteamUserStats_StoreStats(void *self)
+{
+	char path[1024];
+	FILE *f;
+	int i;
+	if (!running || !stats_path(path, sizeof path) || (f = fopen(path, "w")) == NULL)
+		return 0;
+	for (i = 0; i < stat_count; i++) {
+		if (stats[i].achieved)
+			fprintf(f, "achievement %s\n", stats[i].name);
+		else
+			fprintf(f, "stat %s %d\n", stats[i].name, stats[i].value);
+	}
+	fclose(f);
+	return 1;
 }
 
 void *CSharp_SteamFriends(void)
