@@ -13,7 +13,7 @@ public static class Scenes
 		EngineHost.AddScene("menu", MenuScene);
 		EngineHost.AddScene("lobby", Empty);
 		foreach (IcarusLevel level in IcarusLevel.AllLevels())
-			EngineHost.AddScene(level.sceneName, Empty);
+			EngineHost.AddScene(level.sceneName, MissionScene);
 		EngineHost.AddScene("testmenu", TestMenuScene);
 		EngineHost.AddScene("singlecharacter", SingleCharacterScene);
 	}
@@ -102,6 +102,225 @@ public static class Scenes
 	}
 
 	static void Empty() { }
+
+	/// <summary>A mission, the same for every level (MissionManager takes the level's data): the
+	/// airship with its parts, repair points and gun mounts, the player, the camera, two waves of
+	/// pirate fleets, the HUD and windows, the sky and the sun.</summary>
+	static void MissionScene()
+	{
+		GameObject game = new GameObject("Game");
+		game.AddComponent<MuseBase.Multiplayer.Unity.MuseMultiplayerGame>();
+		Child("1", game, new Vector3(0, 1, 0));
+
+		GameObject ship = new GameObject("Icarus");
+		ShipManager manager = ship.AddComponent<ShipManager>();
+		manager.forwardSpeed = 25f;
+		string[] parts = { "zeppelin_hitbox", "engine_left_hitbox", "engine_right_hitbox", "rigging_hitbox", "hull_hitbox" };
+		string[] points = { "Zeppelin", "L. Engine", "R. Engine", "Rigging", "Cargo Bay" };
+		string[] tips = { "RepairZeppelin", "RepairLeftEngine", "RepairRightEngine", "RepairRigging", "RepairCargoBay" };
+		Vector3[] places = { new Vector3(0, 12, 0), new Vector3(-6, 3, -8), new Vector3(6, 3, -8), new Vector3(0, 6, 4), new Vector3(0, -2, 0) };
+		manager.repairPoints = new RepairPoint[parts.Length];
+		for (int i = 0; i < parts.Length; i++)
+		{
+			GameObject part = Child(parts[i], ship, places[i]);
+			part.tag = "AutoTurretTarget";
+			part.AddComponent<SphereCollider>().radius = i == 0 ? 8f : 3f;
+			Target target = part.AddComponent<Target>();
+			target.life = i == 0 ? 400f : 200f;
+			target.helpAtHealth = 0.5f;
+			target.helpKey = tips[i];
+			GameObject point = Child(points[i], ship, new Vector3(places[i].x * 0.5f, 1, places[i].z * 0.5f));
+			SphereCollider area = point.AddComponent<SphereCollider>();
+			area.isTrigger = true;
+			area.radius = 1.5f;
+			manager.repairPoints[i] = point.AddComponent<RepairPoint>();
+			manager.repairPoints[i].repairTarget = target;
+		}
+		manager.hull = manager.repairPoints[0].repairTarget;
+		manager.cargo = manager.repairPoints[4].repairTarget.gameObject.AddComponent<CargoBay>();
+		manager.gunPrefabs = new GameObject[8];
+		foreach (Guns.Type type in System.Enum.GetValues(typeof(Guns.Type)))
+			manager.gunPrefabs[(int)type] = Gun(type);
+		Vector3[] mounts = { new Vector3(0, 1, 10), new Vector3(-4, 1, 0), new Vector3(4, 1, 0), new Vector3(0, 1, -10) };
+		foreach (Guns.Location location in System.Enum.GetValues(typeof(Guns.Location)))
+		{
+			GameObject mount = Child(location.ToString(), ship, mounts[(int)location]);
+			mount.transform.rotation = Quaternion.Euler(0, 90 * (int)location, 0);
+			mount.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
+			mount.AddComponent<GunMount>().location = location;
+			mount.GetComponent<GunMount>().dismountPoint = new Vector3(0, 0, -1.5f);
+		}
+
+		GameObject player = new GameObject("Player");
+		player.tag = "Player";
+		player.AddComponent<CharacterController>();
+		player.AddComponent<CharacterWalker>();
+		player.AddComponent<MouseLook>().axes = MouseLook.RotationAxes.MouseX;
+		player.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
+		IcarusPlayerObject avatar = player.AddComponent<IcarusPlayerObject>();
+		avatar.hostModel = Avatar("Host");
+		avatar.guestModel = Avatar("Guest");
+		avatar.playerTextures = new[] { Art.Image("host skin", 256, 256), Art.Image("guest skin", 256, 256) };
+		avatar.playerNormals = new[] { Art.Image("host normals", 256, 256), Art.Image("guest normals", 256, 256) };
+
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<PlayerCamera>().focus = player.transform;
+
+		GameObject mission = new GameObject("Mission");
+		MissionManager missionManager = mission.AddComponent<MissionManager>();
+		missionManager.waveSpacing = 30f;
+		missionManager.upgrades1 = new[] { new Upgrade { type = UpgradeType.Gun, gun = Guns.Type.SuperGatling, count = 1 } };
+		missionManager.upgrades2 = new[] { new Upgrade { type = UpgradeType.Armor, count = 1 } };
+		Transform aim = manager.hull.transform;
+		missionManager.waves = new[] {
+			new Wave { preWaveDelay = 5f, activated = new[] { Fleet("Dusters", mission, EnemyConstants.Duster, 3, StrafeMode.Triangular, aim) }, activateDelays = new[] { 0f } },
+			new Wave { preWaveDelay = 10f, activated = new[] { Fleet("Gunships", mission, EnemyConstants.Gunship, 2, StrafeMode.Circular, aim),
+				Fleet("Aces", mission, EnemyConstants.Ace, 2, StrafeMode.Flank, aim) }, activateDelays = new[] { 0f, 5f } }
+		};
+
+		GameObject hud = SpriteUI("HUD");
+		SpriteHUD sprites = hud.AddComponent<SpriteHUD>();
+		sprites.TrajanProBold30 = sprites.TrajanProBold30Grad = sprites.TrajanProBold12Grad = Art.Font("hud font");
+		sprites.fullyRepairedSound = Art.Sound("repaired", 1f);
+		hud.AddComponent<SpriteTutorial>().tutFont = sprites.TrajanProBold30;
+		HUD windows = hud.AddComponent<HUD>();
+		windows.radarWedge = Art.Image("radar wedge", 200, 200);
+		windows.dialTexture = Art.Image("dial", 64, 64);
+		windows.cargoFull = Art.Image("cargo full", 200, 16);
+		windows.cargoEmpty = Art.Image("cargo empty", 200, 16);
+		IcarusGameWindows screens = hud.AddComponent<IcarusGameWindows>();
+		screens.armorIcon = Art.Image("armor icon", 64, 64);
+		screens.selectionGlow = Art.Image("selection glow", 128, 128);
+		screens.controls = Art.Image("controls tutorial", 840, 480);
+		screens.repair1 = Art.Image("repair tutorial 1", 840, 480);
+		screens.repair2 = Art.Image("repair tutorial 2", 840, 480);
+		screens.guns1 = Art.Image("gun tutorial 1", 840, 480);
+		screens.guns2 = Art.Image("gun tutorial 2", 840, 480);
+		screens.youAreHere = Art.Image("you are here", 50, 50);
+		hud.AddComponent<PopupHelp>().openTipSound = Art.Sound("tip", 0.5f);
+		hud.AddComponent<LockCursor>();
+
+		new GameObject("Sky").AddComponent<SkyManager>();
+		GameObject sun = new GameObject("Sun");
+		sun.AddComponent<Light>();
+		sun.AddComponent<LensFlare>();
+		sun.AddComponent<CelestialLight>();
+		new GameObject("Explosions").AddComponent<ExplosionSystem>().bang = Art.Sound("bang", 1.5f);
+	}
+
+	static GameObject Child(string name, GameObject parent, Vector3 localPosition)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		go.transform.localPosition = localPosition;
+		return go;
+	}
+
+	/// <summary>A shot: a small trigger sphere that flies and does damage to the other side.</summary>
+	static GameObject Shot(string name, Allegiance side, float damage)
+	{
+		GameObject shot = new GameObject(name);
+		shot.AddComponent<Rigidbody>().useGravity = false;
+		SphereCollider c = shot.AddComponent<SphereCollider>();
+		c.isTrigger = true;
+		c.radius = 1f;
+		DamageSource d = shot.AddComponent<DamageSource>();
+		d.side = side;
+		d.damage = damage;
+		d.showHitsInHUD = side == Allegiance.Icarus;
+		return EngineHost.Prefab(shot);
+	}
+
+	/// <summary>A gun of this type: its seat, and the barrel that fires from the pitch joint.</summary>
+	static GameObject Gun(Guns.Type type)
+	{
+		GameObject gun = new GameObject(type.ToString());
+		gun.AddComponent<CapsuleCollider>().isTrigger = true;
+		GunSeat seat = gun.AddComponent<GunSeat>();
+		seat.gunType = type;
+		seat.ammunition = 30;
+		seat.reloadTime = 3f;
+		seat.maxAngles = new Vector3(30, 60, 0);
+		seat.invert = 1;
+		seat.tipKey = type.ToString().ToLower().Replace("super", "").Replace("lightning", "tesla");
+		GameObject yaw = Child("yaw", gun, Vector3.zero);
+		GameObject pitch = Child("pitch", yaw, new Vector3(0, 1, 0));
+		GameObject barrel = Child("barrel", pitch, new Vector3(0, 0, 1));
+		SpawnPoint shooter = barrel.AddComponent<SpawnPoint>();
+		shooter.prefab = Shot(type + " shot", Allegiance.Icarus, 10f);
+		shooter.launchSpeed = 300f;
+		shooter.lifetime = 5f;
+		seat.yawTransform = yaw.transform;
+		seat.pitchTransform = pitch.transform;
+		seat.focus = Child("focus", pitch, new Vector3(0, 0.5f, -1)).transform;
+		return EngineHost.Prefab(gun);
+	}
+
+	/// <summary>The player's model: the animated character with its skinned mesh.</summary>
+	static GameObject Avatar(string name)
+	{
+		GameObject model = new GameObject(name);
+		model.AddComponent<Animation>();
+		model.AddComponent<AnimationManager>().animations = new[] { Clip("idle", WrapMode.Loop, true), Clip("walk", WrapMode.Loop, false), Clip("gunner", WrapMode.Loop, false) };
+		Child("Body", model, Vector3.zero).AddComponent<SkinnedMeshRenderer>().material = Art.Blank(name + " skin");
+		return EngineHost.Prefab(model);
+	}
+
+	/// <summary>A pirate fleet under the mission: its spawn point ahead of the ship facing it, the
+	/// formation rig, and the plane of this type with its auto turret.</summary>
+	static SpawnPoint Fleet(string name, GameObject mission, string typeKey, int count, StrafeMode attack, Transform target)
+	{
+		GameObject fleetObject = Child(name, mission, new Vector3(0, 30, 400));
+		fleetObject.transform.rotation = Quaternion.Euler(0, 180, 0);
+		fleetObject.tag = "Pirate";
+		SpawnPoint spawn = fleetObject.AddComponent<SpawnPoint>();
+		spawn.defaultTarget = target;
+		spawn.spread = 20f;
+
+		GameObject plane = new GameObject(typeKey);
+		plane.AddComponent<SphereCollider>().radius = 3f;
+		plane.AddComponent<Rigidbody>().isKinematic = true;
+		plane.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
+		FormationFlyer flyer = plane.AddComponent<FormationFlyer>();
+		flyer.typeKey = typeKey;
+		flyer.speed = typeKey == EnemyConstants.Ace ? 1.2f : 1f;
+		flyer.useGravity = false;
+		flyer.turnSpeed = 2f;
+		flyer.damping = 1f;
+		flyer.preferredRange = 400f;
+		Target life = plane.AddComponent<Target>();
+		life.side = Allegiance.Pirate;
+		life.life = typeKey == EnemyConstants.Gunship ? 60f : 30f;
+		GameObject turret = Child("turret", plane, new Vector3(0, 0, 2));
+		turret.AddComponent<RadarBlip>();
+		AutoTurret gun = turret.AddComponent<AutoTurret>();
+		gun.startDelay = 5f;
+		SpawnPoint barrel = turret.AddComponent<SpawnPoint>();
+		barrel.prefab = Shot(typeKey + " shot", Allegiance.Pirate, 2f);
+		barrel.launchSpeed = 200f;
+		barrel.rechargeTime = 0.2f;
+		barrel.lifetime = 3f;
+		spawn.prefab = EngineHost.Prefab(plane);
+
+		GameObject rig = new GameObject("Formation");
+		rig.AddComponent<Formation>();
+		Strafer strafer = rig.AddComponent<Strafer>();
+		strafer.useGravity = false;
+		strafer.runDistance = 800f;
+		strafer.speed = 81f;
+		strafer.turnSpeed = 2.2f;
+		strafer.damping = 1f;
+		strafer.avoidanceWeight = strafer.groupWeight = 0f;
+		EnemyFleet fleet = fleetObject.AddComponent<EnemyFleet>();
+		fleet.formation = EngineHost.Prefab(rig);
+		fleet.enemyCount = count;
+		fleet.attackBehaviour = attack;
+		fleet.reinforcementDelay = 20f;
+		fleet.maxReinforcements = count * 3;
+		return spawn;
+	}
 
 	/// <summary>The splash offering the full version before the menu.</summary>
 	static void UpsellScene()

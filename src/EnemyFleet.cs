@@ -36,6 +36,12 @@ public class EnemyFleet : MonoBehaviour {
 	public bool infiniteEnemies;
 	private bool launched;
 	
+	// The fleet launches through the spawn point on its own object, and is found by name online
+	void Awake() {
+		spawnPoint = GetComponent(typeof(SpawnPoint)) as SpawnPoint;
+		ByName[name] = this;
+	}
+	
 // Mission-start event, fleets instantiate
 	public void OnMissionStart() {
 		GameObject f = Instantiate(formation, base.transform.position + (base.transform.forward*100), base.transform.rotation) as GameObject;

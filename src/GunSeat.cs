@@ -95,6 +95,46 @@ public class GunSeat : MonoBehaviour {
 		get { return reloadingFor/reloadTime; }
 	}
 	
+	void Awake(){
+		me = transform;
+		shooter = GetComponentInChildren(typeof(SpawnPoint)) as SpawnPoint;
+		barrel = shooter.transform;
+		startAngles = new Vector3(pitchTransform.localEulerAngles.x, yawTransform.localEulerAngles.y, 0);
+		lookAwayLimit = new Vector2(maxAngles.x, maxAngles.y);
+		originalFocusR = focus.localRotation;
+		originalFocusP = focus.localPosition;
+		lerp = new InterpolatedQuaternion(pitchTransform.localRotation, 4.0f);
+		currentAmmunition = ammunition;
+	}
+
+	/// <summary>
+	/// The mount hands over its network object before the first frame, so the seat listens to it
+	/// from here.
+	/// </summary>
+	void Start(){
+		if(!registered){
+			SpriteHUD.Instance.RegisterGun(this);
+			registered = true;
+		}
+		if(remote != null){
+			remote.onRemoteUpdate += OnRemoteUpdate;
+			remote.onCustomEvent += OnCustomEvent;
+			fireEvent = new MuseEvent(remote.MyView.Id, FireAction, MuseEvent.Scope.Public);
+		}
+	}
+
+	void Update(){
+		// Lock-on looks inside the middle of the screen, sightRatio of its size each way.
+		sightRect = new Rect(Screen.width * (0.5f - sightRatio), Screen.height * (0.5f - sightRatio), Screen.width * sightRatio * 2, Screen.height * sightRatio * 2);
+		UseTest();
+		if(LocalObject){
+			LocalUpdate();
+		}else{
+			RemoteUpdate();
+		}
+		SendUpdates();
+	}
+
 	void SetGunName(string gunName){
 		name = gunName;
 	}

@@ -459,6 +459,22 @@ public class IcarusGameWindows : MonoBehaviour
 
 	}
 
+	/// <summary>
+	/// Draws the screens back to front: pause, the end of the mission once it is complete, the
+	/// connection warning, and the tutorial over them all.
+	/// </summary>
+	void OnGUI()
+	{
+		GUI.skin = MuseWinSettings.PrimarySkin;
+		pauseWindow.Draw();
+		if (MissionManager.Instance != null && MissionManager.Instance.MissionComplete)
+		{
+			endWindow.Draw();
+		}
+		connectionError.Draw();
+		tutorialWindow.Draw();
+	}
+
 	public void CloseTutorial()
 	{
 		tutorialWindow.Close();

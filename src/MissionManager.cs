@@ -78,8 +78,8 @@ public class MissionManager : MonoBehaviour
     {
         get
         {
-            return (distanceTraveled >= level.distance
-                    && level != null && level.scoringMode == ScoringMode.Distance);
+            return (level != null && distanceTraveled >= level.distance
+                    && level.scoringMode == ScoringMode.Distance);
         }
     }
 
@@ -392,7 +392,7 @@ public class MissionManager : MonoBehaviour
         complete = true;
         // The clamp makes the distance read exactly the destination. Cargo is stored per scene as
         // a floored percentage and kept only if higher, e.g. 0.876 gives 87.
-        if (distanceTraveled > level.distance && level.scoringMode == ScoringMode.Distance)
+        if (distanceTraveled >= level.distance && level.scoringMode == ScoringMode.Distance)
         {
             distanceTraveled = level.distance;
             if (Campaign.Instance != null && ShipManager.Instance != null)
@@ -485,7 +485,7 @@ public class MissionManager : MonoBehaviour
                     string key = c.Key;
                     int value = c.Value;
                     Debug.Log(key + ":" + value);
-                    if (value < CargoField)
+                    if (value < 100)
                     {
                         expedition2 = false;
                     }
@@ -521,7 +521,7 @@ public class MissionManager : MonoBehaviour
         }
 
         // The host reclaims an uncontrolled object before sending.
-        if (remoteObject.IsUncontrolled && MuseBase.Multiplayer.Unity.MuseMultiplayerGame.Current.IsHost)
+        if (remoteObject != null && remoteObject.IsUncontrolled && MuseBase.Multiplayer.Unity.MuseMultiplayerGame.Current.IsHost)
         {
             remoteObject.TakeControl();
         }

@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's airship. At the start it fits each gun mount with the gun the campaign chose for
-/// that mount on this level, then tells the mission the ship has loaded. When its hull is
+/// that mount on this level, then tells every object that the ship has loaded; it gets under way
+/// when the mission starts. When its hull is
 /// destroyed every part of the ship hears OnShipDeath, and the mission ends.
 /// </summary>
 public class ShipManager : MonoBehaviour
@@ -21,10 +22,10 @@ public class ShipManager : MonoBehaviour
 	/// <summary>The server time of the ship's last update from the network, in microseconds.</summary>
 	public long lastRemoteUpdate;
 
-	bool dead;
+	bool underway, dead;
 
 	public float ForwardSpeed {
-		get { return dead ? 0f : forwardSpeed; }
+		get { return underway && !dead ? forwardSpeed : 0f; }
 	}
 
 	void Awake() {
@@ -45,8 +46,12 @@ public class ShipManager : MonoBehaviour
 		}
 		// The guns wake during this frame; the mission starts on the next.
 		yield return 0;
-		if (MissionManager.Instance != null)
-			MissionManager.Instance.SendMessage("OnShipLoaded");
+		foreach (GameObject go in FindObjectsOfType(typeof(GameObject)))
+			go.SendMessage("OnShipLoaded", SendMessageOptions.DontRequireReceiver);
+	}
+
+	void OnMissionStart() {
+		underway = true;
 	}
 
 	void Update() {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Launches copies of its prefab from its own place: one per Spawn(), or one each time it has
+/// Launches copies of its prefab from its own place, up to spread units off it: one per Spawn(), or one each time it has
 /// recharged while spawn is set. Each copy hears where it came from (SetSpawnSource), its target
 /// (SetSpawnTarget) and whether this machine simulates it (SetLocal), takes the launch speed on its
 /// rigidbody, and this object hears OnSpawn(copy).
@@ -13,6 +13,7 @@ public class SpawnPoint : MonoBehaviour
 	public bool spawn;
 	public float rechargeTime = 0.1f;
 	public float launchSpeed;
+	public float spread;
 	/// <summary>Seconds a copy lives; 0 keeps it.</summary>
 	public float lifetime;
 	public bool localObject = true;
@@ -36,7 +37,8 @@ public class SpawnPoint : MonoBehaviour
 
 	public void Spawn() {
 		recharge = rechargeTime;
-		GameObject copy = Instantiate(prefab, transform.position, transform.rotation) as GameObject;
+		Vector3 at = transform.position + Random.insideUnitSphere * spread;
+		GameObject copy = Instantiate(prefab, at, transform.rotation) as GameObject;
 		copy.SendMessage("SetSpawnSource", transform, SendMessageOptions.DontRequireReceiver);
 		if (defaultTarget != null)
 			copy.SendMessage("SetSpawnTarget", defaultTarget, SendMessageOptions.DontRequireReceiver);
