@@ -11,99 +11,8 @@ using Xunit;
 
 /// <summary>The menu scene, reached from the start as a player reaches it, with the services
 /// stand-in running.</summary>
-public class MenuTests : EngineTest
+public class MenuTests : PlayerTest
 {
-	readonly string userFile = Path.GetTempFileName();
-	ServiceServer server;
-	string log = "";
-
-	public MenuTests()
-	{
-		File.WriteAllText(userFile, "76561197960287930\nTest Pilot\navatar1\n");
-		setenv("STEAM_USER_FILE", userFile, 1);
-		// A new run of the program: the menu's first-load work happens again.
-		typeof(Menu).GetField("initialAwake", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
-		typeof(MuseGames).GetProperty("User").SetValue(null, null);
-		Menu.InCampaign = false;
-		IcarusLevel.IsFullVersion = false;
-		QualitySettings.currentLevel = QualityLevel.Good;
-		AudioListener.volume = 1f;
-	}
-
-	public override void Dispose()
-	{
-		if (server != null) server.Stop();
-		SteamFacade.Instance.ShutDown();
-		unsetenv("STEAM_USER_FILE");
-		File.Delete(userFile);
-		base.Dispose();
-	}
-
-	/// <summary>From the start scene through the upsell splash to the menu, with the service running.</summary>
-	void ToMenu(int serviceVersion = 12)
-	{
-		if (server == null)
-		{
-			server = new ServiceServer(MuseConfig.ServicePort, serviceVersion);
-			server.Start();
-		}
-		Scenes.Register();
-		log += Capture(() =>
-		{
-			EngineHost.LoadScene("start");
-			EngineHost.Seconds(2f);
-			Assert.True(EngineHost.Press("continue"));
-			EngineHost.Step(3);
-			Assert.Equal("menu", Application.loadedLevelName);
-			EngineHost.Seconds(1f);
-		});
-	}
-
-	void Frames(int n) { log += Capture(() => EngineHost.Step(n)); }
-	void Seconds(float s) { log += Capture(() => EngineHost.Seconds(s)); }
-
-	static string[] Shown() { return EngineHost.GuiControls.Select(c => c.Text).ToArray(); }
-	static EngineHost.Control Control(string text) { return EngineHost.GuiControls.First(c => c.Text == text); }
-
-	void Press(string text)
-	{
-		Assert.True(EngineHost.Press(text), "no control " + text + " in " + string.Join(" | ", Shown()));
-		Frames(1);
-	}
-
-	/// <summary>The host's sprites command, as text lines.</summary>
-	static string[] Sprites()
-	{
-		StringWriter output = new StringWriter();
-		Program.Run("sprites", output);
-		return output.ToString().Split('\n');
-	}
-
-	static string SpriteLine(string text) { return Sprites().First(l => l.StartsWith("text \"" + text + "\"")); }
-
-	static Vector2 Centre(string line)
-	{
-		Match m = Regex.Match(line, @"x (-?\d+)\.\.(-?\d+) y (-?\d+)\.\.(-?\d+)");
-		return new Vector2((float.Parse(m.Groups[1].Value) + float.Parse(m.Groups[2].Value)) / 2, (float.Parse(m.Groups[3].Value) + float.Parse(m.Groups[4].Value)) / 2);
-	}
-
-	void ClickSprite(string text)
-	{
-		Vector2 at = Centre(SpriteLine(text));
-		EngineHost.SetMouse(at.x, at.y);
-		Frames(2);
-		EngineHost.SetButton("mouse0", true);
-		Frames(1);
-		EngineHost.SetButton("mouse0", false);
-		Frames(1);
-	}
-
-	void Hover(EngineHost.Control control)
-	{
-		EngineHost.SetMouse(control.Area.center.x, control.Area.center.y);
-		Frames(3);
-	}
-
 	[Fact]
 	public void MainMenuShowsItsEntriesAndSignsIn()
 	{
@@ -130,22 +39,6 @@ public class MenuTests : EngineTest
 		Assert.DoesNotContain("Sign in", Shown());
 		Assert.False(IcarusLevel.IsFullVersion);
 		Assert.False(IcarusLevel.Get("thebreach").IsUnlocked);
-	}
-
-	/// <summary>A saved campaign that has beaten these levels.</summary>
-	static void Beaten(params string[] levels)
-	{
-		Campaign.LoadFromPrefs();
-		Campaign.Instance.unlocked.AddRange(levels);
-		Campaign.Instance.AddUpgrade("gatheringstorm", new Upgrade { type = UpgradeType.Gun, gun = Guns.Type.Cannon, count = 1 });
-		Campaign.Instance.SaveToPrefs();
-	}
-
-	void ToMap()
-	{
-		ClickSprite("Campaign");
-		Seconds(2.5f);
-		Assert.Contains("Select a route", Shown());
 	}
 
 	[Fact]
