@@ -285,11 +285,11 @@ public static class Scenes
 		plane.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
 		FormationFlyer flyer = plane.AddComponent<FormationFlyer>();
 		flyer.typeKey = typeKey;
-		flyer.speed = typeKey == EnemyConstants.Ace ? 1.2f : 1f;
+		flyer.speed = typeKey == EnemyConstants.Ace ? 0.5f : 0.4f;
 		flyer.useGravity = false;
 		flyer.turnSpeed = 2f;
 		flyer.damping = 1f;
-		flyer.preferredRange = 400f;
+		flyer.preferredRange = 150f;
 		Target life = plane.AddComponent<Target>();
 		life.side = Allegiance.Pirate;
 		life.life = typeKey == EnemyConstants.Gunship ? 60f : 30f;
@@ -297,6 +297,7 @@ public static class Scenes
 		turret.AddComponent<RadarBlip>();
 		AutoTurret gun = turret.AddComponent<AutoTurret>();
 		gun.startDelay = 5f;
+		gun.range = 400f;
 		SpawnPoint barrel = turret.AddComponent<SpawnPoint>();
 		barrel.prefab = Shot(typeKey + " shot", Allegiance.Pirate, 2f);
 		barrel.launchSpeed = 200f;
@@ -308,8 +309,8 @@ public static class Scenes
 		rig.AddComponent<Formation>();
 		Strafer strafer = rig.AddComponent<Strafer>();
 		strafer.useGravity = false;
-		strafer.runDistance = 800f;
-		strafer.speed = 81f;
+		strafer.runDistance = 300f;
+		strafer.speed = 32f;
 		strafer.turnSpeed = 2.2f;
 		strafer.damping = 1f;
 		strafer.avoidanceWeight = strafer.groupWeight = 0f;
@@ -319,6 +320,8 @@ public static class Scenes
 		fleet.attackBehaviour = attack;
 		fleet.reinforcementDelay = 20f;
 		fleet.maxReinforcements = count * 3;
+		// A survival level has no end, nor do its fleets.
+		fleet.infiniteEnemies = IcarusLevel.Get(Application.loadedLevelName).scoringMode == ScoringMode.Survival;
 		return spawn;
 	}
 

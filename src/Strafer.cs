@@ -134,7 +134,7 @@ public class Strafer : WaypointSeeker
     {
         SpawnPoint spawn = t.GetComponent(typeof(SpawnPoint)) as SpawnPoint;
         fleet = t.GetComponent(typeof(EnemyFleet)) as EnemyFleet;
-        gameObject.tag = spawn.tag;
+        if (spawn != null) gameObject.tag = spawn.tag;
         // The behaviour is set only when the spawn source has both a fleet and a spawn point.
         if (fleet != null && spawn != null)
         {

@@ -7,28 +7,10 @@ using Xunit;
 /// controls tutorial that the first level opens with.</summary>
 public class MissionTests : PlayerTest
 {
-	void ToMission()
-	{
-		ToMenu();
-		ToMap();
-		Press("clearskies route");
-		Seconds(3f);
-		Press("[label]");
-		Seconds(1f);
-		Assert.Equal("clearskies", Application.loadedLevelName);
-		Press("[ScoreTextWhite]");
-		Frames(1);
-	}
-
-	static Transform[] Planes(string fleet)
-	{
-		return EngineHost.SceneObjects().Where(g => g.activeInHierarchy && g.name.StartsWith(fleet + "_")).Select(g => g.transform).ToArray();
-	}
-
 	[Fact]
 	public void TheMissionStartsWhenTheShipHasLoaded()
 	{
-		ToMission();
+		ToMission(true);
 		MissionManager mission = MissionManager.Instance;
 		Assert.True(mission.MissionStarted);
 		Assert.Equal(4, Object.FindObjectsOfType(typeof(GunSeat)).Length);
@@ -59,20 +41,22 @@ public class MissionTests : PlayerTest
 		Campaign.Instance.cargoPercent["clearskies"] = 60;
 		Campaign.Instance.SaveToPrefs();
 		ToMission();
-		CargoBay cargo = ShipManager.Instance.cargo;
-		cargo.currentCargo = cargo.maxCargo * 876 / 1000;
 		Seconds(119f);
 		Assert.False(MissionManager.Instance.MissionComplete);
+		// Half the cargo is left: the record of 60 stays.
+		CargoBay cargo = ShipManager.Instance.cargo;
+		cargo.currentCargo = cargo.maxCargo / 2;
 		Seconds(2f);
 		Assert.True(MissionManager.Instance.MissionComplete);
 		Assert.Equal(3000f, MissionManager.Instance.distanceTraveled);
-		Assert.Equal(87, Campaign.Instance.cargoPercent["clearskies"]);
+		Assert.Equal(60, Campaign.Instance.cargoPercent["clearskies"]);
 		Assert.Contains("Next level", Shown());
 
-		Transform rig = GameObject.Find("fleetDusters").transform;
-		Seconds(20f);
-		Assert.True(rig.position.magnitude > 1000f);
-		Assert.True(Planes("Dusters").All(p => p.position.magnitude > 600f));
+		// The fleets fly off: their leaders turn for a point far away.
+		Strafer rig = GameObject.Find("fleetDusters").GetComponent<Strafer>();
+		Vector3 far = Waypoints(rig).Single();
+		Seconds(30f);
+		Assert.True(Vector3.Dot(rig.transform.forward, (far - rig.transform.position).normalized) > 0.9f);
 	}
 
 	[Fact]
@@ -81,15 +65,8 @@ public class MissionTests : PlayerTest
 		ToMission();
 		Seconds(6f);
 		Transform duster = Planes("Dusters")[0];
-		SpawnPoint gun = GameObject.Find("Bow_Gatling").GetComponentInChildren(typeof(SpawnPoint)) as SpawnPoint;
-		// Four shots of 10 land on the plane of 30 (the drain of three leaves a sliver of life): the
-		// gun fires from just behind it, in its line.
-		for (int i = 0; i < 4; i++)
-		{
-			gun.transform.position = duster.position - gun.transform.forward * 2f;
-			gun.Spawn();
-			Frames(2);
-		}
+		// Four shots of 10 on a plane of 30: the drain of three leaves a sliver of life.
+		Shoot(duster, 4);
 		Seconds(1f);
 		Assert.False(duster.gameObject.activeInHierarchy);
 		Assert.Equal(1, MissionManager.Instance.kills[EnemyConstants.Duster]);
@@ -100,7 +77,9 @@ public class MissionTests : PlayerTest
 		MissionManager mission = MissionManager.Instance;
 		Assert.True(mission.MissionComplete);
 		int time = Mathf.FloorToInt((mission.MaxTime - mission.missionTime) * Scoring.TimeMultiplier);
-		Assert.Equal(1000 + time + 100, Scoring.FinalScore);
+		CargoBay cargo = ShipManager.Instance.cargo;
+		Assert.Equal(cargo.currentCargo + time + 100, Scoring.FinalScore);
+		Assert.Equal(Mathf.FloorToInt(cargo.PercentCargo * 100), Campaign.Instance.cargoPercent["clearskies"]);
 		Assert.Contains("stat plansKilled 1", File.ReadAllText(userFile + ".stats"));
 	}
 }

@@ -121,4 +121,42 @@ public abstract class PlayerTest : EngineTest
 		Assert.Contains("Select a route", Shown());
 	}
 
+
+	/// <summary>On to the first route's mission, past its splash and the controls tutorial; a player
+	/// who has turned tips off finds the mission paused instead and clicks to play.</summary>
+	protected void ToMission(bool tips = false)
+	{
+		PlayerPrefs.SetInt("HelpShowTips", tips ? 1 : 0);
+		ToMenu();
+		ToMap();
+		Press("clearskies route");
+		Seconds(3f);
+		Press("[label]");
+		Seconds(1f);
+		Assert.Equal("clearskies", Application.loadedLevelName);
+		Press(tips ? "[ScoreTextWhite]" : "[label]");
+		Frames(1);
+	}
+
+	protected static Transform[] Planes(string fleet)
+	{
+		return EngineHost.SceneObjects().Where(g => g.activeInHierarchy && g.name.StartsWith(fleet + "_")).Select(g => g.transform).ToArray();
+	}
+
+	/// <summary>Shots of 10 from the bow gun, each fired from just behind the plane in its line.</summary>
+	protected void Shoot(Transform plane, int shots)
+	{
+		SpawnPoint gun = GameObject.Find("Bow_Gatling").GetComponentInChildren(typeof(SpawnPoint)) as SpawnPoint;
+		for (int i = 0; i < shots; i++)
+		{
+			gun.transform.position = plane.position - gun.transform.forward * 2f;
+			gun.Spawn();
+			Frames(2);
+		}
+	}
+
+	protected static List<Vector3> Waypoints(WaypointSeeker seeker)
+	{
+		return (List<Vector3>)typeof(WaypointSeeker).GetField("waypoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(seeker);
+	}
 }
