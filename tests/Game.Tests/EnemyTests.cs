@@ -128,4 +128,27 @@ public class EnemyTests : PlayerTest
 		Seconds(4f);
 		Assert.DoesNotContain(EngineHost.SceneObjects(), g => g.name.StartsWith("PirateDuster shot") || g.name.StartsWith("PirateAce shot") || g.name.StartsWith("PirateGunship shot"));
 	}
+
+	/// <summary>The direction the seeker wants after its first think: toward its waypoint, pushed
+	/// away from a collider nearby, and pulled back when that collider is one of its group.</summary>
+	static Vector3 FirstThought(string obstacleTag)
+	{
+		EngineHost.Reset();
+		WaypointSeeker seeker = Make<WaypointSeeker>(Vector3.zero, s => { s.tag = "Pirate"; s.gameObject.AddComponent<SphereCollider>(); });
+		Make<SphereCollider>(new Vector3(40, 0, 0), c => c.tag = obstacleTag);
+		EngineHost.Step(1);
+		typeof(WaypointSeeker).GetField("nextWaypoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(seeker, new Vector3(0, 0, 1000));
+		EngineHost.Seconds(0.1f);
+		return (Vector3)typeof(WaypointSeeker).GetField("next", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(seeker);
+	}
+
+	[Fact]
+	public void SeekersAvoidOthersAndKeepToTheirGroup()
+	{
+		Vector3 avoiding = FirstThought("Untagged"), grouping = FirstThought("Pirate");
+		// Waypoint 0.5 ahead, a push of 0.25 away from the collider, nothing pulling back.
+		Assert.True((avoiding - new Vector3(-0.25f, 0, 0.5f).normalized).magnitude < 0.05f, avoiding.ToString());
+		// The group's pull of 0.25 cancels the push.
+		Assert.True((grouping - Vector3.forward).magnitude < 0.05f, grouping.ToString());
+	}
 }
