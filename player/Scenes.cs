@@ -119,6 +119,9 @@ public static class Scenes
 		string[] points = { "Zeppelin", "L. Engine", "R. Engine", "Rigging", "Cargo Bay" };
 		string[] tips = { "RepairZeppelin", "RepairLeftEngine", "RepairRightEngine", "RepairRigging", "RepairCargoBay" };
 		Vector3[] places = { new Vector3(0, 12, 0), new Vector3(-6, 3, -8), new Vector3(6, 3, -8), new Vector3(0, 6, 4), new Vector3(0, -2, 0) };
+		// The repair points stand on the deck around the player's start, each by its part.
+		Vector3[] spots = { new Vector3(-3, 1, 4), new Vector3(-4, 1, -4), new Vector3(4, 1, -4), new Vector3(0, 1, 8), new Vector3(0, 1, -8) };
+		SmokingTarget smoke = Smoke(ship);
 		manager.repairPoints = new RepairPoint[parts.Length];
 		for (int i = 0; i < parts.Length; i++)
 		{
@@ -129,12 +132,21 @@ public static class Scenes
 			target.life = i == 0 ? 400f : 200f;
 			target.helpAtHealth = 0.5f;
 			target.helpKey = tips[i];
-			GameObject point = Child(points[i], ship, new Vector3(places[i].x * 0.5f, 1, places[i].z * 0.5f));
+			target.smoker = smoke;
+			GameObject point = Child(points[i], ship, spots[i]);
 			SphereCollider area = point.AddComponent<SphereCollider>();
 			area.isTrigger = true;
 			area.radius = 1.5f;
 			manager.repairPoints[i] = point.AddComponent<RepairPoint>();
 			manager.repairPoints[i].repairTarget = target;
+		}
+		// The engines' propellers tilt and spin as they are damaged.
+		for (int i = 1; i <= 2; i++)
+		{
+			DamageEffect effect = manager.repairPoints[i].repairTarget.gameObject.AddComponent<DamageEffect>();
+			effect.affected = Child("propeller", manager.repairPoints[i].repairTarget.gameObject, Vector3.zero).transform;
+			effect.fixedRotation = new Vector3(20, 0, 0);
+			effect.rotationPerSecond = new Vector3(0, 0, 180);
 		}
 		manager.hull = manager.repairPoints[0].repairTarget;
 		manager.cargo = manager.repairPoints[4].repairTarget.gameObject.AddComponent<CargoBay>();
@@ -207,7 +219,29 @@ public static class Scenes
 		sun.AddComponent<Light>();
 		sun.AddComponent<LensFlare>();
 		sun.AddComponent<CelestialLight>();
-		new GameObject("Explosions").AddComponent<ExplosionSystem>().bang = Art.Sound("bang", 1.5f);
+		ExplosionSystem explosions = new GameObject("Explosions").AddComponent<ExplosionSystem>();
+		explosions.bang = Art.Sound("bang", 1.5f);
+		explosions.fireball = EngineHost.Prefab(new GameObject("fireball"));
+	}
+
+	/// <summary>The smoke of damaged parts, as puffs that blow away after two seconds.</summary>
+	static SmokingTarget Smoke(GameObject parent)
+	{
+		SmokingTarget smoke = Child("smoke", parent, Vector3.zero).AddComponent<SmokingTarget>();
+		smoke.puff = EngineHost.Prefab(new GameObject("smoke puff"));
+		return smoke;
+	}
+
+	/// <summary>A plane's end: a few fireballs around where it was, and the bang.</summary>
+	static GameObject Explosion()
+	{
+		ExplosionParticles explosion = new GameObject("explosion").AddComponent<ExplosionParticles>();
+		explosion.minParticles = 3;
+		explosion.maxParticles = 6;
+		explosion.minSize = 1f;
+		explosion.maxSize = 2f;
+		explosion.ellipse = new Vector3(4, 2, 4);
+		return EngineHost.Prefab(explosion.gameObject);
 	}
 
 	static GameObject Child(string name, GameObject parent, Vector3 localPosition)
@@ -293,6 +327,13 @@ public static class Scenes
 		Target life = plane.AddComponent<Target>();
 		life.side = Allegiance.Pirate;
 		life.life = typeKey == EnemyConstants.Gunship ? 60f : 30f;
+		// A shot-down plane spirals down and is destroyed by DeathSpiral, not hidden at once.
+		life.destroyOnDeath = false;
+		life.smoker = Smoke(plane);
+		life.deathEffect = Explosion();
+		plane.AddComponent<DeathEffect>();
+		plane.AddComponent<DeathSpiral>();
+		Child("body", plane, Vector3.zero).AddComponent<MeshRenderer>();
 		GameObject turret = Child("turret", plane, new Vector3(0, 0, 2));
 		turret.AddComponent<RadarBlip>();
 		AutoTurret gun = turret.AddComponent<AutoTurret>();

@@ -27,9 +27,11 @@ public class DamageEffect : MonoBehaviour {
 			appliedSpin *= Quaternion.Euler(MathLib.Lerp3(Vector3.zero, rotationPerSecond, damages) * Time.deltaTime);
 			affected.localRotation = baseRotation * appliedSpin * fixer;
 		}else{
-			if(affected.rotation != baseRotation){
-				// Turns toward the base facing by at most 0.25 radians per step.
-				affected.forward = Vector3.RotateTowards(affected.forward, baseRotation * Vector3.forward, 0.25f, 0.1f);
+			if(affected.localRotation != baseRotation){
+				// Turns toward the base facing, in the parent's space, by at most 0.25 radians per
+				// step.
+				Quaternion parent = affected.parent != null ? affected.parent.rotation : Quaternion.identity;
+				affected.forward = Vector3.RotateTowards(affected.forward, parent * baseRotation * Vector3.forward, 0.25f, 0.1f);
 			}
 		}
 	}

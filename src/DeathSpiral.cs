@@ -61,7 +61,9 @@ public class DeathSpiral : MonoBehaviour {
 		dying = false;
 		
 		SmokingTarget smoke = GetComponentInChildren(typeof(SmokingTarget)) as SmokingTarget;
-		smoke.enabled = false;
+		if( smoke != null ) {
+			smoke.enabled = false;
+		}
 		
 		if( rigidbody ) {
 			rigidbody.velocity = Vector3.zero;

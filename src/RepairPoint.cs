@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// A place on the ship where the player mends one part: standing in its trigger and holding Use
-/// while the part is damaged counts TimeToRepair down from repairTime, and at zero the part is
-/// restored to full life.
+/// A place on the ship where the player mends one part. Standing at it while the part is damaged
+/// shows the use prompt; holding Fire1 there counts TimeToRepair down from repairTime on the
+/// HUD's repair meter, and at zero the part's life is restored. Letting go or walking off stops
+/// the repair and starts the count again.
 /// </summary>
 public class RepairPoint : MonoBehaviour
 {
@@ -19,7 +20,7 @@ public class RepairPoint : MonoBehaviour
 	public Transform me;
 
 	float timeToRepair;
-	bool touching;
+	bool touching, prompting;
 
 	public float TimeToRepair {
 		get { return timeToRepair; }
@@ -50,19 +51,36 @@ public class RepairPoint : MonoBehaviour
 	}
 
 	void Update() {
-		if (touching && Damaged && Input.GetButton("Use")) {
-			Manned = this;
+		bool prompt = touching && Damaged;
+		if (prompt != prompting) {
+			prompting = prompt;
+			if (prompt)
+				SpriteHUD.Instance.ShowUseRepair();
+			else
+				SpriteHUD.Instance.HideUseRepair();
+		}
+		if (prompt && Input.GetButton("Fire1")) {
+			if (Manned != this) {
+				Manned = this;
+				SpriteHUD.Instance.ShowRepair();
+			}
 			timeToRepair -= Time.deltaTime;
 			if (IcarusPlayerObject.LocalPlayer != null)
 				IcarusPlayerObject.LocalPlayer.myRepairTime += Time.deltaTime;
 			if (timeToRepair <= 0) {
 				repairTarget.SendRestore();
 				AnyRepairPointUsed = true;
-				timeToRepair = repairTime;
+				StopRepair();
+				SpriteHUD.Instance.StartCoroutine(SpriteHUD.Instance.ShowFullyRepaired());
 			}
 		} else if (Manned == this) {
-			Manned = null;
-			timeToRepair = repairTime;
+			StopRepair();
 		}
+	}
+
+	void StopRepair() {
+		Manned = null;
+		timeToRepair = repairTime;
+		SpriteHUD.Instance.HideRepair();
 	}
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// The player's airship. At the start it fits each gun mount with the gun the campaign chose for
 /// that mount on this level, then tells every object that the ship has loaded; it gets under way
 /// when the mission starts. When its hull is
-/// destroyed every part of the ship hears OnShipDeath, and the mission ends.
+/// destroyed every part of the ship hears OnShipDeath and burns down, and then the mission ends.
 /// </summary>
 public class ShipManager : MonoBehaviour
 {
@@ -54,12 +54,17 @@ public class ShipManager : MonoBehaviour
 		underway = true;
 	}
 
+	/// <summary>Once the hull is gone every part burns down, and with the last of them the mission ends.</summary>
 	void Update() {
 		if (!dead && hull != null && hull.life <= 0) {
 			dead = true;
 			BroadcastMessage("OnShipDeath", SendMessageOptions.DontRequireReceiver);
-			if (MissionManager.Instance != null && !MissionManager.Instance.MissionComplete)
-				MissionManager.Instance.EndMission();
+		}
+		if (dead && MissionManager.Instance != null && !MissionManager.Instance.MissionComplete) {
+			foreach (Target part in GetComponentsInChildren<Target>())
+				if (part.life > 0)
+					return;
+			MissionManager.Instance.EndMission();
 		}
 	}
 }

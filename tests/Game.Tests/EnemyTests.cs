@@ -23,9 +23,10 @@ public class EnemyTests : PlayerTest
 		GameObject.Find("Dusters").GetComponent<EnemyFleet>().maxReinforcements = 4;
 		Shoot(dusters[0], 4);
 		Shoot(dusters[1], 4);
-		Seconds(1f);
+		// The wrecks spiral down and are gone in under five seconds.
+		Seconds(5f);
 		Assert.Single(Planes("Dusters"));
-		Seconds(18f);
+		Seconds(14f);
 		Assert.Single(Planes("Dusters"));
 		Seconds(2f);
 		Assert.Equal(new[] { "Dusters_3", "Dusters_4" }, Planes("Dusters").Select(p => p.name).OrderBy(n => n));

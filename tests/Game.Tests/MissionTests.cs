@@ -68,7 +68,6 @@ public class MissionTests : PlayerTest
 		// Four shots of 10 on a plane of 30: the drain of three leaves a sliver of life.
 		Shoot(duster, 4);
 		Seconds(1f);
-		Assert.False(duster.gameObject.activeInHierarchy);
 		Assert.Equal(1, MissionManager.Instance.kills[EnemyConstants.Duster]);
 		Assert.Equal(2, MissionManager.Instance.enemyList[EnemyConstants.Duster]);
 		Assert.Equal(100, Scoring.GetKillScoreFor(EnemyConstants.Duster));
