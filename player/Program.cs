@@ -67,7 +67,7 @@ public static class Program
 					EngineHost.SetButton(w[1], !EngineHost.ButtonHeld(w[1]));
 					output.WriteLine(w[1] + (EngineHost.ButtonHeld(w[1]) ? " held" : " released"));
 					break;
-				case "axis": EngineHost.SetAxis(w[1], Number(w[2])); break;
+				case "axis": EngineHost.SetAxis(rest.Substring(0, rest.LastIndexOf(' ')), Number(w[w.Length - 1])); break;
 				case "send": Send(w, output); break;
 				case "load": Load(rest); break;
 				case "stream": EngineHost.StreamSeconds = Number(w[1]); break;

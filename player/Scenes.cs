@@ -38,11 +38,7 @@ public static class Scenes
 		ui.AddComponent<MenuSounds>();
 		ui.GetComponent<MenuSounds>().click = Art.Sound("click", 0.2f);
 		ui.GetComponent<MenuSounds>().smallClick = Art.Sound("small click", 0.1f);
-		ModalConfirmation dialog = ui.AddComponent<ModalConfirmation>();
-		dialog.buttonStyle = "OptionsButton";
-		dialog.textStyle = "OptionsLabel";
-		dialog.windowStyle = "CampaignDelPromptBg";
-		dialog.confirmRect = new Rect(0, 0, 400, 160);
+		Dialog(ui);
 		ui.AddComponent<OptionsWindow>().howToPlay = Art.Image("how to play", 380, 120);
 		ui.AddComponent<ShipCustomizer>();
 		ui.AddComponent<MuseLoginWindow>();
@@ -60,6 +56,16 @@ public static class Scenes
 		menu.mapToCustomizeSpline = Path("mapToCustomize", map, customize);
 		menu.customizeToMainSpline = Path("customizeToMain", customize, main);
 		menu.customizeToMapSpline = Path("customizeToMap", customize, map);
+	}
+
+	/// <summary>The confirmation dialog of the menus and the pause screen.</summary>
+	static void Dialog(GameObject ui)
+	{
+		ModalConfirmation dialog = ui.AddComponent<ModalConfirmation>();
+		dialog.buttonStyle = "OptionsButton";
+		dialog.textStyle = "OptionsLabel";
+		dialog.windowStyle = "CampaignDelPromptBg";
+		dialog.confirmRect = new Rect(0, 0, 400, 160);
 	}
 
 	static AnimationParameters Clip(string name, WrapMode wrap, bool idle)
@@ -165,9 +171,14 @@ public static class Scenes
 
 		GameObject player = new GameObject("Player");
 		player.tag = "Player";
+		player.transform.position = new Vector3(0, 1, 0);
 		player.AddComponent<CharacterController>();
 		player.AddComponent<CharacterWalker>();
 		player.AddComponent<MouseLook>().axes = MouseLook.RotationAxes.MouseX;
+		player.AddComponent<FallRecovery>().triggerHeight = -20f;
+		// The head pitches with the mouse; the camera follows it.
+		GameObject head = Child("Head", player, new Vector3(0, 0.7f, 0));
+		head.AddComponent<MouseLook>().axes = MouseLook.RotationAxes.MouseY;
 		player.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
 		IcarusPlayerObject avatar = player.AddComponent<IcarusPlayerObject>();
 		avatar.hostModel = Avatar("Host");
@@ -178,7 +189,7 @@ public static class Scenes
 		GameObject camera = new GameObject("Main Camera");
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
-		camera.AddComponent<PlayerCamera>().focus = player.transform;
+		camera.AddComponent<PlayerCamera>().focus = head.transform;
 
 		GameObject mission = new GameObject("Mission");
 		MissionManager missionManager = mission.AddComponent<MissionManager>();
@@ -213,6 +224,7 @@ public static class Scenes
 		screens.youAreHere = Art.Image("you are here", 50, 50);
 		hud.AddComponent<PopupHelp>().openTipSound = Art.Sound("tip", 0.5f);
 		hud.AddComponent<LockCursor>();
+		Dialog(hud);
 
 		new GameObject("Sky").AddComponent<SkyManager>();
 		GameObject sun = new GameObject("Sun");
@@ -277,13 +289,18 @@ public static class Scenes
 		seat.ammunition = 30;
 		seat.reloadTime = 3f;
 		seat.maxAngles = new Vector3(30, 60, 0);
-		seat.invert = 1;
 		seat.tipKey = type.ToString().ToLower().Replace("super", "").Replace("lightning", "tesla");
 		GameObject yaw = Child("yaw", gun, Vector3.zero);
 		GameObject pitch = Child("pitch", yaw, new Vector3(0, 1, 0));
 		GameObject barrel = Child("barrel", pitch, new Vector3(0, 0, 1));
 		SpawnPoint shooter = barrel.AddComponent<SpawnPoint>();
 		shooter.prefab = Shot(type + " shot", Allegiance.Icarus, 10f);
+		// Cannons and rockets fire one heavy shot at a time; the others fire while held.
+		bool single = type == Guns.Type.Cannon || type == Guns.Type.SuperCannon || type == Guns.Type.Rocket || type == Guns.Type.SuperRocket;
+		seat.networkSingleShots = single;
+		seat.reticleType = single ? GunSeat.ReticleType.Circle : GunSeat.ReticleType.Cross;
+		seat.fovChange = single ? 5f : 0f;
+		shooter.rechargeTime = single ? 1f : 0.1f;
 		shooter.launchSpeed = 300f;
 		shooter.lifetime = 5f;
 		seat.yawTransform = yaw.transform;
@@ -297,7 +314,9 @@ public static class Scenes
 	{
 		GameObject model = new GameObject(name);
 		model.AddComponent<Animation>();
-		model.AddComponent<AnimationManager>().animations = new[] { Clip("idle", WrapMode.Loop, true), Clip("walk", WrapMode.Loop, false), Clip("gunner", WrapMode.Loop, false) };
+		AnimationParameters walk = Clip("walk", WrapMode.Loop, false);
+		walk.trigger = new AnimationAxis { triggerType = AnimationTrigger.OnAxis, axes = new[] { "Horizontal", "Vertical" } };
+		model.AddComponent<AnimationManager>().animations = new[] { Clip("idle", WrapMode.Loop, true), walk, Clip("gunner", WrapMode.Loop, false) };
 		Child("Body", model, Vector3.zero).AddComponent<SkinnedMeshRenderer>().material = Art.Blank(name + " skin");
 		return EngineHost.Prefab(model);
 	}

@@ -105,6 +105,8 @@ public class GunSeat : MonoBehaviour {
 		originalFocusP = focus.localPosition;
 		lerp = new InterpolatedQuaternion(pitchTransform.localRotation, 4.0f);
 		currentAmmunition = ammunition;
+		// Vertical aim follows the Inverted Y option, as MouseLook does.
+		invert = PlayerPrefs.GetInt("InvertY", 0) > 0 ? -1 : 1;
 	}
 
 	/// <summary>
@@ -126,9 +128,14 @@ public class GunSeat : MonoBehaviour {
 	void Update(){
 		// Lock-on looks inside the middle of the screen, sightRatio of its size each way.
 		sightRect = new Rect(Screen.width * (0.5f - sightRatio), Screen.height * (0.5f - sightRatio), Screen.width * sightRatio * 2, Screen.height * sightRatio * 2);
+		// Where the gun is on screen, for its marker on the HUD.
+		screenPosition = PlayerCamera.Main.WorldToScreenPoint(me.position);
 		UseTest();
 		if(LocalObject){
 			LocalUpdate();
+			if(sitsT != null){
+				SpriteHUD.Instance.SetReticle(target != null ? Color.red : Color.white, reticleType, reticle, currentAmmunition, ammunition, ReloadPercent);
+			}
 		}else{
 			RemoteUpdate();
 		}

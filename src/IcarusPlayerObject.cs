@@ -79,6 +79,7 @@ public class IcarusPlayerObject : MonoBehaviour {
 		if(!MuseMultiplayerGame.IsNetworkGame) {
 			number = 1;
 			LocalPlayer = this;
+			isLocal = true;
 			AllPlayers.Add(this);
 		}
 		// Static stats survive scene loads; each new player object clears them, dropping entries
@@ -169,9 +170,9 @@ public class IcarusPlayerObject : MonoBehaviour {
 		if(number == 1) {
 			SetAvatar(hostModel, playerTextures[0], playerNormals[0]);
 		} else {
-			// Player 2 gets texture 1, and so on. The upper bound is Length, not Length-1, so a
-			// player number above the texture count indexes past the array.
-			int t = MathLib.Clamp( p.playerNumber - 1, 0, playerTextures.Length);
+			// Player 2 gets texture 1, and so on; a player number above the texture count takes
+			// the last one.
+			int t = MathLib.Clamp( p.playerNumber - 1, 0, Mathf.Min(playerTextures.Length, playerNormals.Length) - 1);
 			SetAvatar(guestModel, playerTextures[t], playerNormals[t]);
 		}
 	}

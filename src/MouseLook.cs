@@ -85,7 +85,7 @@ public class MouseLook : MonoBehaviour {
 			}
         	else
         	{
-            	rotationY += mouse.y * sensitivityY;
+            	rotationY += (invertY ? -mouse.y : mouse.y) * sensitivityY;
             	rotationY = ClampAngle (rotationY, minimumY, maximumY);
  
             	Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.left);

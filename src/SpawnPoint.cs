@@ -4,7 +4,7 @@ using UnityEngine;
 /// Launches copies of its prefab from its own place, up to spread units off it: one per Spawn(), or one each time it has
 /// recharged while spawn is set. Each copy hears where it came from (SetSpawnSource), its target
 /// (SetSpawnTarget) and whether this machine simulates it (SetLocal), takes the launch speed on its
-/// rigidbody, and this object hears OnSpawn(copy).
+/// rigidbody, and this object and those above it hear OnSpawn(copy).
 /// </summary>
 public class SpawnPoint : MonoBehaviour
 {
@@ -47,6 +47,6 @@ public class SpawnPoint : MonoBehaviour
 			copy.GetComponent<Rigidbody>().velocity = transform.forward * launchSpeed;
 		if (lifetime > 0)
 			Destroy(copy, lifetime);
-		SendMessage("OnSpawn", copy, SendMessageOptions.DontRequireReceiver);
+		SendMessageUpwards("OnSpawn", copy, SendMessageOptions.DontRequireReceiver);
 	}
 }

@@ -207,6 +207,13 @@ namespace UnityEngine
 		public void SendMessage(string method, object value) { owner.SendMessage(method, value); }
 		public void SendMessage(string method, SendMessageOptions options) { owner.SendMessage(method, options); }
 		public void SendMessage(string method, object value, SendMessageOptions options) { owner.SendMessage(method, value, options); }
+		/// <summary>To this object and then each of its parents.</summary>
+		public void SendMessageUpwards(string method, object value, SendMessageOptions options)
+		{
+			var line = new List<GameObject>();
+			for (Transform t = transform; t != null; t = t.parent) line.Add(t.gameObject);
+			EngineHost.Send(line, method, value, options);
+		}
 		public void BroadcastMessage(string method) { owner.BroadcastMessage(method); }
 		public void BroadcastMessage(string method, object value) { owner.BroadcastMessage(method, value); }
 		public void BroadcastMessage(string method, SendMessageOptions options) { owner.BroadcastMessage(method, options); }
