@@ -276,7 +276,7 @@ public class IcarusGameWindows : MonoBehaviour
 				
 			}
 			
-			if (MissionManager.Instance.MissionComplete && returnTimer > exitMultiplayerAfter)
+			if (MissionManager.Instance.MissionComplete && returnTimer > (MuseMultiplayerGame.Current.IsHost ? hostExitMultiplayerAfter : exitMultiplayerAfter))
 			{
 				Application.LoadLevel("lobby");
 			}
@@ -663,15 +663,15 @@ public class IcarusGameWindows : MonoBehaviour
 
 	public void EndWindow(int id)
 	{
-		// Coliseum, or no mission manager, shows the perished/survived headline. Any other mode
-		// shows the distance summary. A null MissionManager still fails at line 606.
-		if (MissionManager.Instance == null || MissionManager.Instance.Level.scoringMode == ScoringMode.Coliseum)
+		// A mode with a destination, or no mission manager, shows the perished/survived headline.
+		// Survival shows the distance summary.
+		if (MissionManager.Instance == null || MissionManager.Instance.Level.scoringMode != ScoringMode.Survival)
 		{
 			Rect rect = new Rect(10, 10, 840, 120);
 			GUILayout.BeginArea(rect);
 			GUILayout.BeginHorizontal();
 			
-			if (!MissionManager.Instance.DestinationReached)
+			if (MissionManager.Instance == null || !MissionManager.Instance.DestinationReached)
 			{
 				GUILayout.Label(Strings.youPerished, styleScoreTextGiantWhite, GUILayout.ExpandWidth(true));
 			}

@@ -72,14 +72,15 @@ public class MissionManager : MonoBehaviour
     }
 
     /// <summary>
-    /// True only in Distance scoring mode, once the distance travelled reaches the level distance.
+    /// True in every mode but Survival, which has no destination, once the distance travelled
+    /// reaches the level distance.
     /// </summary>
     public bool DestinationReached
     {
         get
         {
             return (level != null && distanceTraveled >= level.distance
-                    && level.scoringMode == ScoringMode.Distance);
+                    && level.scoringMode != ScoringMode.Survival);
         }
     }
 

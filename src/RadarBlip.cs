@@ -42,6 +42,10 @@ public class RadarBlip : MonoBehaviour
     void Awake()
     {
         me = transform;
+    }
+
+    void OnEnable()
+    {
         if (SpriteHUD.Instance != null)
         {
             SpriteHUD.Instance.RegisterBlip(this);

@@ -571,7 +571,7 @@ public class SpriteHUD : MonoBehaviour{
 			}
 			if (MissionManager.Instance != null){
 				if (MissionManager.Instance.Level.scoringMode == ScoringMode.CheckpointRace){
-					distance.Update(Mathf.FloorToInt(MissionManager.Instance.DistanceToDestination));
+					distance.Update(Mathf.Max(0, Mathf.FloorToInt(MissionManager.Instance.DistanceToDestination)));
 				}else if (MissionManager.Instance.Level.scoringMode == ScoringMode.Survival){
 					distance.Update(Mathf.FloorToInt(MissionManager.Instance.distanceTraveled));
 				}
@@ -720,11 +720,13 @@ public class SpriteHUD : MonoBehaviour{
 		
 		public void Update(){
 			if (target){
-				// This branch only runs while the dial is active; dialLabel is non-null here only
-				// if target was enabled at construction.
-				if(dial.Active && target.enabled){
+				// Fades in once when the target is enabled; dialLabel is non-null only if target
+				// was enabled at construction.
+				if(!dial.Active && target.enabled){
 					dial.Activate(1f);
-					dialLabel.Activate(1f);
+					if (dialLabel != null){
+						dialLabel.Activate(1f);
+					}
 				} else if (dial.Active && !target.enabled){
 					dial.Deactivate(1f);
 				}
