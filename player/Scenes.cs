@@ -154,6 +154,11 @@ public static class Scenes
 			effect.fixedRotation = new Vector3(20, 0, 0);
 			effect.rotationPerSecond = new Vector3(0, 0, 180);
 		}
+		// The hull's model bobs and sways with the wind; the rigging's sail sways.
+		Child("model", ship, Vector3.zero).AddComponent<ShipMotion>().sway = new Vector3(2, 0, 3);
+		Sway sail = Child("sail", manager.repairPoints[3].repairTarget.gameObject, Vector3.zero).AddComponent<Sway>();
+		sail.sway = new Vector3(0, 0, 5);
+		sail.speed = 0.5f;
 		manager.hull = manager.repairPoints[0].repairTarget;
 		manager.cargo = manager.repairPoints[4].repairTarget.gameObject.AddComponent<CargoBay>();
 		manager.gunPrefabs = new GameObject[8];
@@ -230,7 +235,13 @@ public static class Scenes
 		GameObject sun = new GameObject("Sun");
 		sun.AddComponent<Light>();
 		sun.AddComponent<LensFlare>();
-		sun.AddComponent<CelestialLight>();
+		CelestialLight light = sun.AddComponent<CelestialLight>();
+		light.cycleTime = 120f;
+		light.sleepTime = 60f;
+		light.horizonColor = new Color(1f, 0.5f, 0.3f, 1f);
+		light.cubemap = new Cubemap();
+		new GameObject("Music").AddComponent<MusicManager>().tracks = new[] { Art.Sound("mission theme", 90f), Art.Sound("battle theme", 60f) };
+		new GameObject("Sound Effects").AddComponent<SoundEffects>();
 		ExplosionSystem explosions = new GameObject("Explosions").AddComponent<ExplosionSystem>();
 		explosions.bang = Art.Sound("bang", 1.5f);
 		explosions.fireball = EngineHost.Prefab(new GameObject("fireball"));

@@ -132,7 +132,7 @@ public class CelestialLight : MonoBehaviour
 				if(!freeze) { t += Time.deltaTime * increment; }
 
 				// Zenith colour holds for the middle half of the arc; the quarter at each end
-				// blends to horizonColor, e.g. t of 0.1 gives full horizon colour.
+				// blends toward horizonColor, which it reaches fully only at t of 0 and 1.
 				float lerp = MathLib.Hermite(0.0f, 1.0f, MathLib.Clamp01(Mathf.Abs(t - 0.5f)*2.0f - 0.5f)*2.0f);
 				lightColor = MathLib.LerpColor(zenithColor, horizonColor, lerp);
 				if(sky != null) { lightColor -= sky.Phase.ambientLight; }
@@ -170,11 +170,15 @@ public class CelestialLight : MonoBehaviour
 						lightColor = horizonColor * fade;
 						if(sky != null) { lightColor -= sky.Phase.ambientLight; }
 
+						if(light)
+						{
+							light.color = lightColor;
+						}
+
 						if(fade <= 0.25f)
 						{
 							if(light)
 							{
-								light.color = lightColor;
 								light.enabled = false;
 							}
 

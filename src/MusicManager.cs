@@ -19,6 +19,8 @@ public class MusicManager : MonoBehaviour {
 	
 	private bool canceled;
 	private bool paused;
+	// Bumped by every Play, FadeOut and sequence, so a running sequence sees that it was replaced.
+	private int sequence;
 
 	public static MusicManager Instance{
 		get{
@@ -40,6 +42,13 @@ public class MusicManager : MonoBehaviour {
 		source.loop = true;
 		source.ignoreListenerVolume = true;
 		
+	}
+	
+	// The scene's music starts with its first track.
+	void Start() {
+		if( m == this && tracks.Length > 0 ) {
+			FadePlay( 0 );
+		}
 	}
 	
 	public float MusicVolume{
@@ -87,6 +96,7 @@ public class MusicManager : MonoBehaviour {
 	public void FadePlay( string trackName ) {
 		if( tracksByName.Contains( trackName ) ) {
 			canceled = true;
+			sequence++;
 			StartCoroutine( "InnerPlay", tracksByName[ trackName ] as AudioClip );
 		}
 	}
@@ -94,23 +104,30 @@ public class MusicManager : MonoBehaviour {
 	public void FadePlay( int idx ) {
 		if( idx >= 0 && idx < tracks.Length ) {
 			canceled = true;
+			sequence++;
 			StartCoroutine( "InnerPlay", tracks[ idx ] as AudioClip );
 		}
 	}
 	
 	public void FadeOut() {
+		sequence++;
 		StartCoroutine( "InnerStop" );
 	}
 	
 	private IEnumerator InnerPlaySequence( int[] indices ) {
+		int mine = ++sequence;
  		// InnerStop clears canceled after one frame, so a Play or Stop call during this fade-out
- 		// drops the whole sequence.
+ 		// drops the whole sequence; one during a track ends it after that track's wait.
  		yield return StartCoroutine(InnerStop());
-		if( !canceled ) {
+		if( !canceled && mine == sequence ) {
 			targetVolume = volume;
 			source.loop = false;
 			
 			for( int i = 0; i < indices.Length; ++i ) {
+				if( mine != sequence ) {
+					source.loop = true;
+					yield break;
+				}
 				
 				if( source.isPlaying )
 					source.Stop();
