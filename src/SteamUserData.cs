@@ -25,7 +25,8 @@ public class SteamUserData : UserData
 
 
 	/// <summary>
-	/// Takes the user from Steam and follows their persona and avatar changes.
+	/// Takes the user from Steam, resolves their avatar, and follows their persona and avatar
+	/// changes.
 	/// </summary>
 	public SteamUserData()
 	{
@@ -36,6 +37,7 @@ public class SteamUserData : UserData
 		SteamUserCallbacks.PersonaChanged += SteamPersonaChanged;
 		SteamFacade.Instance.AvatarResolver.ErrorEncountered += ResolutionFailed;
 		SteamFacade.Instance.AvatarResolver.AvatarResolved += AvatarResolved;
+		DoAvatarResolution();
 	}
 
 	/// <summary>

@@ -79,9 +79,10 @@ public class SteamAvatarResolutionEvent : SteamResolverEvent
 internal class AvatarWorker
 {
 	/// <summary>
-	/// The 64-bit account ID is formatted in decimal into the public community profile URL.
+	/// The 64-bit account ID is formatted in decimal into the public community profile URL, whose
+	/// address comes from the settings.
 	/// </summary>
-	private const string URL_FORMAT = "http://steamcommunity.com/profiles/{0}/?xml=1";
+	private static readonly string URL_FORMAT = MuseConfig.SteamProfileUrl;
 
 	public ulong accountIdLong;
 	public string xpath;
@@ -143,7 +144,7 @@ internal class AvatarWorker
 			XmlDocument xmlDoc = new XmlDocument();
 			XmlReaderSettings settings = new XmlReaderSettings();
 			// A response containing a DOCTYPE declaration throws and is reported through Fail.
-			settings.ProhibitDtd = true;
+			settings.DtdProcessing = DtdProcessing.Prohibit;
 			using (XmlReader reader = XmlReader.Create(url, settings))
 			{
 				xmlDoc.Load(reader);

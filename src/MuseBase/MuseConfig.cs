@@ -19,6 +19,8 @@ public class MuseConfig
 	public static int ServicePort;
 	public static string StoreUrl;
 	public static string GamePageUrl;
+	/// <summary>The format of a Steam community profile's XML address, {0} the 64-bit id.</summary>
+	public static string SteamProfileUrl;
 
 	private static bool probed;
 	private static bool offline;
@@ -30,6 +32,7 @@ public class MuseConfig
 		ServicePort = Convert.ToInt32(settings["servicePort"]);
 		StoreUrl = (string)settings["storeUrl"];
 		GamePageUrl = (string)settings["gamePageUrl"];
+		SteamProfileUrl = (string)settings["steamProfileUrl"];
 	}
 
 	/// <summary>A standalone build, not the web player.</summary>

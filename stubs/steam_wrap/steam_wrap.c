@@ -6,6 +6,9 @@
  * Without a readable file SteamAPI_Init fails. While the API runs, each SteamAPI_RunCallbacks
  * reads the file again and, when the name or the avatar tag changed, delivers a persona change
  * (the Name and/or Avatar flag) to every connected UserCallbackAdapter, on the calling thread.
+ * Lines after the third are control lines, each delivered once, in order, by the next
+ * SteamAPI_RunCallbacks: "overlay 1" or "overlay 0" (the overlay opened or closed) and
+ * "lobby LOBBYID FRIENDID" (the user accepted a friend's invitation to that lobby).
  * The user's stats and achievements are kept in the file beside it named STEAM_USER_FILE.stats,
  * one "stat NAME VALUE" or "achievement NAME" per line: RequestCurrentStats reads it and
  * StoreStats writes it. Every stat name is known and starts at 0.
@@ -32,6 +35,18 @@ struct persona_state_change {
 	uint64_t steam_id;
 	int change_flags;
 };
+
+struct game_overlay_activated {
+	unsigned char active;
+};
+
+struct game_lobby_join_requested {
+	uint64_t lobby, friend_id;
+};
+
+enum { MAX_CONTROL = 64 };
+static char control[MAX_CONTROL][256];
+static int control_count, controls_delivered;
 
 struct adapter {
 	director_callback on_callback[4]; /* persona, overlay, server change, lobby join */
@@ -68,6 +83,9 @@ static int read_user(struct user *u)
 		u->steam_id = strtoull(line, &end, 10);
 	if (u->steam_id != 0 && fgets(u->name, sizeof u->name, f) != NULL)
 		fgets(u->avatar, sizeof u->avatar, f);
+	control_count = 0;
+	while (control_count < MAX_CONTROL && fgets(control[control_count], sizeof control[0], f) != NULL)
+		control_count++;
 	fclose(f);
 	u->name[strcspn(u->name, "\r\n")] = 0;
 	u->avatar[strcspn(u->avatar, "\r\n")] = 0;
@@ -90,9 +108,41 @@ void SWIGRegisterExceptionArgumentCallbacks_steam_wrap(argument_exception_callba
 
 unsigned int CSharp_SteamAPI_Init(void)
 {
-	if (!running && read_user(&current))
+	if (!running && read_user(&current)) {
 		running = 1;
+		controls_delivered = control_count; /* control lines written before the start are old */
+	}
 	return running;
+}
+
+static void deliver(int which, void *param)
+{
+	struct adapter *a;
+	for (a = adapters; a != NULL; a = a->next)
+		if (a->on_callback[which] != NULL)
+			a->on_callback[which](param);
+}
+
+/* The control lines added since the last call, as overlay and lobby-join callbacks. */
+static void deliver_controls(void)
+{
+	static struct game_overlay_activated overlay;
+	static struct game_lobby_join_requested join;
+	int active;
+	unsigned long long lobby, friend_id;
+	if (control_count < controls_delivered)
+		controls_delivered = 0;
+	while (controls_delivered < control_count) {
+		const char *line = control[controls_delivered++];
+		if (sscanf(line, "overlay %d", &active) == 1) {
+			overlay.active = active != 0;
+			deliver(1, &overlay);
+		} else if (sscanf(line, "lobby %llu %llu", &lobby, &friend_id) == 2) {
+			join.lobby = lobby;
+			join.friend_id = friend_id;
+			deliver(3, &join);
+		}
+	}
 }
 
 void CSharp_SteamAPI_Shutdown(void)
@@ -103,10 +153,10 @@ void CSharp_SteamAPI_Shutdown(void)
 void CSharp_SteamAPI_RunCallbacks(void)
 {
 	struct user now;
-	struct adapter *a;
 	int flags = 0;
 	if (!running || !read_user(&now) || now.steam_id != current.steam_id)
 		return;
+	deliver_controls();
 	if (strcmp(now.name, current.name) != 0)
 		flags |= PERSONA_CHANGE_NAME;
 	if (strcmp(now.avatar, current.avatar) != 0)
@@ -116,9 +166,7 @@ void CSharp_SteamAPI_RunCallbacks(void)
 	current = now;
 	last_change.steam_id = now.steam_id;
 	last_change.change_flags = flags;
-	for (a = adapters; a != NULL; a = a->next)
-		if (a->on_callback[0] != NULL)
-			a->on_callback[0](&last_change);
+	deliver(0, &last_change);
 }
 
 void *CSharp_SteamUser(void)
@@ -304,4 +352,20 @@ unsigned long long CSharp_PersonaStateChange_t_m_ulSteamID_get(void *p)
 int CSharp_PersonaStateChange_t_m_nChangeFlags_get(void *p)
 {
 	return ((struct persona_state_change *)p)->change_flags;
+}
+
+unsigned char CSharp_GameOverlayActivated_t_m_bActive_get(void *p)
+{
+	return ((struct game_overlay_activated *)p)->active;
+}
+
+/* The IDs are handed out as borrowed CSteamIDs: pointers to their 64-bit values. */
+void *CSharp_GameLobbyJoinRequested_t_m_steamIDLobby_get(void *p)
+{
+	return &((struct game_lobby_join_requested *)p)->lobby;
+}
+
+void *CSharp_GameLobbyJoinRequested_t_m_steamIDFriend_get(void *p)
+{
+	return &((struct game_lobby_join_requested *)p)->friend_id;
 }
