@@ -72,7 +72,7 @@ public class SteamTests : EngineTest
 		EngineHost.Build(() => new GameObject("Steam").AddComponent<SteamBehaviour>());
 		Capture(() => EngineHost.Step(1));
 		File.WriteAllText(userFile, Id + "\nAce Pilot\navatar1\n");
-		EngineHost.Step(1);
+		Assert.Contains("Persona name: Ace Pilot", Capture(() => EngineHost.Step(1)));
 		Assert.Equal("Ace Pilot", UserData.LocalUser.PersonaName);
 	}
 
