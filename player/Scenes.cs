@@ -11,7 +11,7 @@ public static class Scenes
 		EngineHost.AddScene("start", Start);
 		EngineHost.AddScene("upsell", UpsellScene);
 		EngineHost.AddScene("menu", MenuScene);
-		EngineHost.AddScene("lobby", Empty);
+		EngineHost.AddScene("lobby", LobbyScene);
 		foreach (IcarusLevel level in IcarusLevel.AllLevels())
 			EngineHost.AddScene(level.sceneName, MissionScene);
 		EngineHost.AddScene("testmenu", TestMenuScene);
@@ -35,9 +35,7 @@ public static class Scenes
 		new GameObject("Music").AddComponent<MusicManager>().tracks = new[] { Art.Sound("menu theme", 120f) };
 
 		GameObject ui = SpriteUI("Menu");
-		ui.AddComponent<MenuSounds>();
-		ui.GetComponent<MenuSounds>().click = Art.Sound("click", 0.2f);
-		ui.GetComponent<MenuSounds>().smallClick = Art.Sound("small click", 0.1f);
+		Sounds(ui);
 		Dialog(ui);
 		ui.AddComponent<OptionsWindow>().howToPlay = Art.Image("how to play", 380, 120);
 		ui.AddComponent<ShipCustomizer>();
@@ -56,6 +54,30 @@ public static class Scenes
 		menu.mapToCustomizeSpline = Path("mapToCustomize", map, customize);
 		menu.customizeToMainSpline = Path("customizeToMain", customize, main);
 		menu.customizeToMapSpline = Path("customizeToMap", customize, map);
+	}
+
+	static void Sounds(GameObject ui)
+	{
+		MenuSounds sounds = ui.AddComponent<MenuSounds>();
+		sounds.click = Art.Sound("click", 0.2f);
+		sounds.smallClick = Art.Sound("small click", 0.1f);
+	}
+
+	/// <summary>The multiplayer lobby: the game list and the lobby screen, and the multiplayer
+	/// client, which stays for the rest of the run (a second copy of it goes at once).</summary>
+	static void LobbyScene()
+	{
+		GameObject online = new GameObject("MuseMultiplayerClient");
+		online.AddComponent<MuseBase.Multiplayer.Unity.MuseMultiplayerClient>().availableLevels = System.Linq.Enumerable.ToArray(IcarusLevel.OrderedLevels());
+		online.AddComponent<IcarusMultiplayerLevels>();
+		GameObject ui = new GameObject("Lobby");
+		Sounds(ui);
+		Dialog(ui);
+		NewLobbyScreen screen = ui.AddComponent<NewLobbyScreen>();
+		screen.skin = Art.Skin();
+		screen.gameName = "The game";
+		screen.gameUrlName = "game";
+		screen.open = true;
 	}
 
 	/// <summary>The confirmation dialog of the menus and the pause screen.</summary>
@@ -415,5 +437,7 @@ public static class Scenes
 		persistent.AddComponent<Strings>().sourceFile = Art.Text("strings");
 		persistent.AddComponent<TranslationManager>();
 		persistent.AddComponent<SteamBehaviour>();
+		// The receiver of a game link's code from the hosting page.
+		new GameObject("InviteCodeHandler").AddComponent<InviteCodeHandler>();
 	}
 }

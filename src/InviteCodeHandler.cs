@@ -28,10 +28,10 @@ public class InviteCodeHandler : MonoBehaviour {
 		string url = WWW.UnEscapeURL(urlEscaped);
 		// Get invite code from URL
 		int index = url.IndexOf("#");
-		// With "page#abc", inviteCode is "abc". index-1 also cuts the character just before '#'.
+		// With "page#abc", inviteCode is "abc" and windowLocation "page".
 		if (index >= 0) {
 			inviteCode = url.Substring(index+1);
-			windowLocation = url.Substring(0, index-1);
+			windowLocation = url.Substring(0, index);
 		} else {
 			windowLocation = url;
 		}

@@ -152,6 +152,12 @@ public class NewLobbyScreen : MonoBehaviour {
 		BuildLevelGuiContents();
 		if(mgr != null && mgr.Lobby != null)
 			OnLobbyEnter(mgr.Lobby);
+		// A game link's code joins its lobby, once.
+		long invited;
+		if(mgr != null && long.TryParse(InviteCodeHandler.inviteCode, out invited)) {
+			InviteCodeHandler.inviteCode = "";
+			mgr.JoinLobby(invited);
+		}
 	}
 
 	/// <summary>
@@ -228,9 +234,9 @@ public class NewLobbyScreen : MonoBehaviour {
 		{
 			GUILayout.Label("Game Details", "gamelisttitle");
 			GUILayout.FlexibleSpace();
+			// Closes the details only, as Apply Changes does; the player stays in the game.
 			if(GUILayout.Button("cancel ", "glCloseIcon")) {
 				MenuSounds.Instance.PlaySmallClick();
-				mgr.LeaveLobby();
 				viewDetails = false;
                 StartCoroutine(CloseDetails(gameDetails));
             }
@@ -1051,6 +1057,7 @@ public class NewLobbyScreen : MonoBehaviour {
 				if(MenuSounds.Instance)
 					MenuSounds.Instance.PlaySmallClick();
 				mgr.LeaveLobby();
+				GUILayout.EndHorizontal();
 				return;
 			}
 			GUILayout.EndHorizontal();
@@ -1092,6 +1099,7 @@ public class NewLobbyScreen : MonoBehaviour {
 					if(mgr.availableLevels[mapSelData.selected].enabled) {
 						mgr.Lobby.level = mapSelData.selected;
 						mgr.UpdateLobbyState();
+						BuildLevelGuiContents();
 					}
 					else {
 						mapSelData.selected = mgr.Lobby.level;

@@ -13,6 +13,7 @@ namespace MuseBase
 		{
 			public int Id;
 			public string Name;
+			public string GetName() { return Name; }
 		}
 
 		public class GameInfo

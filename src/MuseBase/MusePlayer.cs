@@ -1,4 +1,5 @@
 // Written for this build in place of the maker's library, which the repository lacks.
+using UnityEngine;
 
 namespace MuseBase.Multiplayer
 {
@@ -12,6 +13,8 @@ namespace MuseBase.Multiplayer
 		public int playerNumber;
 		/// <summary>The player has loaded the level and started.</summary>
 		public bool Started;
+		public Texture icon;
+		public MuseGames.UserInfo User;
 
 		public override string ToString() {
 			return playerNumber + ": " + UserName + " (" + UserId + ")";

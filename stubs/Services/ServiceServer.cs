@@ -5,12 +5,25 @@
 //   LOGIN name             -> OK id          the same name always gets the same id
 //   GAME                   -> OK version     the standalone version, from the server's settings
 //   OWNS userId itemId     -> OK 0 | OK 1    unpaid, unless MarkPaid was called for it
+// and the lobbies: it keeps each lobby's settings and players (the first is the host) and tells
+// each player what became of it; the game's own rules are the clients'.
+//   LOBBIES                                        -> OK [lobby, ...]        as JSON
+//   CREATE user name quick private level slots title -> OK key              title URL-escaped
+//   JOIN key user name     -> OK joined | OK full | OK gone
+//   LEAVE key user         -> OK                    the next player becomes host
+//   SET key user inGame private level -> OK | ERR not host
+//   KICK key host user     -> OK | ERR not host
+//   START key host         -> OK | ERR not host
+//   STATE key user         -> OK lobby | OK kicked | OK gone
+// A lobby is {"key", "title", "quick", "private", "inGame", "started", "level", "slots",
+// "players": [{"id", "name"}, ...]}.
 // Nothing is ever bought here: only a test's own call to MarkPaid marks an item paid.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Json;
 using System.Threading;
 
 namespace Services
@@ -21,6 +34,23 @@ namespace Services
 		readonly int standaloneVersion;
 		readonly Dictionary<string, int> users = new Dictionary<string, int>();
 		readonly HashSet<string> paid = new HashSet<string>();
+		readonly List<Lobby> lobbies = new List<Lobby>();
+		long nextKey = 1;
+
+		class Member { public int id { get; set; } public string name { get; set; } }
+		class Lobby
+		{
+			public long key { get; set; }
+			public string title { get; set; }
+			public bool quick { get; set; }
+			public bool @private { get; set; }
+			public bool inGame { get; set; }
+			public bool started { get; set; }
+			public int level { get; set; }
+			public int slots { get; set; }
+			public List<Member> players { get; set; } = new List<Member>();
+			internal readonly HashSet<int> kicked = new HashSet<int>();
+		}
 		Thread acceptor;
 
 		public ServiceServer(int port, int standaloneVersion)
@@ -76,6 +106,61 @@ namespace Services
 			}
 		}
 
+		static int Int(string s) { return int.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
+
+		string LobbyAnswer(string[] w)
+		{
+			if (w[0] == "LOBBIES") return "OK " + JsonSerializer.Serialize(lobbies);
+			if (w[0] == "CREATE")
+			{
+				if (w.Length < 8) return "ERR user, name, quick, private, level, slots and title needed";
+				Lobby made = new Lobby { key = nextKey++, quick = w[3] == "1", @private = w[4] == "1", level = Int(w[5]), slots = Int(w[6]), title = Uri.UnescapeDataString(w[7]) };
+				made.players.Add(new Member { id = Int(w[1]), name = w[2] });
+				lobbies.Add(made);
+				return "OK " + made.key;
+			}
+			if (w.Length < 3) return "ERR lobby and user needed";
+			Lobby lobby = lobbies.Find(l => l.key.ToString() == w[1]);
+			int user = Int(w[2]);
+			if (lobby == null) return w[0] == "LEAVE" ? "OK" : w[0] == "JOIN" || w[0] == "STATE" ? "OK gone" : "ERR no such lobby";
+			bool host = lobby.players.Count > 0 && lobby.players[0].id == user;
+			switch (w[0])
+			{
+				case "JOIN":
+					if (lobby.players.Exists(m => m.id == user)) return "OK joined";
+					if (lobby.players.Count >= lobby.slots) return "OK full";
+					lobby.kicked.Remove(user);
+					lobby.players.Add(new Member { id = user, name = w.Length > 3 ? w[3] : "" });
+					return "OK joined";
+				case "LEAVE":
+					lobby.players.RemoveAll(m => m.id == user);
+					if (lobby.players.Count == 0) lobbies.Remove(lobby);
+					return "OK";
+				case "STATE":
+					if (lobby.kicked.Contains(user)) return "OK kicked";
+					if (!lobby.players.Exists(m => m.id == user)) return "OK gone";
+					return "OK " + JsonSerializer.Serialize(lobby);
+			}
+			if (!host) return "ERR not host";
+			switch (w[0])
+			{
+				case "SET":
+					if (w.Length < 6) return "ERR inGame, private and level needed";
+					lobby.inGame = w[3] == "1";
+					lobby.@private = w[4] == "1";
+					lobby.level = Int(w[5]);
+					return "OK";
+				case "KICK":
+					if (w.Length < 4) return "ERR user to kick needed";
+					int kick = Int(w[3]);
+					if (lobby.players.RemoveAll(m => m.id == kick) > 0) lobby.kicked.Add(kick);
+					return "OK";
+				default:
+					lobby.inGame = lobby.started = true;
+					return "OK";
+			}
+		}
+
 		/// <summary>The answer to one request line.</summary>
 		public string Answer(string line)
 		{
@@ -97,6 +182,15 @@ namespace Services
 				case "OWNS":
 					if (w.Length < 3) return "ERR user and item needed";
 					lock (paid) return paid.Contains(w[1] + " " + w[2]) ? "OK 1" : "OK 0";
+				case "LOBBIES":
+				case "CREATE":
+				case "JOIN":
+				case "LEAVE":
+				case "SET":
+				case "KICK":
+				case "START":
+				case "STATE":
+					lock (lobbies) return LobbyAnswer(w);
 				default:
 					return "ERR unknown request " + w[0];
 			}

@@ -134,6 +134,15 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Debug.Log("Open URL: " + url); }
 		/// <summary>Ends the host's frame loop.</summary>
 		public static void Quit() { EngineHost.QuitRequested = true; }
+		/// <summary>A standalone player has no page address.</summary>
+		public static string absoluteUrl { get { return ""; } }
+		/// <summary>No hosting page here: the script is logged.</summary>
+		public static void ExternalEval(string script) { Debug.Log("External eval: " + script); }
+	}
+
+	public sealed class WWW
+	{
+		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
 	}
 
 	/// <summary>Nothing is measured here.</summary>
