@@ -119,4 +119,26 @@ public class LobbyTests : PlayerTest
 		Seconds(1.5f);
 		Assert.Equal("sunrise", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void WithoutTheServiceItWaitsAndLeavingGoesBackToTheMenu()
+	{
+		MuseMultiplayerClient client = ToLobby();
+		Press("CREATE A GAME");
+		Seconds(1f);
+		Press("Create Game");
+		Seconds(1f);
+		string mine = client.Lobby.uniqueKey.ToString();
+		Press("Back to Main Menu");
+		Frames(2);
+		Assert.Equal("menu", Application.loadedLevelName);
+		Assert.Equal("gone", B("STATE " + mine + " " + bee));
+
+		server.Stop();
+		server = null;
+		ClickSprite("Multiplayer");
+		Seconds(2f);
+		Assert.Contains("connecting to Muse...", Shown());
+		Assert.False(MuseMultiplayerClient.Instance.IsConnected);
+	}
 }
