@@ -60,6 +60,11 @@ public class LobbyTests : PlayerTest
 		Seconds(1f);
 		Assert.Equal("kicked", B("STATE " + mine + " " + bee));
 		Assert.Single(client.GetLobbyPlayers());
+
+		Press("leave ");
+		Frames(1);
+		Assert.False(client.IsInLobby);
+		Assert.DoesNotContain("\"key\":" + mine, B("LOBBIES"));
 	}
 
 	[Fact]
