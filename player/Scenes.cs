@@ -137,7 +137,7 @@ public static class Scenes
 	static void MissionScene()
 	{
 		GameObject game = new GameObject("Game");
-		game.AddComponent<MuseBase.Multiplayer.Unity.MuseMultiplayerGame>();
+		MuseBase.Multiplayer.Unity.MuseMultiplayerGame players = game.AddComponent<MuseBase.Multiplayer.Unity.MuseMultiplayerGame>();
 		Child("1", game, new Vector3(0, 1, 0));
 
 		GameObject ship = new GameObject("Icarus");
@@ -156,6 +156,7 @@ public static class Scenes
 			GameObject part = Child(parts[i], ship, places[i]);
 			part.tag = "AutoTurretTarget";
 			part.AddComponent<SphereCollider>().radius = i == 0 ? 8f : 3f;
+			part.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
 			Target target = part.AddComponent<Target>();
 			target.life = i == 0 ? 400f : 200f;
 			target.helpAtHealth = 0.5f;
@@ -212,13 +213,16 @@ public static class Scenes
 		avatar.guestModel = Avatar("Guest");
 		avatar.playerTextures = new[] { Art.Image("host skin", 256, 256), Art.Image("guest skin", 256, 256) };
 		avatar.playerNormals = new[] { Art.Image("host normals", 256, 256), Art.Image("guest normals", 256, 256) };
+		// The game makes the player objects: one offline, one per player online.
+		players.playerPrefab = EngineHost.Prefab(player);
 
 		GameObject camera = new GameObject("Main Camera");
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
-		camera.AddComponent<PlayerCamera>().focus = head.transform;
+		camera.AddComponent<PlayerCamera>();
 
 		GameObject mission = new GameObject("Mission");
+		mission.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
 		MissionManager missionManager = mission.AddComponent<MissionManager>();
 		missionManager.waveSpacing = 30f;
 		missionManager.upgrades1 = new[] { new Upgrade { type = UpgradeType.Gun, gun = Guns.Type.SuperGatling, count = 1 } };
@@ -229,6 +233,8 @@ public static class Scenes
 			new Wave { preWaveDelay = 10f, activated = new[] { Fleet("Gunships", mission, EnemyConstants.Gunship, 2, StrafeMode.Circular, aim),
 				Fleet("Aces", mission, EnemyConstants.Ace, 2, StrafeMode.Flank, aim) }, activateDelays = new[] { 0f, 5f } }
 		};
+		// The planes the host makes are made on the other machines too.
+		players.spawnables = System.Array.ConvertAll(mission.GetComponentsInChildren<SpawnPoint>(), s => s.prefab);
 
 		GameObject hud = SpriteUI("HUD");
 		SpriteHUD sprites = hud.AddComponent<SpriteHUD>();

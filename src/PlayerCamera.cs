@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The camera that follows the player: behind and above its focus in the third person, at the
-/// focus and facing its way in the first person (in a gun seat).
+/// focus and facing its way in the first person (in a gun seat). Without a focus it takes the
+/// local player's head.
 /// </summary>
 public class PlayerCamera : MonoBehaviour
 {
@@ -36,6 +37,8 @@ public class PlayerCamera : MonoBehaviour
 	}
 
 	void LateUpdate() {
+		if (focus == null && IcarusPlayerObject.LocalPlayer != null)
+			focus = IcarusPlayerObject.LocalPlayer.transform.Find("Head") ?? IcarusPlayerObject.LocalPlayer.transform;
 		if (focus == null)
 			return;
 		if (view == PointOfView.First) {

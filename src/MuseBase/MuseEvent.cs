@@ -20,6 +20,9 @@ namespace MuseBase.Multiplayer.Events
 			EventScope = scope;
 		}
 
+		/// <summary>The event's integers, as they travel.</summary>
+		internal Dictionary<int, long> Integers { get { return integers; } }
+
 		public void SetInteger(int key, long value) { integers[key] = value; }
 		public long GetInteger(int key) { long v; integers.TryGetValue(key, out v); return v; }
 	}

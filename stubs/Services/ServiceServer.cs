@@ -17,6 +17,15 @@
 //   STATE key user         -> OK lobby | OK kicked | OK gone
 // A lobby is {"key", "title", "quick", "private", "inGame", "started", "level", "slots",
 // "players": [{"id", "name"}, ...]}.
+// Once a lobby's game has started, it relays the game's objects between its players:
+//   SYNC key user since {"started", "views": [{"id", "prefab", "controller", "fields"}], "take": [id],
+//        "release": [id], "lock": [id], "unlock": [id], "destroy": [id], "events": [{"view", "action", "ints"}]}
+//     -> OK {"seq", "time", "players": [{"id", "started"}], "views": [{"id", "prefab", "controller",
+//        "lockOwner", "destroyed", "fields"}], "events": [...]}
+// A view's fields are written only by the player that controls it (a new view takes its writer
+// as controller unless it names one); the answer holds the views changed since "since" by others,
+// every view's control and lock, and the events for the views this player controls. A locked view
+// stays with its lock owner.
 // Nothing is ever bought here: only a test's own call to MarkPaid marks an item paid.
 using System;
 using System.Collections.Generic;
@@ -50,6 +59,21 @@ namespace Services
 			public int slots { get; set; }
 			public List<Member> players { get; set; } = new List<Member>();
 			internal readonly HashSet<int> kicked = new HashSet<int>();
+			internal readonly Dictionary<long, View> views = new Dictionary<long, View>();
+			internal readonly List<KeyValuePair<int, JsonElement>> events = new List<KeyValuePair<int, JsonElement>>();
+			internal readonly HashSet<int> playing = new HashSet<int>();
+			internal long seq;
+		}
+		class View
+		{
+			public long id { get; set; }
+			public string prefab { get; set; }
+			public int controller { get; set; }
+			public int lockOwner { get; set; }
+			public bool destroyed { get; set; }
+			public Dictionary<string, string> fields { get; set; } = new Dictionary<string, string>();
+			internal long seq;
+			internal int writer;
 		}
 		Thread acceptor;
 
@@ -161,9 +185,93 @@ namespace Services
 			}
 		}
 
+		static IEnumerable<long> Ids(JsonElement request, string name)
+		{
+			JsonElement list;
+			if (request.TryGetProperty(name, out list)) foreach (JsonElement id in list.EnumerateArray()) yield return id.GetInt64();
+		}
+
+		string Sync(string[] w, string json)
+		{
+			Lobby lobby = lobbies.Find(l => l.key.ToString() == w[1]);
+			int user = Int(w[2]);
+			long since = long.Parse(w[3]);
+			if (lobby == null || !lobby.players.Exists(m => m.id == user)) return "OK gone";
+			using (JsonDocument document = JsonDocument.Parse(json))
+			{
+				JsonElement request = document.RootElement;
+				JsonElement item;
+				if (request.TryGetProperty("started", out item) && item.GetBoolean()) lobby.playing.Add(user);
+				if (request.TryGetProperty("views", out item))
+					foreach (JsonElement v in item.EnumerateArray())
+					{
+						long id = v.GetProperty("id").GetInt64();
+						View view;
+						if (!lobby.views.TryGetValue(id, out view))
+						{
+							JsonElement named;
+							lobby.views[id] = view = new View { id = id, prefab = v.TryGetProperty("prefab", out named) ? named.GetString() : null };
+							view.controller = v.TryGetProperty("controller", out named) && named.GetInt32() != 0 ? named.GetInt32() : user;
+						}
+						if (view.controller != user && view.controller != 0) continue;
+						foreach (JsonProperty f in v.GetProperty("fields").EnumerateObject()) view.fields[f.Name] = f.Value.GetString();
+						view.seq = ++lobby.seq;
+						view.writer = user;
+					}
+				foreach (long id in Ids(request, "take"))
+				{
+					View view;
+					if (lobby.views.TryGetValue(id, out view) && (view.lockOwner == 0 || view.lockOwner == user)) { view.controller = user; view.seq = ++lobby.seq; view.writer = 0; }
+				}
+				foreach (long id in Ids(request, "release"))
+				{
+					View view;
+					if (lobby.views.TryGetValue(id, out view) && view.controller == user && view.lockOwner == 0) { view.controller = 0; view.seq = ++lobby.seq; view.writer = 0; }
+				}
+				foreach (long id in Ids(request, "lock"))
+				{
+					View view;
+					if (lobby.views.TryGetValue(id, out view) && view.controller == user) { view.lockOwner = user; view.seq = ++lobby.seq; view.writer = 0; }
+				}
+				foreach (long id in Ids(request, "unlock"))
+				{
+					View view;
+					if (lobby.views.TryGetValue(id, out view) && view.lockOwner == user) { view.lockOwner = 0; view.seq = ++lobby.seq; view.writer = 0; }
+				}
+				foreach (long id in Ids(request, "destroy"))
+				{
+					View view;
+					if (lobby.views.TryGetValue(id, out view)) { view.destroyed = true; view.seq = ++lobby.seq; view.writer = user; }
+				}
+				if (request.TryGetProperty("events", out item))
+					foreach (JsonElement e in item.EnumerateArray())
+					{
+						View view;
+						if (lobby.views.TryGetValue(e.GetProperty("view").GetInt64(), out view) && view.controller != 0)
+							lobby.events.Add(new KeyValuePair<int, JsonElement>(view.controller, e.Clone()));
+					}
+			}
+			var mine = lobby.events.FindAll(e => e.Key == user);
+			lobby.events.RemoveAll(e => e.Key == user);
+			var answer = new Dictionary<string, object> {
+				{ "seq", lobby.seq },
+				{ "time", DateTime.UtcNow.Ticks / 10 },
+				{ "players", lobby.players.ConvertAll(m => new Dictionary<string, object> { { "id", m.id }, { "started", lobby.playing.Contains(m.id) } }) },
+				{ "views", new List<View>(lobby.views.Values).FindAll(v => v.seq > since && v.writer != user) },
+				{ "events", mine.ConvertAll(e => e.Value) }
+			};
+			return "OK " + JsonSerializer.Serialize(answer);
+		}
+
 		/// <summary>The answer to one request line.</summary>
 		public string Answer(string line)
 		{
+			if (line.StartsWith("SYNC "))
+			{
+				string[] head = line.Split(new[] { ' ' }, 5);
+				if (head.Length < 5) return "ERR lobby, user, since and changes needed";
+				lock (lobbies) return Sync(head, head[4]);
+			}
 			string[] w = line.Trim().Split(' ');
 			switch (w[0])
 			{

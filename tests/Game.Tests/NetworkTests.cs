@@ -1,0 +1,98 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using MuseBase.Multiplayer.Unity;
+using NACJ = Jayrock.Json.Conversion.JsonConvert;
+
+/// <summary>A mission started from the lobby, between this game (A, the host) and another player
+/// (B), who reaches the services stand-in as another copy of the game would, with its SYNC
+/// requests.</summary>
+public class NetworkTests : PlayerTest
+{
+	int bee;
+	string key;
+	long since;
+
+	public override void Dispose()
+	{
+		if (MuseMultiplayerClient.Instance) Object.DestroyImmediate(MuseMultiplayerClient.Instance.gameObject);
+		MuseMultiplayerClient.Instance = null;
+		base.Dispose();
+	}
+
+	/// <summary>A hosts a custom game on the first map, B joins, A starts it, B has started too.</summary>
+	void StartedGame()
+	{
+		PlayerPrefs.SetInt("HelpShowTips", 0);
+		ToMenu();
+		ClickSprite("Multiplayer");
+		Seconds(2f);
+		bee = int.Parse(MuseConfig.Request("LOGIN bee"));
+		Press("CREATE A GAME");
+		Seconds(1f);
+		Press("Create Game");
+		Seconds(1f);
+		key = MuseMultiplayerClient.Instance.Lobby.uniqueKey.ToString();
+		Assert.Equal("joined", MuseConfig.Request("JOIN " + key + " " + bee + " bee"));
+		Seconds(1f);
+		Press("Start!");
+		Seconds(1f);
+		Assert.Equal("clearskies", Application.loadedLevelName);
+		Assert.True(MuseMultiplayerGame.IsNetworkGame);
+		Sync("{\"started\":true}");
+		Seconds(1f);
+		Assert.True(MuseMultiplayerGame.Current.Begun);
+		// A's pause screen (tips are off): a click plays.
+		Press("[label]");
+		Frames(2);
+	}
+
+	/// <summary>B's sync: what it sends, and the views that others changed since its last one.</summary>
+	List<IDictionary> Sync(string changes)
+	{
+		IDictionary answer = (IDictionary)NACJ.Import(MuseConfig.Request("SYNC " + key + " " + bee + " " + since + " " + changes));
+		since = System.Convert.ToInt64(answer["seq"]);
+		return ((IList)answer["views"]).Cast<IDictionary>().ToList();
+	}
+
+	static string Field(IDictionary view, string name)
+	{
+		object v;
+		return ((IDictionary)view["fields"]).Contains(name) ? (string)((IDictionary)view["fields"])[name] : null;
+	}
+
+	[Fact]
+	public void TheHostsMissionReachesTheOtherPlayer()
+	{
+		StartedGame();
+		Assert.Equal(2, IcarusPlayerObject.AllPlayers.Count);
+		Seconds(10f);
+		List<IDictionary> views = Sync("{}");
+		IDictionary mission = views.Single(v => Field(v, "i101") != null);
+		Assert.InRange(long.Parse(Field(mission, "i101")) / 1000f, 250f, 300f);
+		// The host's planes, with their places: a fleet of 3 grows by half again for two players.
+		Assert.Equal(4, views.Count(v => (string)v["prefab"] == EnemyConstants.Duster && Field(v, "v11") != null));
+
+		// B walks: A's copy of B's avatar follows.
+		IcarusPlayerObject other = IcarusPlayerObject.AllPlayers.Single(p => p.Player.UserId == bee);
+		long avatar = other.GetComponent<MuseRemoteObject>().MyView.Id;
+		Sync("{\"views\":[{\"id\":" + avatar + ",\"controller\":" + bee + ",\"fields\":{\"v11\":\"5,1,5\",\"v12\":\"0,90,0\",\"s0\":\"walk\"}}]}");
+		Seconds(2f);
+		Assert.True((other.transform.localPosition - new Vector3(5, 1, 5)).magnitude < 0.5f);
+
+		// B's hit on a host plane arrives as an event; the plane's death reaches B.
+		IDictionary plane = views.First(v => (string)v["prefab"] == EnemyConstants.Duster);
+		Sync("{\"events\":[{\"view\":" + plane["id"] + ",\"action\":1,\"ints\":{\"0\":100000,\"1\":0}}]}");
+		Seconds(1f);
+		Assert.Equal(1, MissionManager.Instance.kills[EnemyConstants.Duster]);
+		Seconds(4f);
+		Assert.Contains(Sync("{}"), v => System.Convert.ToInt64(v["id"]) == System.Convert.ToInt64(plane["id"]) && (bool)v["destroyed"]);
+
+		// The end reaches B.
+		Seconds(108f);
+		Assert.True(MissionManager.Instance.MissionComplete);
+		Assert.Contains(Sync("{}"), v => Field(v, "f0") == "1" && Field(v, "i101") != null);
+	}
+}
