@@ -242,6 +242,8 @@ public class IcarusPlayerObject : MonoBehaviour {
 				if(x && !scored) { 
 					Scoring.CalculateScore();
 					scored = true;
+					// This player's final stats have arrived: the crew is ranked again with them.
+					RankPlayers();
 				}
 			}
 			Quaternion rotateX = Quaternion.identity;

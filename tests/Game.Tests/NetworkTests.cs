@@ -57,6 +57,14 @@ public class NetworkTests : PlayerTest
 		return ((IList)answer["views"]).Cast<IDictionary>().ToList();
 	}
 
+	void Use(string button)
+	{
+		EngineHost.SetButton(button, true);
+		Frames(1);
+		EngineHost.SetButton(button, false);
+		Frames(2);
+	}
+
 	static string Field(IDictionary view, string name)
 	{
 		object v;
@@ -94,5 +102,68 @@ public class NetworkTests : PlayerTest
 		Seconds(108f);
 		Assert.True(MissionManager.Instance.MissionComplete);
 		Assert.Contains(Sync("{}"), v => Field(v, "f0") == "1" && Field(v, "i101") != null);
+		// The end screen lists the crew; the host goes back to the lobby after 14 s.
+		Assert.Contains("bee", Shown());
+		Seconds(15f);
+		Assert.Equal("lobby", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void OnTheOtherPlayersMachineTheHostsGameIsFollowed()
+	{
+		PlayerPrefs.SetInt("HelpShowTips", 0);
+		ToMenu();
+		ClickSprite("Multiplayer");
+		Seconds(2f);
+		bee = int.Parse(MuseConfig.Request("LOGIN bee"));
+		key = MuseConfig.Request("CREATE " + bee + " bee 0 0 0 4 bee%27s%20game");
+		MuseConfig.Request("SET " + key + " " + bee + " 0 0 0");
+		MuseMultiplayerClient.Instance.JoinLobby(long.Parse(key));
+		MuseConfig.Request("START " + key + " " + bee);
+		Seconds(1.5f);
+		Assert.Equal("clearskies", Application.loadedLevelName);
+		Assert.False(MuseMultiplayerGame.Current.IsHost);
+		long mission = MissionManager.Instance.GetComponent<MuseRemoteObject>().MyView.Id;
+		long bow = GameObject.Find("Bow").GetComponent<MuseRemoteObject>().MyView.Id;
+		Sync("{\"started\":true,\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"900\",\"i101\":\"1500000\",\"i102\":\"60000\",\"f0\":\"0\"}},"
+			+ "{\"id\":" + bow + ",\"fields\":{}},"
+			+ "{\"id\":" + bee + "000001,\"prefab\":\"" + EnemyConstants.Duster + "\",\"fields\":{\"v11\":\"40,30,200\",\"v12\":\"0,180,0\",\"v100\":\"0,0,-1\",\"s200\":\"Dusters\",\"i0\":\"30000\"}}]}");
+		Sync("{\"lock\":[" + bow + "]}");
+		Press("[label]");
+		Seconds(1f);
+		// The host sends its mission's state as it goes.
+		Sync("{\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"900\",\"i101\":\"1500000\",\"i102\":\"60000\"}},"
+			+ "{\"id\":" + bee + "000001,\"fields\":{\"v11\":\"40,30,200\",\"v100\":\"0,0,-1\",\"s200\":\"Dusters\",\"i0\":\"30000\"}}]}");
+		Seconds(0.5f);
+
+		// The host's distance, time and cargo, and its plane, joined to its fleet.
+		Assert.InRange(MissionManager.Instance.distanceTraveled, 1500f, 1515f);
+		Assert.Equal(900, ShipManager.Instance.cargo.currentCargo);
+		Transform plane = Planes("Dusters").Single();
+		Assert.True((plane.position - new Vector3(40, 30, 200)).magnitude < 60f);
+
+		// The bow gun is the host's, locked: this player cannot take its seat.
+		EngineHost.SetAxis("Vertical", 1f);
+		Seconds(2.3f);
+		EngineHost.SetAxis("Vertical", 0f);
+		EngineHost.SetButton("Use", true);
+		Frames(1);
+		EngineHost.SetButton("Use", false);
+		Frames(1);
+		Assert.False(GameObject.Find("Bow_Gatling").GetComponent<GunSeat>().InUse && PlayerCamera.playerCam.View == PointOfView.First);
+
+		// Five seconds without the host: the lag warning.
+		Seconds(6f);
+		Assert.True(MissionManager.Instance.MissionLag);
+		Assert.Contains("Press ESC to leave", string.Join("|", Shown()));
+
+		// Leave this game: back to the lobby, out of the game.
+		Use("Escape");
+		Press("Leave this game");
+		Frames(1);
+		Press(Strings.leave);
+		Frames(3);
+		Assert.Equal("lobby", Application.loadedLevelName);
+		Assert.Equal("gone", MuseConfig.Request("SYNC " + key + " " + MuseMultiplayerClient.Instance.Player.UserId + " 0 {}"));
 	}
 }
