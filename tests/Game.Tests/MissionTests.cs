@@ -45,6 +45,7 @@ public class MissionTests : PlayerTest
 		Assert.False(MissionManager.Instance.MissionComplete);
 		// Half the cargo is left: the record of 60 stays.
 		CargoBay cargo = ShipManager.Instance.cargo;
+		cargo.startLosingAt = 0f;
 		cargo.currentCargo = cargo.maxCargo / 2;
 		Seconds(2f);
 		Assert.True(MissionManager.Instance.MissionComplete);

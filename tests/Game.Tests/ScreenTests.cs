@@ -85,6 +85,8 @@ public class ScreenTests : PlayerTest
 		ToMission();
 		Seconds(119f);
 		CargoBay cargo = ShipManager.Instance.cargo;
+		// No hit loses more cargo from here.
+		cargo.startLosingAt = 0f;
 		cargo.currentCargo = cargo.maxCargo * 6 / 10;
 		Seconds(2f);
 		Assert.Contains(Strings.youSurvived, Shown());
