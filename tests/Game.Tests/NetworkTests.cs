@@ -90,13 +90,25 @@ public class NetworkTests : PlayerTest
 		Seconds(2f);
 		Assert.True((other.transform.localPosition - new Vector3(5, 1, 5)).magnitude < 0.5f);
 
-		// B's hit on a host plane arrives as an event; the plane's death reaches B.
-		IDictionary plane = views.First(v => (string)v["prefab"] == EnemyConstants.Duster);
-		Sync("{\"events\":[{\"view\":" + plane["id"] + ",\"action\":1,\"ints\":{\"0\":100000,\"1\":0}}]}");
+		// B mans the aft gun: its aim and fire show here.
+		GunSeat aft = GameObject.Find("Aft_Gatling").GetComponent<GunSeat>();
+		long mount = aft.remote.MyView.Id;
+		Sync("{\"views\":[{\"id\":" + mount + ",\"fields\":{\"v12\":\"0,30,0\",\"f0\":\"1\",\"i100\":\"20\"}}]}");
+		Sync("{\"lock\":[" + mount + "]}");
+		Seconds(1.5f);
+		Assert.InRange(aft.yawTransform.localEulerAngles.y, 29f, 31f);
+		Assert.Contains(EngineHost.SceneObjects(), g => g.name == "Gatling shot(Clone)");
+		Assert.True(aft.InUse);
+		Sync("{\"views\":[{\"id\":" + mount + ",\"fields\":{\"f0\":\"0\"}}]}");
+		Seconds(6f);
+
+				// B's hit on a host plane arrives as an event; the plane's death reaches B.
+		long plane = Planes("Dusters").Select(p => p.GetComponent<Target>()).First(t => t != null && t.life > 0).GetComponent<MuseRemoteObject>().MyView.Id;
+		Sync("{\"events\":[{\"view\":" + plane + ",\"action\":1,\"ints\":{\"0\":100000,\"1\":0}}]}");
 		Seconds(1f);
-		Assert.Equal(1, MissionManager.Instance.kills[EnemyConstants.Duster]);
+		Assert.True(MissionManager.Instance.kills[EnemyConstants.Duster] >= 1);
 		Seconds(4f);
-		Assert.Contains(Sync("{}"), v => System.Convert.ToInt64(v["id"]) == System.Convert.ToInt64(plane["id"]) && (bool)v["destroyed"]);
+		Assert.Contains(Sync("{}"), v => System.Convert.ToInt64(v["id"]) == plane && (bool)v["destroyed"]);
 
 		// The end reaches B.
 		Seconds(108f);
