@@ -57,14 +57,6 @@ public class NetworkTests : PlayerTest
 		return ((IList)answer["views"]).Cast<IDictionary>().ToList();
 	}
 
-	void Use(string button)
-	{
-		EngineHost.SetButton(button, true);
-		Frames(1);
-		EngineHost.SetButton(button, false);
-		Frames(2);
-	}
-
 	static string Field(IDictionary view, string name)
 	{
 		object v;
@@ -155,13 +147,8 @@ public class NetworkTests : PlayerTest
 		Assert.True((plane.position - new Vector3(40, 30, 200)).magnitude < 60f);
 
 		// The bow gun is the host's, locked: this player cannot take its seat.
-		EngineHost.SetAxis("Vertical", 1f);
-		Seconds(2.3f);
-		EngineHost.SetAxis("Vertical", 0f);
-		EngineHost.SetButton("Use", true);
-		Frames(1);
-		EngineHost.SetButton("Use", false);
-		Frames(1);
+		Walk("Vertical", 1f, 2.3f);
+		Use("Use");
 		Assert.False(GameObject.Find("Bow_Gatling").GetComponent<GunSeat>().InUse && PlayerCamera.playerCam.View == PointOfView.First);
 
 		// Five seconds without the host: the lag warning.

@@ -159,4 +159,22 @@ public abstract class PlayerTest : EngineTest
 	{
 		return (List<Vector3>)typeof(WaypointSeeker).GetField("waypoints", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(seeker);
 	}
+
+	/// <summary>Holds an axis for a while, then lets go.</summary>
+	protected void Walk(string axis, float value, float seconds)
+	{
+		EngineHost.SetAxis(axis, value);
+		Seconds(seconds);
+		EngineHost.SetAxis(axis, 0f);
+		Frames(2);
+	}
+
+	/// <summary>One press of a button.</summary>
+	protected void Use(string button)
+	{
+		EngineHost.SetButton(button, true);
+		Frames(1);
+		EngineHost.SetButton(button, false);
+		Frames(1);
+	}
 }

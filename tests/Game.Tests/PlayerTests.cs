@@ -13,22 +13,6 @@ public class PlayerTests : PlayerTest
 
 	static Transform Player { get { return IcarusPlayerObject.LocalPlayer.transform; } }
 
-	void Walk(string axis, float value, float seconds)
-	{
-		EngineHost.SetAxis(axis, value);
-		Seconds(seconds);
-		EngineHost.SetAxis(axis, 0f);
-		Frames(2);
-	}
-
-	void Use(string button)
-	{
-		EngineHost.SetButton(button, true);
-		Frames(1);
-		EngineHost.SetButton(button, false);
-		Frames(1);
-	}
-
 	[Fact]
 	public void WalkingAndLooking()
 	{

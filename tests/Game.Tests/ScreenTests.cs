@@ -52,12 +52,8 @@ public class ScreenTests : PlayerTest
 		Assert.Contains("controlsTutorial", Campaign.Instance.tipsViewed);
 
 		// The first time at a gun: the two pages of the gun tutorial, over the game, and the tip.
-		EngineHost.SetAxis("Vertical", 1f);
-		Seconds(2.3f);
-		EngineHost.SetAxis("Vertical", 0f);
-		EngineHost.SetButton("Use", true);
-		Frames(1);
-		EngineHost.SetButton("Use", false);
+		Walk("Vertical", 1f, 2.3f);
+		Use("Use");
 		Seconds(0.5f);
 		Assert.Contains("gun tutorial 1 (placeholder)", Shown());
 		Assert.Equal(0f, Time.timeScale);
