@@ -95,7 +95,7 @@ namespace UnityEngine
 		}
 
 		static bool Detects(Collider c) { Rigidbody r = c.attachedRigidbody; return r == null || r.detectCollisions; }
-		static bool Moves(Collider c) { return c.attachedRigidbody != null || c is CharacterController; }
+		static bool Moves(Collider c, Rigidbody body) { return body != null || c is CharacterController; }
 
 		/// <summary>One fixed step: bodies move, then each overlapping pair gets its messages.</summary>
 		internal static void Step(float dt)
@@ -111,14 +111,18 @@ namespace UnityEngine
 				r.force = Vector3.zero;
 			}
 			List<Collider> all = Live().Where(Detects).ToList();
+			// Where each collider is, once per step: the contacts are found after the bodies moved.
+			Rigidbody[] body = all.Select(c => c.attachedRigidbody).ToArray();
+			Vector3[] center = all.Select(c => c.WorldCenter).ToArray();
+			float[] radius = all.Select(c => c.WorldRadius).ToArray();
 			var now = new HashSet<KeyValuePair<Collider, Collider>>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					Collider a = all[i], b = all[j];
-					if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
-					if (!Moves(a) && !Moves(b)) continue;
-					if ((a.WorldCenter - b.WorldCenter).magnitude > a.WorldRadius + b.WorldRadius) continue;
+					if (body[i] != null && body[i] == body[j]) continue;
+					if (!Moves(a, body[i]) && !Moves(b, body[j])) continue;
+					if ((center[i] - center[j]).magnitude > radius[i] + radius[j]) continue;
 					var pair = new KeyValuePair<Collider, Collider>(a, b);
 					now.Add(pair);
 					bool trigger = a.isTrigger || b.isTrigger;
