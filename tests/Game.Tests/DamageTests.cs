@@ -151,5 +151,7 @@ public class DamageTests : PlayerTest
 		Assert.True(MissionManager.Instance.MissionComplete);
 		Assert.False(MissionManager.Instance.DestinationReached);
 		Assert.All(ShipManager.Instance.repairPoints, p => Assert.Equal(0f, p.repairTarget.life));
+		// Not a NoCargo level: the cargo stays.
+		Assert.Equal(ShipManager.Instance.cargo.maxCargo, ShipManager.Instance.cargo.currentCargo);
 	}
 }

@@ -22,8 +22,9 @@ public class NetworkTests : PlayerTest
 		base.Dispose();
 	}
 
-	/// <summary>A hosts a custom game on the first map, B joins, A starts it, B has started too.</summary>
-	void StartedGame()
+	/// <summary>A hosts a custom game on a map (the first by default), B joins, A starts it, B has
+	/// started too.</summary>
+	void StartedGame(string map = "Clear Skies")
 	{
 		PlayerPrefs.SetInt("HelpShowTips", 0);
 		ToMenu();
@@ -32,6 +33,7 @@ public class NetworkTests : PlayerTest
 		bee = int.Parse(MuseConfig.Request("LOGIN bee"));
 		Press("CREATE A GAME");
 		Seconds(1f);
+		Press(map);
 		Press("Create Game");
 		Seconds(1f);
 		key = MuseMultiplayerClient.Instance.Lobby.uniqueKey.ToString();
@@ -39,7 +41,7 @@ public class NetworkTests : PlayerTest
 		Seconds(1f);
 		Press("Start!");
 		Seconds(1f);
-		Assert.Equal("clearskies", Application.loadedLevelName);
+		Assert.Equal(map, IcarusLevel.Get(Application.loadedLevelName).levelName);
 		Assert.True(MuseMultiplayerGame.IsNetworkGame);
 		Sync("{\"started\":true}");
 		Seconds(1f);
@@ -110,6 +112,17 @@ public class NetworkTests : PlayerTest
 		Assert.Contains("bee", Shown());
 		Seconds(15f);
 		Assert.Equal("lobby", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void OnANoCargoMapTheCargoGoesDownWithTheShip()
+	{
+		StartedGame("Hot Day");
+		Assert.True(ShipManager.Instance.cargo.currentCargo > 0);
+		GameObject.Find("zeppelin_hitbox").GetComponent<Target>().ApplyDamage(1000f, 0f);
+		Seconds(7f);
+		Assert.True(MissionManager.Instance.MissionComplete);
+		Assert.Equal(0, ShipManager.Instance.cargo.currentCargo);
 	}
 
 	[Fact]
