@@ -7,28 +7,8 @@ using MuseBase.Multiplayer.Unity;
 /// services stand-in as another copy of the game would, with the same requests.</summary>
 public class LobbyTests : PlayerTest
 {
-	int bee;
-
-	/// <summary>From the menu's Multiplayer entry to the lobby, connected.</summary>
-	MuseMultiplayerClient ToLobby()
-	{
-		ToMenu();
-		ClickSprite("Multiplayer");
-		Seconds(2f);
-		Assert.Equal("lobby", Application.loadedLevelName);
-		bee = int.Parse(MuseConfig.Request("LOGIN bee") ?? "0");
-		return MuseMultiplayerClient.Instance;
-	}
-
 	/// <summary>B's request to the service.</summary>
 	static string B(string line) { return MuseConfig.Request(line); }
-
-	public override void Dispose()
-	{
-		if (MuseMultiplayerClient.Instance) Object.DestroyImmediate(MuseMultiplayerClient.Instance.gameObject);
-		MuseMultiplayerClient.Instance = null;
-		base.Dispose();
-	}
 
 	[Fact]
 	public void GamesAreListedCreatedJoinedAndKicked()

@@ -11,26 +11,15 @@ using NACJ = Jayrock.Json.Conversion.JsonConvert;
 /// requests.</summary>
 public class NetworkTests : PlayerTest
 {
-	int bee;
 	string key;
 	long since;
-
-	public override void Dispose()
-	{
-		if (MuseMultiplayerClient.Instance) Object.DestroyImmediate(MuseMultiplayerClient.Instance.gameObject);
-		MuseMultiplayerClient.Instance = null;
-		base.Dispose();
-	}
 
 	/// <summary>A hosts a custom game on a map (the first by default), B joins, A starts it, B has
 	/// started too.</summary>
 	void StartedGame(string map = "Clear Skies")
 	{
 		PlayerPrefs.SetInt("HelpShowTips", 0);
-		ToMenu();
-		ClickSprite("Multiplayer");
-		Seconds(2f);
-		bee = int.Parse(MuseConfig.Request("LOGIN bee"));
+		ToLobby();
 		Press("CREATE A GAME");
 		Seconds(1f);
 		Press(map);
@@ -61,8 +50,8 @@ public class NetworkTests : PlayerTest
 
 	static string Field(IDictionary view, string name)
 	{
-		object v;
-		return ((IDictionary)view["fields"]).Contains(name) ? (string)((IDictionary)view["fields"])[name] : null;
+		IDictionary fields = (IDictionary)view["fields"];
+		return fields.Contains(name) ? (string)fields[name] : null;
 	}
 
 	[Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using MuseBase;
+using MuseBase.Multiplayer.Unity;
 using Services;
 using UnityEngine;
 using Xunit;
@@ -16,6 +17,8 @@ public abstract class PlayerTest : EngineTest
 	protected readonly string userFile = Path.GetTempFileName();
 	protected ServiceServer server;
 	protected string log = "";
+	/// <summary>The other player's id with the service, once ToLobby has signed it in.</summary>
+	protected int bee;
 
 	protected PlayerTest()
 	{
@@ -32,12 +35,26 @@ public abstract class PlayerTest : EngineTest
 
 	public override void Dispose()
 	{
+		if (MuseMultiplayerClient.Instance) UnityEngine.Object.DestroyImmediate(MuseMultiplayerClient.Instance.gameObject);
+		MuseMultiplayerClient.Instance = null;
 		if (server != null) server.Stop();
 		SteamFacade.Instance.ShutDown();
 		unsetenv("STEAM_USER_FILE");
 		File.Delete(userFile);
 		File.Delete(userFile + ".stats");
 		base.Dispose();
+	}
+
+	/// <summary>From the menu's Multiplayer entry to the lobby, connected; the other player (bee)
+	/// signs in to the service.</summary>
+	protected MuseMultiplayerClient ToLobby()
+	{
+		ToMenu();
+		ClickSprite("Multiplayer");
+		Seconds(2f);
+		Assert.Equal("lobby", Application.loadedLevelName);
+		bee = int.Parse(MuseConfig.Request("LOGIN bee") ?? "0");
+		return MuseMultiplayerClient.Instance;
 	}
 
 	/// <summary>From the start scene through the upsell splash to the menu, with the service running.</summary>
