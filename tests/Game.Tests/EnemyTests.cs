@@ -124,7 +124,7 @@ public class EnemyTests : PlayerTest
 		Assert.True(blipped && fired);
 		Assert.Contains(Target.AllTargets, t => t.side == Allegiance.Icarus && t.NormalizedLife < 1f);
 
-		Seconds(80f);
+		Fly(80f);
 		Assert.True(MissionManager.Instance.MissionComplete);
 		Seconds(4f);
 		Assert.DoesNotContain(EngineHost.SceneObjects(), g => g.name.StartsWith("PirateDuster shot") || g.name.StartsWith("PirateAce shot") || g.name.StartsWith("PirateGunship shot"));

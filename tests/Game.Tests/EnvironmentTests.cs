@@ -77,7 +77,7 @@ public class EnvironmentTests : PlayerTest
 		Assert.Equal("mission theme (placeholder)", music.clip.name);
 		Assert.False(music.loop);
 		MusicManager.Stop();
-		Seconds(95f);
+		Fly(95f);
 		Assert.False(music.isPlaying);
 		MusicManager.Play(1);
 		Seconds(1f);

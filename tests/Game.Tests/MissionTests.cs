@@ -41,7 +41,7 @@ public class MissionTests : PlayerTest
 		Campaign.Instance.cargoPercent["clearskies"] = 60;
 		Campaign.Instance.SaveToPrefs();
 		ToMission();
-		Seconds(119f);
+		Fly(119f);
 		Assert.False(MissionManager.Instance.MissionComplete);
 		// Half the cargo is left: the record of 60 stays.
 		CargoBay cargo = ShipManager.Instance.cargo;
@@ -73,7 +73,7 @@ public class MissionTests : PlayerTest
 		Assert.Equal(2, MissionManager.Instance.enemyList[EnemyConstants.Duster]);
 		Assert.Equal(100, Scoring.GetKillScoreFor(EnemyConstants.Duster));
 
-		Seconds(120f);
+		Fly(120f);
 		MissionManager mission = MissionManager.Instance;
 		Assert.True(mission.MissionComplete);
 		int time = Mathf.FloorToInt((mission.MaxTime - mission.missionTime) * Scoring.TimeMultiplier);

@@ -94,7 +94,7 @@ public class NetworkTests : PlayerTest
 		Assert.Contains(Sync("{}"), v => System.Convert.ToInt64(v["id"]) == plane && (bool)v["destroyed"]);
 
 		// The end reaches B.
-		Seconds(108f);
+		Fly(108f);
 		Assert.True(MissionManager.Instance.MissionComplete);
 		Assert.Contains(Sync("{}"), v => Field(v, "f0") == "1" && Field(v, "i101") != null);
 		// The end screen lists the crew; the host goes back to the lobby after 14 s.

@@ -80,6 +80,18 @@ public abstract class PlayerTest : EngineTest
 	protected void Frames(int n) { log += Capture(() => EngineHost.Step(n)); }
 	protected void Seconds(float s) { log += Capture(() => EngineHost.Seconds(s)); }
 
+	/// <summary>A stretch of a mission with the crew keeping the ship whole: a part that was hit is
+	/// restored every second, so the enemies' random fire cannot bring the ship down.</summary>
+	protected void Fly(float s)
+	{
+		for (; s > 0f; s -= 1f)
+		{
+			Seconds(Mathf.Min(s, 1f));
+			foreach (RepairPoint point in ShipManager.Instance.repairPoints)
+				if (point.repairTarget.life < point.repairTarget.MaxLife) point.repairTarget.RestoreHealth();
+		}
+	}
+
 	protected static string[] Shown() { return EngineHost.GuiControls.Select(c => c.Text).ToArray(); }
 	protected static EngineHost.Control Control(string text) { return EngineHost.GuiControls.First(c => c.Text == text); }
 

@@ -79,7 +79,7 @@ public class ScreenTests : PlayerTest
 	public void TheEndOfAWonMissionLeadsOnAlongTheRoute()
 	{
 		ToMission();
-		Seconds(119f);
+		Fly(119f);
 		CargoBay cargo = ShipManager.Instance.cargo;
 		// No hit loses more cargo from here.
 		cargo.startLosingAt = 0f;
