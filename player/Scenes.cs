@@ -133,7 +133,7 @@ public static class Scenes
 
 	/// <summary>A mission, the same for every level (MissionManager takes the level's data): the
 	/// airship with its parts, repair points and gun mounts, the player, the camera, two waves of
-	/// pirate fleets, the HUD and windows, the sky and the sun.</summary>
+	/// pirate fleets, the sprite HUD and the game windows, the sky and the sun.</summary>
 	static void MissionScene()
 	{
 		GameObject game = new GameObject("Game");
@@ -147,8 +147,9 @@ public static class Scenes
 		string[] points = { "Zeppelin", "L. Engine", "R. Engine", "Rigging", "Cargo Bay" };
 		string[] tips = { "RepairZeppelin", "RepairLeftEngine", "RepairRightEngine", "RepairRigging", "RepairCargoBay" };
 		Vector3[] places = { new Vector3(0, 12, 0), new Vector3(-6, 3, -8), new Vector3(6, 3, -8), new Vector3(0, 6, 4), new Vector3(0, -2, 0) };
-		// The repair points stand on the deck around the player's start, each by its part.
-		Vector3[] spots = { new Vector3(-3, 1, 4), new Vector3(-4, 1, -4), new Vector3(4, 1, -4), new Vector3(0, 1, 8), new Vector3(0, 1, -8) };
+		// The repair points stand on the deck around the player's start, each by its part and out of
+		// reach of the gun seats.
+		Vector3[] spots = { new Vector3(-3, 1, 4), new Vector3(-5, 1, -6), new Vector3(5, 1, -6), new Vector3(3, 1, 4), new Vector3(0, 1, -5) };
 		SmokingTarget smoke = Smoke(ship);
 		manager.repairPoints = new RepairPoint[parts.Length];
 		for (int i = 0; i < parts.Length; i++)
@@ -188,10 +189,12 @@ public static class Scenes
 		foreach (Guns.Type type in System.Enum.GetValues(typeof(Guns.Type)))
 			manager.gunPrefabs[(int)type] = Gun(type);
 		Vector3[] mounts = { new Vector3(0, 1, 10), new Vector3(-4, 1, 0), new Vector3(4, 1, 0), new Vector3(0, 1, -10) };
+		// Each mount faces outboard from its side: the bow ahead, port and starboard abeam, aft astern.
+		float[] facing = { 0, -90, 90, 180 };
 		foreach (Guns.Location location in System.Enum.GetValues(typeof(Guns.Location)))
 		{
 			GameObject mount = Child(location.ToString(), ship, mounts[(int)location]);
-			mount.transform.rotation = Quaternion.Euler(0, 90 * (int)location, 0);
+			mount.transform.rotation = Quaternion.Euler(0, facing[(int)location], 0);
 			mount.AddComponent<MuseBase.Multiplayer.Unity.MuseRemoteObject>();
 			mount.AddComponent<GunMount>().location = location;
 			mount.GetComponent<GunMount>().dismountPoint = new Vector3(0, 0, -1.5f);
@@ -241,11 +244,6 @@ public static class Scenes
 		sprites.TrajanProBold30 = sprites.TrajanProBold30Grad = sprites.TrajanProBold12Grad = Art.Font("hud font");
 		sprites.fullyRepairedSound = Art.Sound("repaired", 1f);
 		hud.AddComponent<SpriteTutorial>().tutFont = sprites.TrajanProBold30;
-		HUD windows = hud.AddComponent<HUD>();
-		windows.radarWedge = Art.Image("radar wedge", 200, 200);
-		windows.dialTexture = Art.Image("dial", 64, 64);
-		windows.cargoFull = Art.Image("cargo full", 200, 16);
-		windows.cargoEmpty = Art.Image("cargo empty", 200, 16);
 		IcarusGameWindows screens = hud.AddComponent<IcarusGameWindows>();
 		screens.armorIcon = Art.Image("armor icon", 64, 64);
 		screens.selectionGlow = Art.Image("selection glow", 128, 128);

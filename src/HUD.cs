@@ -134,8 +134,9 @@ public partial class HUD : MonoBehaviour
 
             Rect r2 = new Rect(100f, 12f, 390f, 8f);
 
-            // The bar fills with the share of the hold left.
-            MuseWidgets.LifeBar(r2, ShipManager.Instance.cargo.PercentCargo, cargoFull, cargoEmpty);
+            // The bar fill is currentCargo * 0.0001, so 10000 cargo fills the bar and 5000 fills
+            // half.
+            MuseWidgets.LifeBar(r2, ShipManager.Instance.cargo.currentCargo * 0.0001f, cargoFull, cargoEmpty);
         }
     }
 
@@ -265,7 +266,7 @@ public partial class HUD : MonoBehaviour
 
         GUILayout.Label("x" + Scoring.CargoMultiplier, GUILayout.Width(100f));
 
-        GUILayout.Label(NumberStringNoDecimal((ShipManager.Instance.cargo ? ShipManager.Instance.cargo.currentCargo : 0) * Scoring.CargoMultiplier), GUILayout.Width(100f));
+        GUILayout.Label(NumberStringNoDecimal(ShipManager.Instance.cargo.currentCargo * Scoring.CargoMultiplier), GUILayout.Width(100f));
 
         GUILayout.EndHorizontal();
 
@@ -307,7 +308,7 @@ public partial class HUD : MonoBehaviour
         int score = 0;
         if (MissionManager.Instance.DistanceToDestination <= 0f)
         {
-            score += Mathf.FloorToInt((ShipManager.Instance.cargo ? ShipManager.Instance.cargo.currentCargo : 0) * Scoring.CargoMultiplier);
+            score += Mathf.FloorToInt(ShipManager.Instance.cargo.currentCargo * Scoring.CargoMultiplier);
             score += Mathf.FloorToInt((MissionManager.Instance.MaxTime - MissionManager.Instance.missionTime) * Scoring.TimeMultiplier);
         }
 

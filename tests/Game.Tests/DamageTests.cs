@@ -88,11 +88,9 @@ public class DamageTests : PlayerTest
 		Target rigging = Part("rigging_hitbox");
 		rigging.ApplyDamage(100f, 0f);
 		Seconds(2f);
-		// The rigging's point is 8 ahead of the player; the walk is 4 a second.
-		EngineHost.SetAxis("Vertical", 1f);
-		Seconds(1.6f);
-		EngineHost.SetAxis("Vertical", 0f);
-		Frames(2);
+		// The rigging's point is 3 to starboard and 4 ahead of the player; the walk is 4 a second.
+		Walk("Horizontal", 1f, 0.75f);
+		Walk("Vertical", 1f, 1f);
 		int shown = Sprites().Length;
 		EngineHost.SetButton("Fire1", true);
 		Seconds(5f);
@@ -117,6 +115,31 @@ public class DamageTests : PlayerTest
 		Seconds(1f);
 		Assert.Null(RepairPoint.Manned);
 		Assert.True(rigging.life < rigging.MaxLife);
+	}
+
+	[Fact]
+	public void AGunnerRepairsNothingFromAnySeat()
+	{
+		ToMission();
+		foreach (RepairPoint point in ShipManager.Instance.repairPoints)
+			point.repairTarget.ApplyDamage(50f, 0f);
+		Transform player = IcarusPlayerObject.LocalPlayer.transform;
+		foreach (GunSeat seat in Object.FindObjectsOfType(typeof(GunSeat)))
+		{
+			player.position = seat.transform.position;
+			Frames(2);
+			Use("Use");
+			Assert.True(seat.InUse, seat.name);
+			EngineHost.SetButton("Fire1", true);
+			Seconds(1f);
+			Assert.DoesNotContain(Sprites(), l => l.Contains(Strings.clickToRepair));
+			Assert.Null(RepairPoint.Manned);
+			EngineHost.SetButton("Fire1", false);
+			EngineHost.SetAxis("Horizontal", 1f);
+			Use("Horizontal");
+			EngineHost.SetAxis("Horizontal", 0f);
+		}
+		Assert.Equal(0f, IcarusPlayerObject.LocalPlayer.myRepairTime);
 	}
 
 	[Fact]

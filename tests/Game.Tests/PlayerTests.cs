@@ -113,6 +113,11 @@ public class PlayerTests : PlayerTest
 		Assert.Equal(55f, PlayerCamera.Main.fieldOfView, 0);
 		Seconds(2.5f);
 		Assert.Equal(27, Field<int>(seat, "currentAmmunition"));
+		// The port gun faces outboard: its shots fly to port.
+		Transform shot = EngineHost.SceneObjects().Last(g => g.name == "Cannon shot(Clone)").transform;
+		float x = shot.position.x;
+		Frames(2);
+		Assert.True(x < -4f && shot.position.x < x, "shot at " + shot.position);
 
 		MissionManager.Instance.EndMission();
 		Frames(1);

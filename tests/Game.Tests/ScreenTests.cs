@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>What a player sees in a mission: the sprite HUD, the IMGUI HUD, tutorials and tips,
+/// <summary>What a player sees in a mission: the sprite HUD, tutorials and tips,
 /// and the end of the mission.</summary>
 public class ScreenTests : PlayerTest
 {
@@ -25,22 +25,6 @@ public class ScreenTests : PlayerTest
 		Frames(2);
 		Assert.NotEqual(cargo, Sprites().First(l => l.StartsWith("text \"" + Strings.rZeppelin + "\"")));
 		EngineHost.SetScreen(1024, 768);
-	}
-
-	[Fact]
-	public void TheImguiHudShowsDistanceCargoAndParts()
-	{
-		ToMission();
-		Seconds(4f);
-		// 3000 less 4 seconds at 25, in sixtieths.
-		Assert.Contains(Shown(), t => t == "48.33 km");
-		foreach (string part in new[] { "Zeppelin", "L. Engine", "R. Engine", "Rigging", "Cargo Bay" })
-			Assert.Contains(part, Shown());
-		HUD hud = Object.FindObjectOfType(typeof(HUD)) as HUD;
-		Assert.Equal("3.45", hud.NumberString(3.456f));
-		Assert.Equal("3.05", hud.NumberString(3.05f));
-		Assert.Equal("-2", hud.NumberStringNoDecimal(-2.7f));
-		Assert.Equal("1:15.50", hud.TimeString(75.5f));
 	}
 
 	[Fact]
