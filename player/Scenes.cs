@@ -253,7 +253,10 @@ public static class Scenes
 		screens.guns1 = Art.Image("gun tutorial 1", 840, 480);
 		screens.guns2 = Art.Image("gun tutorial 2", 840, 480);
 		screens.youAreHere = Art.Image("you are here", 50, 50);
-		hud.AddComponent<PopupHelp>().openTipSound = Art.Sound("tip", 0.5f);
+		PopupHelp help = hud.AddComponent<PopupHelp>();
+		help.openTipSound = Art.Sound("tip", 0.5f);
+		// No tip at first: the inspector keeps the text empty, not null.
+		help.showing = "";
 		hud.AddComponent<LockCursor>();
 		Dialog(hud);
 

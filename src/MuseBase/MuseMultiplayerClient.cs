@@ -153,6 +153,8 @@ namespace MuseBase.Multiplayer.Unity
 			if (Lobby.started && !GameStarted) {
 				GameStarted = true;
 				Application.LoadLevel(availableLevels[Lobby.level].sceneName);
+			} else if (!Lobby.started) {
+				GameStarted = false;
 			}
 		}
 
@@ -191,9 +193,10 @@ namespace MuseBase.Multiplayer.Unity
 			return Array.FindAll(listed, l => !l.isQuick && !l.isPrivate && !l.inGame);
 		}
 
-		/// <summary>A lobby can be joined while its game has not begun and it has a free slot.</summary>
+		/// <summary>A lobby can be joined while its game has not begun and it has a free slot; a
+		/// private one only by its game link.</summary>
 		public bool CanJoin(MuseLobby lobby) {
-			return IsConnected && lobby != null && lobby != Lobby && !lobby.inGame && lobby.openSlots > 0;
+			return IsConnected && lobby != null && lobby != Lobby && !lobby.inGame && !lobby.isPrivate && lobby.openSlots > 0;
 		}
 
 		public MusePlayer[] GetLobbyPlayers() {
@@ -279,6 +282,15 @@ namespace MuseBase.Multiplayer.Unity
 			if (IsGameHost)
 				MuseConfig.Request("START " + Lobby.uniqueKey + " " + Player.UserId);
 			nextPoll = 0;
+		}
+
+		/// <summary>Back from a game: its host publishes the lobby again, not in game, which ends the
+		/// game at the service.</summary>
+		internal void EndGame() {
+			if (IsGameHost) {
+				Lobby.inGame = false;
+				UpdateLobbyState();
+			}
 		}
 
 		/// <summary>Leaves any lobby and multiplayer itself.</summary>

@@ -29,6 +29,7 @@ namespace MuseBase.Multiplayer.Unity
 		public float syncInterval = 0.1f;
 
 		readonly Dictionary<long, MuseRemoteObject> objects = new Dictionary<long, MuseRemoteObject>();
+		readonly Dictionary<long, GameObject> avatars = new Dictionary<long, GameObject>();
 		readonly HashSet<long> announced = new HashSet<long>();
 		readonly List<long> gone = new List<long>();
 		long sceneIds, runtimeIds, since, adopt;
@@ -72,6 +73,7 @@ namespace MuseBase.Multiplayer.Unity
 			}
 			foreach (MusePlayer p in Players) {
 				GameObject avatar = Instantiate(playerPrefab) as GameObject;
+				avatars[p.UserId] = avatar;
 				MuseRemoteObject remote = avatar.GetComponent<MuseRemoteObject>();
 				if (remote != null)
 					remote.MyView.Controller = p.UserId;
@@ -98,6 +100,12 @@ namespace MuseBase.Multiplayer.Unity
 			objects.Remove(o.MyView.Id);
 			if (IsNetworkGame && LocalPlayer != null && o.MyView.Controller == LocalPlayer.UserId)
 				gone.Add(o.MyView.Id);
+		}
+
+		/// <summary>The players are back from the game.</summary>
+		void OnDestroy() {
+			if (Players.Length > 0 && MuseMultiplayerClient.Instance != null)
+				MuseMultiplayerClient.Instance.EndGame();
 		}
 
 		void Update() {
@@ -166,14 +174,22 @@ namespace MuseBase.Multiplayer.Unity
 			since = Convert.ToInt64(answer["seq"]);
 			client.Client.ServerTime = Convert.ToInt64(answer["time"]);
 			bool all = true;
+			List<MusePlayer> staying = new List<MusePlayer>();
 			foreach (IDictionary p in (IList)answer["players"]) {
 				bool ready = (bool)p["started"];
 				all &= ready;
 				foreach (MusePlayer player in Players)
-					if (player.UserId == Convert.ToInt64(p["id"]))
+					if (player.UserId == Convert.ToInt64(p["id"])) {
 						player.Started = ready;
+						staying.Add(player);
+					}
 			}
 			Begun = all;
+			// A player who left the game loses its player object here.
+			foreach (MusePlayer player in Players)
+				if (!staying.Contains(player) && avatars.ContainsKey(player.UserId))
+					Destroy(avatars[player.UserId]);
+			Players = staying.ToArray();
 			foreach (IDictionary v in (IList)answer["views"]) {
 				long id = Convert.ToInt64(v["id"]);
 				MuseRemoteObject o;
@@ -186,7 +202,8 @@ namespace MuseBase.Multiplayer.Unity
 				view.Controller = Convert.ToInt64(v["controller"]);
 				view.LockOwner = Convert.ToInt64(v["lockOwner"]);
 				if ((bool)v["destroyed"] && !o.IsLocal) {
-					Destroy(o.gameObject);
+					// Taken out of the game as its controller takes it out, with its state kept.
+					o.gameObject.SetActiveRecursively(false);
 					continue;
 				}
 				IDictionary fields = (IDictionary)v["fields"];

@@ -8,12 +8,14 @@
 // and the lobbies: it keeps each lobby's settings and players (the first is the host) and tells
 // each player what became of it; the game's own rules are the clients'.
 //   LOBBIES                                        -> OK [lobby, ...]        as JSON
-//   CREATE user name quick private level slots title -> OK key              title URL-escaped
+//   CREATE user name quick private level slots title -> OK key              title URL-escaped; in
+//                                                  game until its host publishes it with SET
 //   JOIN key user name     -> OK joined | OK full | OK gone
-//   LEAVE key user         -> OK                    the next player becomes host
-//   SET key user inGame private level -> OK | ERR not host
+//   LEAVE key user         -> OK                    the next player becomes host; the views the
+//                                                  player locked are free
+//   SET key user inGame private level -> OK | ERR not host     not in game: a started game is over
 //   KICK key host user     -> OK | ERR not host
-//   START key host         -> OK | ERR not host
+//   START key host         -> OK | ERR not host     a new game, its relay empty
 //   STATE key user         -> OK lobby | OK kicked | OK gone
 // A lobby is {"key", "title", "quick", "private", "inGame", "started", "level", "slots",
 // "players": [{"id", "name"}, ...]}.
@@ -138,7 +140,7 @@ namespace Services
 			if (w[0] == "CREATE")
 			{
 				if (w.Length < 8) return "ERR user, name, quick, private, level, slots and title needed";
-				Lobby made = new Lobby { key = nextKey++, quick = w[3] == "1", @private = w[4] == "1", level = Int(w[5]), slots = Int(w[6]), title = Uri.UnescapeDataString(w[7]) };
+				Lobby made = new Lobby { key = nextKey++, inGame = true, quick = w[3] == "1", @private = w[4] == "1", level = Int(w[5]), slots = Int(w[6]), title = Uri.UnescapeDataString(w[7]) };
 				made.players.Add(new Member { id = Int(w[1]), name = w[2] });
 				lobbies.Add(made);
 				return "OK " + made.key;
@@ -159,6 +161,8 @@ namespace Services
 				case "LEAVE":
 					lobby.players.RemoveAll(m => m.id == user);
 					if (lobby.players.Count == 0) lobbies.Remove(lobby);
+					foreach (View view in lobby.views.Values)
+						if (view.lockOwner == user) { view.lockOwner = view.controller = 0; view.seq = ++lobby.seq; view.writer = 0; }
 					return "OK";
 				case "STATE":
 					if (lobby.kicked.Contains(user)) return "OK kicked";
@@ -171,6 +175,7 @@ namespace Services
 				case "SET":
 					if (w.Length < 6) return "ERR inGame, private and level needed";
 					lobby.inGame = w[3] == "1";
+					lobby.started &= lobby.inGame;
 					lobby.@private = w[4] == "1";
 					lobby.level = Int(w[5]);
 					return "OK";
@@ -181,6 +186,9 @@ namespace Services
 					return "OK";
 				default:
 					lobby.inGame = lobby.started = true;
+					lobby.views.Clear();
+					lobby.events.Clear();
+					lobby.playing.Clear();
 					return "OK";
 			}
 		}

@@ -21,13 +21,16 @@ public class LobbyTests : PlayerTest
 		Seconds(1f);
 		Assert.Contains("bee's game", Shown());
 
-		// A's own game, published with its map, is seen and joined by B.
+		// A's own game is in game, so not joinable, while A sets it up; published with its map, it
+		// is seen and joined by B.
 		Press("CREATE A GAME");
 		Seconds(1f);
+		string mine = client.Lobby.uniqueKey.ToString();
+		Assert.Matches("\"key\":" + mine + ",[^\\[]*\"inGame\":true", B("LOBBIES"));
 		Press("Gathering Storm");
 		Press("Create Game");
 		Seconds(1f);
-		string mine = client.Lobby.uniqueKey.ToString();
+		Assert.Matches("\"key\":" + mine + ",[^\\[]*\"inGame\":false", B("LOBBIES"));
 		Assert.Contains("\"key\":" + mine, B("LOBBIES"));
 		Assert.Contains("\"level\":1", B("LOBBIES"));
 		Assert.Equal("joined", B("JOIN " + mine + " " + bee + " bee"));
@@ -75,6 +78,10 @@ public class LobbyTests : PlayerTest
 	public void PlayNowMakesAQuickGameThatStartsByItself()
 	{
 		MuseMultiplayerClient client = ToLobby();
+		// B's private game is joined by its link alone.
+		string hidden = B("CREATE " + bee + " bee 0 1 0 4 bee%27s%20game");
+		B("SET " + hidden + " " + bee + " 0 1 0");
+		Seconds(1f);
 		Press("[JoinGiantBox]");
 		Seconds(1f);
 		Assert.True(client.IsInLobby && client.Lobby.isQuick);

@@ -114,14 +114,11 @@ public class NetworkTests : PlayerTest
 		Assert.Equal(0, ShipManager.Instance.cargo.currentCargo);
 	}
 
-	[Fact]
-	public void OnTheOtherPlayersMachineTheHostsGameIsFollowed()
+	/// <summary>B hosts a game on Clear Skies, A joins it and B starts it.</summary>
+	void JoinedGame()
 	{
 		PlayerPrefs.SetInt("HelpShowTips", 0);
-		ToMenu();
-		ClickSprite("Multiplayer");
-		Seconds(2f);
-		bee = int.Parse(MuseConfig.Request("LOGIN bee"));
+		ToLobby();
 		key = MuseConfig.Request("CREATE " + bee + " bee 0 0 0 4 bee%27s%20game");
 		MuseConfig.Request("SET " + key + " " + bee + " 0 0 0");
 		MuseMultiplayerClient.Instance.JoinLobby(long.Parse(key));
@@ -129,6 +126,14 @@ public class NetworkTests : PlayerTest
 		Seconds(1.5f);
 		Assert.Equal("clearskies", Application.loadedLevelName);
 		Assert.False(MuseMultiplayerGame.Current.IsHost);
+	}
+
+	static long View(string name) { return GameObject.Find(name).GetComponent<MuseRemoteObject>().MyView.Id; }
+
+	[Fact]
+	public void OnTheOtherPlayersMachineTheHostsGameIsFollowed()
+	{
+		JoinedGame();
 		long mission = MissionManager.Instance.GetComponent<MuseRemoteObject>().MyView.Id;
 		long bow = GameObject.Find("Bow").GetComponent<MuseRemoteObject>().MyView.Id;
 		Sync("{\"started\":true,\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"900\",\"i101\":\"1500000\",\"i102\":\"60000\",\"f0\":\"0\"}},"
@@ -166,5 +171,74 @@ public class NetworkTests : PlayerTest
 		Frames(3);
 		Assert.Equal("lobby", Application.loadedLevelName);
 		Assert.Equal("gone", MuseConfig.Request("SYNC " + key + " " + MuseMultiplayerClient.Instance.Player.UserId + " 0 {}"));
+	}
+
+	[Fact]
+	public void TheOtherPlayersEndScreenShowsTheHostsCargo()
+	{
+		JoinedGame();
+		long mission = MissionManager.Instance.GetComponent<MuseRemoteObject>().MyView.Id, hull = View("hull_hitbox"), zeppelin = View("zeppelin_hitbox");
+		Sync("{\"started\":true,\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"480\",\"i101\":\"1500000\",\"i102\":\"60000\",\"f0\":\"0\"}},"
+			+ "{\"id\":" + hull + ",\"fields\":{\"i0\":\"0\",\"i1\":\"0\"}},{\"id\":" + zeppelin + ",\"fields\":{\"i0\":\"0\",\"i1\":\"0\"}}]}");
+		Press("[label]");
+		Seconds(0.5f);
+		// The host's ship goes down: its parts are taken out of the game, and the mission ends.
+		Sync("{\"destroy\":[" + hull + "," + zeppelin + "]}");
+		Seconds(1f);
+		Sync("{\"views\":[{\"id\":" + mission + ",\"fields\":{\"f0\":\"1\"}}]}");
+		Seconds(1f);
+		Assert.True(MissionManager.Instance.MissionComplete);
+		string[] shown = Shown();
+		Assert.Equal("480", shown[System.Array.IndexOf(shown, "Cargo remaining: ") + 1]);
+	}
+
+	[Fact]
+	public void BackInTheLobbyTheGameStartsAgain()
+	{
+		StartedGame();
+		// B takes a host's part out of the game; the next game starts whole.
+		long part = View("engine_left_hitbox");
+		Sync("{\"destroy\":[" + part + "]}");
+		MissionManager.Instance.EndMission();
+		Seconds(1f);
+		Press("Return to Lobby");
+		Frames(3);
+		Assert.Equal("lobby", Application.loadedLevelName);
+		Seconds(1f);
+		Assert.Contains("\"inGame\":false,\"started\":false", MuseConfig.Request("STATE " + key + " " + bee));
+		Assert.True(Control("Start!").Enabled);
+
+		Press("Start!");
+		Seconds(1f);
+		Assert.Equal("clearskies", Application.loadedLevelName);
+		Assert.Contains("\"started\":true", MuseConfig.Request("STATE " + key + " " + bee));
+		since = 0;
+		Assert.DoesNotContain(Sync("{\"started\":true}"), v => System.Convert.ToInt64(v["id"]) == part && (bool)v["destroyed"]);
+		// The cursor stayed locked, so this mission starts in play; Escape offers the way out.
+		Use("Escape");
+		Frames(2);
+		Assert.Contains("Leave this game", Shown());
+	}
+
+	[Fact]
+	public void APlayerWhoLeavesIsGone()
+	{
+		StartedGame();
+		// B mans the aft gun, then leaves the game.
+		GunSeat aft = GameObject.Find("Aft_Gatling").GetComponent<GunSeat>();
+		long mount = aft.remote.MyView.Id;
+		Sync("{\"views\":[{\"id\":" + mount + ",\"fields\":{\"v12\":\"0,30,0\"}}]}");
+		Sync("{\"lock\":[" + mount + "]}");
+		Seconds(1f);
+		Assert.True(aft.InUse);
+		MuseConfig.Request("LEAVE " + key + " " + bee);
+		Seconds(1f);
+		Assert.Null(GameObject.Find("bee"));
+		Assert.Single(IcarusPlayerObject.AllPlayers);
+
+		IcarusPlayerObject.LocalPlayer.transform.position = aft.transform.position;
+		Frames(2);
+		Use("Use");
+		Assert.True(aft.InUse && PlayerCamera.playerCam.View == PointOfView.First);
 	}
 }
