@@ -135,7 +135,7 @@ public class NetworkTests : PlayerTest
 	{
 		JoinedGame();
 		long mission = MissionManager.Instance.GetComponent<MuseRemoteObject>().MyView.Id;
-		long bow = GameObject.Find("Bow").GetComponent<MuseRemoteObject>().MyView.Id;
+		long bow = View("Bow");
 		Sync("{\"started\":true,\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"900\",\"i101\":\"1500000\",\"i102\":\"60000\",\"f0\":\"0\"}},"
 			+ "{\"id\":" + bow + ",\"fields\":{}},"
 			+ "{\"id\":" + bee + "000001,\"prefab\":\"" + EnemyConstants.Duster + "\",\"fields\":{\"v11\":\"40,30,200\",\"v12\":\"0,180,0\",\"v100\":\"0,0,-1\",\"s200\":\"Dusters\",\"i0\":\"30000\"}}]}");
