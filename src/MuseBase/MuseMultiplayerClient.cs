@@ -160,10 +160,7 @@ namespace MuseBase.Multiplayer.Unity
 
 		/// <summary>The lobby of these fields, the same object each time for the same key.</summary>
 		MuseLobby Read(IDictionary fields) {
-			long key = Convert.ToInt64(fields["key"]);
-			MuseLobby lobby;
-			if (!known.TryGetValue(key, out lobby))
-				known[key] = lobby = new MuseLobby { uniqueKey = key };
+			MuseLobby lobby = Known(Convert.ToInt64(fields["key"]));
 			lobby.lobbyName = (string)fields["title"];
 			lobby.isQuick = (bool)fields["quick"];
 			lobby.isPrivate = (bool)fields["private"];
@@ -223,10 +220,15 @@ namespace MuseBase.Multiplayer.Unity
 
 		/// <summary>Joins the lobby of this key (a game link's code), as listed or not.</summary>
 		public void JoinLobby(long key) {
+			JoinLobby(Known(key));
+		}
+
+		/// <summary>The lobby of this key, the same object each time.</summary>
+		MuseLobby Known(long key) {
 			MuseLobby lobby;
 			if (!known.TryGetValue(key, out lobby))
 				known[key] = lobby = new MuseLobby { uniqueKey = key };
-			JoinLobby(lobby);
+			return lobby;
 		}
 
 		/// <summary>A new lobby hosted by this player, set up at once; it is listed as in game

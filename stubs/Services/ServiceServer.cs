@@ -162,7 +162,7 @@ namespace Services
 					lobby.players.RemoveAll(m => m.id == user);
 					if (lobby.players.Count == 0) lobbies.Remove(lobby);
 					foreach (View view in lobby.views.Values)
-						if (view.lockOwner == user) { view.lockOwner = view.controller = 0; view.seq = ++lobby.seq; view.writer = 0; }
+						if (view.lockOwner == user) { view.lockOwner = view.controller = 0; Changed(lobby, view, 0); }
 					return "OK";
 				case "STATE":
 					if (lobby.kicked.Contains(user)) return "OK kicked";
@@ -193,10 +193,17 @@ namespace Services
 			}
 		}
 
-		static IEnumerable<long> Ids(JsonElement request, string name)
+		/// <summary>A change to a view: every player hears of it but its writer (0: every player).</summary>
+		static void Changed(Lobby lobby, View view, int writer) { view.seq = ++lobby.seq; view.writer = writer; }
+
+		/// <summary>Each view the request names under this ask takes the change, where it is allowed.</summary>
+		static void Apply(Lobby lobby, JsonElement request, string ask, Func<View, bool> allowed, Action<View> change, int writer = 0)
 		{
 			JsonElement list;
-			if (request.TryGetProperty(name, out list)) foreach (JsonElement id in list.EnumerateArray()) yield return id.GetInt64();
+			View view;
+			if (request.TryGetProperty(ask, out list))
+				foreach (JsonElement id in list.EnumerateArray())
+					if (lobby.views.TryGetValue(id.GetInt64(), out view) && allowed(view)) { change(view); Changed(lobby, view, writer); }
 		}
 
 		string Sync(string[] w, string json)
@@ -223,34 +230,13 @@ namespace Services
 						}
 						if (view.controller != user && view.controller != 0) continue;
 						foreach (JsonProperty f in v.GetProperty("fields").EnumerateObject()) view.fields[f.Name] = f.Value.GetString();
-						view.seq = ++lobby.seq;
-						view.writer = user;
+						Changed(lobby, view, user);
 					}
-				foreach (long id in Ids(request, "take"))
-				{
-					View view;
-					if (lobby.views.TryGetValue(id, out view) && (view.lockOwner == 0 || view.lockOwner == user)) { view.controller = user; view.seq = ++lobby.seq; view.writer = 0; }
-				}
-				foreach (long id in Ids(request, "release"))
-				{
-					View view;
-					if (lobby.views.TryGetValue(id, out view) && view.controller == user && view.lockOwner == 0) { view.controller = 0; view.seq = ++lobby.seq; view.writer = 0; }
-				}
-				foreach (long id in Ids(request, "lock"))
-				{
-					View view;
-					if (lobby.views.TryGetValue(id, out view) && view.controller == user) { view.lockOwner = user; view.seq = ++lobby.seq; view.writer = 0; }
-				}
-				foreach (long id in Ids(request, "unlock"))
-				{
-					View view;
-					if (lobby.views.TryGetValue(id, out view) && view.lockOwner == user) { view.lockOwner = 0; view.seq = ++lobby.seq; view.writer = 0; }
-				}
-				foreach (long id in Ids(request, "destroy"))
-				{
-					View view;
-					if (lobby.views.TryGetValue(id, out view)) { view.destroyed = true; view.seq = ++lobby.seq; view.writer = user; }
-				}
+				Apply(lobby, request, "take", v => v.lockOwner == 0 || v.lockOwner == user, v => v.controller = user);
+				Apply(lobby, request, "release", v => v.controller == user && v.lockOwner == 0, v => v.controller = 0);
+				Apply(lobby, request, "lock", v => v.controller == user, v => v.lockOwner = user);
+				Apply(lobby, request, "unlock", v => v.lockOwner == user, v => v.lockOwner = 0);
+				Apply(lobby, request, "destroy", v => true, v => v.destroyed = true, user);
 				if (request.TryGetProperty("events", out item))
 					foreach (JsonElement e in item.EnumerateArray())
 					{
