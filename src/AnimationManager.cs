@@ -39,11 +39,10 @@ public class AnimationManager : MonoBehaviour {
 			managed = this.GetComponentInChildren(typeof(Animation)) as Animation;
 		}
 
-		// Idle is the last entry flagged isIdle. An entry with events but no clip would throw when
-		// AddEvent is called.
+		// Idle is the last entry flagged isIdle. Events are added only to an entry with a clip.
 		foreach(AnimationParameters a in animations) {
 			if(a.isIdle) idle = a;
-			if(a.events != null) {
+			if(a.events != null && a.animation) {
 				if(a.events.Length > 0) {
 					a.realEvents = new AnimationEvent[a.events.Length];
 					for(int i=0; i<a.events.Length; i++) {

@@ -10,9 +10,8 @@ public class ExplosionParticles : MonoBehaviour
 
 	void Start()
 	{
-		// The integer Range overload excludes maxParticles, so equal bounds give exactly that
-		// many.
-		int numToSpawn = UnityEngine.Random.Range(minParticles, maxParticles);
+		// The integer Range overload excludes its upper bound, hence maxParticles + 1.
+		int numToSpawn = UnityEngine.Random.Range(minParticles, maxParticles + 1);
 		Vector3 origin = transform.position;
 
 		float delay = 0.0f;

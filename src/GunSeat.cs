@@ -291,9 +291,11 @@ public class GunSeat : MonoBehaviour {
 						if(LocalObject || !remote.MyView.IsLocked){
 							sitsT = touching.transform;
 							SeatPlayer();
-							Debug.Log(string.Format("{0} TakeControl from {2}/{3} @{1}", MuseMultiplayerGame.Current.LocalPlayer.UserId, MuseMultiplayerClient.Instance.ServerTime, remote.MyView.Controller, remote.MyView.LockOwner));
-							remote.TakeControl();
-							remote.MyView.Lock();
+							if(remote != null){
+								Debug.Log(string.Format("{0} TakeControl from {2}/{3} @{1}", MuseMultiplayerGame.Current.LocalPlayer.UserId, MuseMultiplayerClient.Instance.ServerTime, remote.MyView.Controller, remote.MyView.LockOwner));
+								remote.TakeControl();
+								remote.MyView.Lock();
+							}
 						}
 					}else{
 						sitsT = touching.transform;

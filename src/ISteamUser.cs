@@ -86,10 +86,9 @@ public partial class ISteamUser : IDisposable {
   }
 
   /// <summary>
-  /// pchBuffer is a managed string passed as input, so the folder path the native side writes does
-  /// not come back through it.
+  /// The native side writes the folder path into pchBuffer, which holds cubBuffer characters.
   /// </summary>
-  public virtual bool GetUserDataFolder(string pchBuffer, int cubBuffer) {
+  public virtual bool GetUserDataFolder(System.Text.StringBuilder pchBuffer, int cubBuffer) {
     bool ret = steam_wrapPINVOKE.ISteamUser_GetUserDataFolder(swigCPtr, pchBuffer, cubBuffer);
     return ret;
   }

@@ -477,7 +477,7 @@ public class MissionManager : MonoBehaviour
 
             // Every recorded scene must be at 80% or more for one unlock and at 100 or more for
             // the other. An empty record unlocks both.
-            if (level.leads != null && System.Array.IndexOf(level.leads, "thebreach") >= 0)
+            if (level.leads != null && System.Array.IndexOf(level.leads, "thebreach") >= 0 && Campaign.Instance != null)
             {
                 bool expedition1 = true;
                 bool expedition2 = true;

@@ -20,6 +20,7 @@ public class SteamBehaviour : MonoBehaviour
 		if (!initialized)
 		{
 			Debug.Log("Big faulure! Cause: " + SteamFacade.Instance.ErrorMessage);
+			this.enabled = false;
 			Application.Quit();
 			return;
 		}

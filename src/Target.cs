@@ -240,7 +240,7 @@ public class Target : MonoBehaviour {
             if(d.side == Allegiance.Icarus && d.showHitsInHUD) {
                 SpriteHUD.Instance.FlashWeaponHit(Camera.main.WorldToScreenPoint(me.position));
             }
-            if(unappliedDamage < life && side == Allegiance.Pirate && !MissionManager.Instance.MissionComplete) {
+            if(unappliedDamage < life && side == Allegiance.Pirate && (MissionManager.Instance == null || !MissionManager.Instance.MissionComplete)) {
                 var effectiveDamage = unappliedDamage + d.damage + d.percentDamage * maxLife;
                 if(effectiveDamage >= life && IcarusPlayerObject.LocalPlayer != null) {
                     SendMessage("ScoreLocalKill");

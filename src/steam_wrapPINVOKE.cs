@@ -494,7 +494,7 @@ partial class steam_wrapPINVOKE {
   public static extern void ISteamUser_TrackAppUsageEvent__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
   [DllImport("steam_wrap", EntryPoint="CSharp_ISteamUser_GetUserDataFolder")]
-  public static extern bool ISteamUser_GetUserDataFolder(HandleRef jarg1, string jarg2, int jarg3);
+  public static extern bool ISteamUser_GetUserDataFolder(HandleRef jarg1, System.Text.StringBuilder jarg2, int jarg3);
 
   [DllImport("steam_wrap", EntryPoint="CSharp_ISteamUser_StartVoiceRecording")]
   public static extern void ISteamUser_StartVoiceRecording(HandleRef jarg1);
@@ -1792,7 +1792,7 @@ partial class steam_wrapPINVOKE {
   public static extern int ISteamMatchmaking_GetLobbyDataCount(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("steam_wrap", EntryPoint="CSharp_ISteamMatchmaking_GetLobbyDataByIndex")]
-  public static extern bool ISteamMatchmaking_GetLobbyDataByIndex(HandleRef jarg1, HandleRef jarg2, int jarg3, string jarg4, int jarg5, string jarg6, int jarg7);
+  public static extern bool ISteamMatchmaking_GetLobbyDataByIndex(HandleRef jarg1, HandleRef jarg2, int jarg3, System.Text.StringBuilder jarg4, int jarg5, System.Text.StringBuilder jarg6, int jarg7);
 
   [DllImport("steam_wrap", EntryPoint="CSharp_ISteamMatchmaking_DeleteLobbyData")]
   public static extern bool ISteamMatchmaking_DeleteLobbyData(HandleRef jarg1, HandleRef jarg2, string jarg3);

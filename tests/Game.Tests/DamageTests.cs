@@ -63,6 +63,16 @@ public class DamageTests : PlayerTest
 	}
 
 	[Fact]
+	public void WithoutAMissionAPirateIsHitToo()
+	{
+		MissionManager.Instance = null;
+		Target pirate = Make<Target>(Vector3.zero, t => { t.side = Allegiance.Pirate; t.gameObject.AddComponent<SphereCollider>().isTrigger = true; });
+		Make<DamageSource>(Vector3.zero, d => { d.gameObject.AddComponent<SphereCollider>(); d.gameObject.AddComponent<Rigidbody>(); });
+		Seconds(1f);
+		Assert.Equal(90f, pirate.life, 3);
+	}
+
+	[Fact]
 	public void HitsOnADamagedShipLoseCargo()
 	{
 		ToMission();

@@ -16,7 +16,7 @@ public class NetworkTests : PlayerTest
 
 	/// <summary>A hosts a custom game on a map (the first by default), B joins, A starts it, B has
 	/// started too.</summary>
-	void StartedGame(string map = "Clear Skies")
+	void StartedGame(string map = "Clear Skies", string third = null)
 	{
 		PlayerPrefs.SetInt("HelpShowTips", 0);
 		ToLobby();
@@ -27,12 +27,15 @@ public class NetworkTests : PlayerTest
 		Seconds(1f);
 		key = MuseMultiplayerClient.Instance.Lobby.uniqueKey.ToString();
 		Assert.Equal("joined", MuseConfig.Request("JOIN " + key + " " + bee + " bee"));
+		string other = third == null ? null : MuseConfig.Request("LOGIN " + third);
+		if (third != null) MuseConfig.Request("JOIN " + key + " " + other + " " + third);
 		Seconds(1f);
 		Press("Start!");
 		Seconds(1f);
 		Assert.Equal(map, IcarusLevel.Get(Application.loadedLevelName).levelName);
 		Assert.True(MuseMultiplayerGame.IsNetworkGame);
 		Sync("{\"started\":true}");
+		if (third != null) MuseConfig.Request("SYNC " + key + " " + other + " 0 {\"started\":true}");
 		Seconds(1f);
 		Assert.True(MuseMultiplayerGame.Current.Begun);
 		// A's pause screen (tips are off): a click plays.
@@ -195,7 +198,9 @@ public class NetworkTests : PlayerTest
 	[Fact]
 	public void BackInTheLobbyTheGameStartsAgain()
 	{
-		StartedGame();
+		// A crew of three: the third player wears the last of the two guest skins.
+		StartedGame("Clear Skies", "cee");
+		Assert.Equal(3, IcarusPlayerObject.AllPlayers.Count);
 		// B takes a host's part out of the game; the next game starts whole.
 		long part = View("engine_left_hitbox");
 		Sync("{\"destroy\":[" + part + "]}");
@@ -240,5 +245,17 @@ public class NetworkTests : PlayerTest
 		Frames(2);
 		Use("Use");
 		Assert.True(aft.InUse && PlayerCamera.playerCam.View == PointOfView.First);
+
+		// A seat without a network object of its own takes the player as offline.
+		Seconds(0.5f);
+		EngineHost.SetAxis("Horizontal", 1f);
+		Use("Horizontal");
+		EngineHost.SetAxis("Horizontal", 0f);
+		GunSeat bow = GameObject.Find("Bow_Gatling").GetComponent<GunSeat>();
+		bow.remote = null;
+		IcarusPlayerObject.LocalPlayer.transform.position = bow.transform.position;
+		Frames(2);
+		Use("Use");
+		Assert.True(bow.InUse);
 	}
 }
