@@ -266,7 +266,7 @@ public partial class HUD : MonoBehaviour
 
         GUILayout.Label("x" + Scoring.CargoMultiplier, GUILayout.Width(100f));
 
-        GUILayout.Label(NumberStringNoDecimal(ShipManager.Instance.cargo.currentCargo * Scoring.CargoMultiplier), GUILayout.Width(100f));
+        GUILayout.Label(NumberStringNoDecimal((ShipManager.Instance.cargo ? ShipManager.Instance.cargo.currentCargo : 0) * Scoring.CargoMultiplier), GUILayout.Width(100f));
 
         GUILayout.EndHorizontal();
 
@@ -308,7 +308,7 @@ public partial class HUD : MonoBehaviour
         int score = 0;
         if (MissionManager.Instance.DistanceToDestination <= 0f)
         {
-            score += Mathf.FloorToInt(ShipManager.Instance.cargo.currentCargo * Scoring.CargoMultiplier);
+            score += Mathf.FloorToInt((ShipManager.Instance.cargo ? ShipManager.Instance.cargo.currentCargo : 0) * Scoring.CargoMultiplier);
             score += Mathf.FloorToInt((MissionManager.Instance.MaxTime - MissionManager.Instance.missionTime) * Scoring.TimeMultiplier);
         }
 

@@ -140,9 +140,9 @@ public class IcarusGameWindows : MonoBehaviour
 		tutorialWindow.Close();
 		tutorialWindow.layering = MuseWindow.Depth.Front;
 		
-		if (Campaign.Instance != null)
+		if (Campaign.Instance != null && !MuseMultiplayerGame.IsNetworkGame)
 			viewedControls = Campaign.Instance.tipsViewed.Contains("controlsTutorial");
-		else
+		else if (!MuseMultiplayerGame.IsNetworkGame)
 			viewedControls = false;
 
 		// Starts the level paused while the controls tutorial has not been seen, so it can appear

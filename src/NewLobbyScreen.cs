@@ -1024,7 +1024,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			if(!loading) { break; }
 			
 			loadingText = "downloading level...";
-
+			yield return new WaitForSeconds(loadTime);
 		}
 	}
 

@@ -62,8 +62,9 @@ public class OptionsWindow : MonoBehaviour {
 		resolutionX = Screen.width;
 		resolutionY = Screen.height;
 		fullScreen = Screen.fullScreen;
-		// Must run after the fields hold the current volume and screen, since LoadOptions uses
-		// them as defaults for what was never saved.
+		selectedQuality = ((int)QualitySettings.currentLevel-1)/2;
+		// Must run after the fields hold the current volume, screen and quality, since
+		// LoadOptions uses them as defaults for what was never saved.
 		LoadOptions();
 		resolutionOptions = new GUIContent[Screen.resolutions.Length];
 		for(int i = 0; i < Screen.resolutions.Length; ++i)

@@ -184,7 +184,7 @@ public abstract partial class UINode {
     // Local values are derived from the stored world position, rotation and scale relative to the
     // new parent.
     if (parent != null) {
-      localToWorldMatrix = worldToLocalMatrix * parent.World.inverse;
+      localToWorldMatrix = worldToLocalMatrix.inverse;
       this._localPosition = parent.World.inverse.MultiplyPoint3x4(new Vector3(worldPosition.x, worldPosition.y, 0));
       _localRotation = Quaternion.Inverse(parent.rotation) * worldRotation;
       _localScale = Vector2.Scale(new Vector2(1 / parent.scale.x, 1 / parent.scale.y), worldScale);

@@ -245,6 +245,8 @@ public class UISpriteManager : MonoBehaviour
 		UISprite temp = UISprites[indexTo];
 		UISprites[indexTo] = UISprites[indexFrom];
 		UISprites[indexFrom] = temp; 
+		UISpritesTemp[indexTo] = UISprites[indexTo];
+		UISpritesTemp[indexFrom] = UISprites[indexFrom];
 	}
 	
 	public void SetVertices(int iUL, int iLL, int iLR, int iUR, Vector3 ul, Vector3 ll, Vector3 lr, Vector3 ur) // Just sets an item
@@ -530,6 +532,7 @@ public class UISpriteManager : MonoBehaviour
 			if (updateVerts) {
 				updateVerts = false;
 				spriteMesh.vertices = theVertices;
+				spriteMesh.RecalculateBounds();
 			}
 		}
 

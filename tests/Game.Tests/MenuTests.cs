@@ -151,6 +151,7 @@ public class MenuTests : PlayerTest
 	{
 		ToMenu();
 		Assert.Equal(1f, AudioListener.volume);
+		Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
 		ClickSprite("Options");
 		Frames(2);
 		Assert.False(Control(Strings.apply).Enabled);

@@ -38,9 +38,9 @@ public class NetworkTests : PlayerTest
 		if (third != null) MuseConfig.Request("SYNC " + key + " " + other + " 0 {\"started\":true}");
 		Seconds(1f);
 		Assert.True(MuseMultiplayerGame.Current.Begun);
-		// A's pause screen (tips are off): a click plays.
-		Press("[label]");
-		Frames(2);
+		// Online the mission starts in play, with no tutorial.
+		Assert.True(Screen.lockCursor);
+		Frames(3);
 	}
 
 	/// <summary>B's sync: what it sends, and the views that others changed since its last one.</summary>
@@ -143,7 +143,7 @@ public class NetworkTests : PlayerTest
 			+ "{\"id\":" + bow + ",\"fields\":{}},"
 			+ "{\"id\":" + bee + "000001,\"prefab\":\"" + EnemyConstants.Duster + "\",\"fields\":{\"v11\":\"40,30,200\",\"v12\":\"0,180,0\",\"v100\":\"0,0,-1\",\"s200\":\"Dusters\",\"i0\":\"30000\"}}]}");
 		Sync("{\"lock\":[" + bow + "]}");
-		Press("[label]");
+		Frames(1);
 		Seconds(1f);
 		// The host sends its mission's state as it goes.
 		Sync("{\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"900\",\"i101\":\"1500000\",\"i102\":\"60000\"}},"
@@ -183,7 +183,7 @@ public class NetworkTests : PlayerTest
 		long mission = MissionManager.Instance.GetComponent<MuseRemoteObject>().MyView.Id, hull = View("hull_hitbox"), zeppelin = View("zeppelin_hitbox");
 		Sync("{\"started\":true,\"views\":[{\"id\":" + mission + ",\"fields\":{\"i100\":\"480\",\"i101\":\"1500000\",\"i102\":\"60000\",\"f0\":\"0\"}},"
 			+ "{\"id\":" + hull + ",\"fields\":{\"i0\":\"0\",\"i1\":\"0\"}},{\"id\":" + zeppelin + ",\"fields\":{\"i0\":\"0\",\"i1\":\"0\"}}]}");
-		Press("[label]");
+		Frames(1);
 		Seconds(0.5f);
 		// The host's ship goes down: its parts are taken out of the game, and the mission ends.
 		Sync("{\"destroy\":[" + hull + "," + zeppelin + "]}");
