@@ -44,6 +44,13 @@ public class LobbyTests : PlayerTest
 		Assert.Equal("kicked", B("STATE " + mine + " " + bee));
 		Assert.Single(client.GetLobbyPlayers());
 
+		// Cancelling the game's details closes them; the host stays in the game.
+		Press("Edit game details");
+		Seconds(1f);
+		Press("cancel ");
+		Seconds(1f);
+		Assert.True(client.IsInLobby);
+
 		Press("leave ");
 		Frames(1);
 		Assert.False(client.IsInLobby);
