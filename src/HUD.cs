@@ -308,7 +308,7 @@ public partial class HUD : MonoBehaviour
         int score = 0;
         if (MissionManager.Instance.DistanceToDestination <= 0f)
         {
-            score += Mathf.FloorToInt((ShipManager.Instance.cargo ? ShipManager.Instance.cargo.currentCargo : 0) * Scoring.CargoMultiplier);
+            score += Scoring.GetCargoScore();
             score += Mathf.FloorToInt((MissionManager.Instance.MaxTime - MissionManager.Instance.missionTime) * Scoring.TimeMultiplier);
         }
 
