@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 /// <summary>
 /// A campaign's progress, kept in up to three save slots in PlayerPrefs: the levels beaten, the
@@ -56,13 +56,13 @@ public class Campaign
 		Campaign c = new Campaign();
 		string saved = PlayerPrefs.GetString("Campaign" + SaveSlot, "");
 		if (saved.Length > 0)
-			c.Read((CampaignJSON)NACJ.Import(typeof(CampaignJSON), saved));
+			c.Read((CampaignJSON)JsonConvert.Import(typeof(CampaignJSON), saved));
 		Instance = c;
 		c.CalculateUpgrades();
 	}
 
 	public void SaveToPrefs() {
-		PlayerPrefs.SetString("Campaign" + SaveSlot, NACJ.ExportToString(new CampaignJSON(this)));
+		PlayerPrefs.SetString("Campaign" + SaveSlot, JsonConvert.ExportToString(new CampaignJSON(this)));
 	}
 
 	private void Read(CampaignJSON saved) {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using MuseBase;
 using MuseBase.Multiplayer;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 /// <summary>
 /// One level of the game, and the table of all of them, read from Resources/levels.json. A level
@@ -84,7 +84,7 @@ public class IcarusLevel : MuseLevel
 			return;
 		table = new List<IcarusLevel>();
 		TextAsset file = Resources.Load("levels") as TextAsset;
-		foreach (IDictionary entry in (IList)NACJ.Import(file.text)) {
+		foreach (IDictionary entry in (IList)JsonConvert.Import(file.text)) {
 			IcarusLevel l = new IcarusLevel();
 			l.sceneName = (string)entry["scene"];
 			l.nameKey = (string)entry["name"];

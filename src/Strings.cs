@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 /// <summary>
 /// Static string table for the interface. Each public static field is a cached copy of one key's
@@ -351,7 +351,7 @@ public class Strings : MonoBehaviour
 
 			// The file must hold a single JSON object. Any other top level value makes the cast
 			// yield null, and the loop below then throws.
-			IDictionary stringList = NACJ.Import (sourceFile.text) as IDictionary;
+			IDictionary stringList = JsonConvert.Import (sourceFile.text) as IDictionary;
 
 			foreach (string key in stringList.Keys) {
 				// Bundled text never overwrites a key that is already present, so values set
@@ -391,7 +391,7 @@ public class Strings : MonoBehaviour
 		}
 
 		// A non-object payload makes the cast yield null, and the loop then throws.
-		IDictionary stringList = NACJ.Import (jsonText) as IDictionary;
+		IDictionary stringList = JsonConvert.Import (jsonText) as IDictionary;
 		
 		foreach (string key in stringList.Keys) {
 			strings [key] = stringList [key].ToString ();

@@ -4,7 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Net.Sockets;
 using UnityEngine;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 /// <summary>
 /// The game's configuration and start-up sequence, and the line to the online service: its
@@ -27,7 +27,7 @@ public class MuseConfig
 
 	static MuseConfig()
 	{
-		IDictionary settings = (IDictionary)NACJ.Import(((TextAsset)Resources.Load("settings")).text);
+		IDictionary settings = (IDictionary)JsonConvert.Import(((TextAsset)Resources.Load("settings")).text);
 		ServiceHost = (string)settings["serviceHost"];
 		ServicePort = Convert.ToInt32(settings["servicePort"]);
 		StoreUrl = (string)settings["storeUrl"];

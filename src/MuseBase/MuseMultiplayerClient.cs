@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using MuseBase.Multiplayer.Messages;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 namespace MuseBase.Multiplayer.Unity
 {
@@ -131,7 +131,7 @@ namespace MuseBase.Multiplayer.Unity
 			if (answer == null)
 				return;
 			List<MuseLobby> now = new List<MuseLobby>();
-			foreach (IDictionary fields in (IList)NACJ.Import(answer))
+			foreach (IDictionary fields in (IList)JsonConvert.Import(answer))
 				now.Add(Read(fields));
 			listed = now.ToArray();
 		}
@@ -149,7 +149,7 @@ namespace MuseBase.Multiplayer.Unity
 					onLobbyExit(left);
 				return;
 			}
-			Read((IDictionary)NACJ.Import(answer));
+			Read((IDictionary)JsonConvert.Import(answer));
 			if (Lobby.started && !GameStarted) {
 				GameStarted = true;
 				Application.LoadLevel(availableLevels[Lobby.level].sceneName);

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using MuseBase.Multiplayer.Events;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 namespace MuseBase.Multiplayer.Unity
 {
@@ -163,11 +163,11 @@ namespace MuseBase.Multiplayer.Unity
 			foreach (KeyValuePair<string, List<long>> ask in asks)
 				request[ask.Key] = ask.Value;
 			float sent = Time.realtimeSinceStartup;
-			string answer = MuseConfig.Request("SYNC " + client.Lobby.uniqueKey + " " + me + " " + since + " " + NACJ.ExportToString(request));
+			string answer = MuseConfig.Request("SYNC " + client.Lobby.uniqueKey + " " + me + " " + since + " " + JsonConvert.ExportToString(request));
 			if (answer == null || answer == "gone")
 				return;
 			client.Client.Ping = Mathf.RoundToInt((Time.realtimeSinceStartup - sent) * 1000f);
-			Take((IDictionary)NACJ.Import(answer), client);
+			Take((IDictionary)JsonConvert.Import(answer), client);
 		}
 
 		void Take(IDictionary answer, MuseMultiplayerClient client) {

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using MuseBase.Multiplayer.Unity;
-using NACJ = Jayrock.Json.Conversion.JsonConvert;
+using Jayrock.Json.Conversion;
 
 /// <summary>A mission started from the lobby, between this game (A, the host) and another player
 /// (B), who reaches the services stand-in as another copy of the game would, with its SYNC
@@ -46,7 +46,7 @@ public class NetworkTests : PlayerTest
 	/// <summary>B's sync: what it sends, and the views that others changed since its last one.</summary>
 	List<IDictionary> Sync(string changes)
 	{
-		IDictionary answer = (IDictionary)NACJ.Import(MuseConfig.Request("SYNC " + key + " " + bee + " " + since + " " + changes));
+		IDictionary answer = (IDictionary)JsonConvert.Import(MuseConfig.Request("SYNC " + key + " " + bee + " " + since + " " + changes));
 		since = System.Convert.ToInt64(answer["seq"]);
 		return ((IList)answer["views"]).Cast<IDictionary>().ToList();
 	}
