@@ -1,5 +1,4 @@
 using UnityEngine;
-using STRINGS = Strings;
 
 /// <summary>
 /// Survives scene loads so a translation can arrive at any time.
@@ -19,14 +18,14 @@ public class TranslationManager : MonoBehaviour
 	/// </summary>
 	public void SetTranslation (string json)
 	{
-		STRINGS.UpdateStrings (json);
+		Strings.UpdateStrings (json);
 		changed = true;
 	}
 	
 	public void Update ()
 	{
 		if (changed) {
-			STRINGS.DoStrings ();
+			Strings.DoStrings ();
 			changed = false;
 		}
 	}
