@@ -263,16 +263,14 @@ public class GunSeat : MonoBehaviour {
 	}
 	
 	public void ResetAngles(){
-		// Despite the variable names, this handles yaw through the yaw transform's y value and
-		// pitch through the pitch transform's x value.
-		Vector3 pitch = yawTransform.localEulerAngles;
-		if(pitch.y != startAngles.y){
+		Vector3 yaw = yawTransform.localEulerAngles;
+		if(yaw.y != startAngles.y){
 			// Lerp by deltaTime gives an eased return rather than a fixed angular speed.
 			yawTransform.localRotation = Quaternion.Lerp(yawTransform.localRotation, Quaternion.Euler(yawTransform.localEulerAngles.x, startAngles.y, yawTransform.localEulerAngles.z), Time.deltaTime);
 		}
 		
-		Vector3 yaw = pitchTransform.localEulerAngles;
-		if(yaw.x != startAngles.x){
+		Vector3 pitch = pitchTransform.localEulerAngles;
+		if(pitch.x != startAngles.x){
 			pitchTransform.localRotation = Quaternion.Lerp(pitchTransform.localRotation, Quaternion.Euler(startAngles.x, pitchTransform.localEulerAngles.y, pitchTransform.localEulerAngles.z), Time.deltaTime);
 		}
 	}

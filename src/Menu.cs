@@ -842,19 +842,19 @@ public class Menu : MonoBehaviour {
         if (Application.isEditor) {
             Rect cheat = new Rect(10, 420, 120, 24);
             GUI.Label(cheat, "Cheat!");
-            Rect upgr = new Rect(10, 450, 90, 24);
-            if (GUI.Button(upgr, "reset")) {
+            Rect reset = new Rect(10, 450, 90, 24);
+            if (GUI.Button(reset, "reset")) {
                 MenuSounds.Instance.PlaySmallClick();
                 Campaign.Reset();
                 BuildUnlocked();
             }
-            Rect unl = new Rect(110, 450, 90, 24);
-            if (GUI.Button(unl, "upgrade")) {
+            Rect upgrade = new Rect(110, 450, 90, 24);
+            if (GUI.Button(upgrade, "upgrade")) {
                 MenuSounds.Instance.PlaySmallClick();
                 Campaign.Instance.AddUpgrades("debug", Upgrade.TestLoadout);
             }
-            Rect tes = new Rect(210, 450, 90, 24);
-            unlockMode = GUI.Toggle(tes, unlockMode, "unlock");
+            Rect unlock = new Rect(210, 450, 90, 24);
+            unlockMode = GUI.Toggle(unlock, unlockMode, "unlock");
         }
     }
 

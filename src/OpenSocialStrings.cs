@@ -25,9 +25,9 @@ public class OpenSocialStrings : MonoBehaviour {
 	            msgBundle.XmlResolver = null;
 	            msgBundle.LoadXml(data); 
 	 
-	            XmlNode messageBundle = msgBundle.DocumentElement; 
+	            XmlNode root = msgBundle.DocumentElement; 
 	 
-	            foreach(XmlNode node in messageBundle)
+	            foreach(XmlNode node in root)
 	            {
 	            	if(node.Name == "msg")
 					{
