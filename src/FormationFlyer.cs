@@ -46,8 +46,8 @@ public class FormationFlyer: WaypointSeeker {
 		selected = objList[Random.Range(0, objList.Count )];
 		
 		AutoTurret turret;
-		Component[] rets = GetComponentsInChildren( typeof( AutoTurret));
-		foreach( Component comp in rets ) {
+		Component[] turrets = GetComponentsInChildren( typeof( AutoTurret));
+		foreach( Component comp in turrets ) {
 			turret = (AutoTurret) comp;
 			turret.target = selected;
 		}

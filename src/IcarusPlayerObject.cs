@@ -231,7 +231,7 @@ public class IcarusPlayerObject : MonoBehaviour {
 			if(MissionManager.Instance != null && MissionManager.Instance.MissionComplete) {
 				// Flag 0 is set by the owner once its final stats are written, so the score is
 				// worked out only once per remote player.
-				bool x = remoteObject.MyView.GetFlag(0);
+				bool remoteScored = remoteObject.MyView.GetFlag(0);
 				killsByType["PirateDuster"] = (int)remoteObject.MyView.GetInteger(DusterKillsField);
 				killsByType["PirateGunship"] = (int)remoteObject.MyView.GetInteger(GunshipKillsField);
 				killsByType["PirateAce"] = (int)remoteObject.MyView.GetInteger(AceKillsField);
@@ -239,7 +239,7 @@ public class IcarusPlayerObject : MonoBehaviour {
 				// Repair time travels as hundredths of a second in an integer field, so 12.345 s
 				// arrives as 12.34.
 				myRepairTime = remoteObject.MyView.GetInteger(RepairField)*0.01f;
-				if(x && !scored) { 
+				if(remoteScored && !scored) { 
 					Scoring.CalculateScore();
 					scored = true;
 					// This player's final stats have arrived: the crew is ranked again with them.

@@ -160,9 +160,9 @@ public class Menu : MonoBehaviour {
                 bool leadsCompleted = false;
                 if (lev.leads != null) {
                     // Check for completion of any branch
-                    foreach (string bm in lev.leads) {
-                        IcarusLevel lv = new IcarusLevel(bm);
-                        if (Campaign.Instance.unlocked.Contains(bm) && lv.leads != null && lv.leads.Length > 0) {
+                    foreach (string branch in lev.leads) {
+                        IcarusLevel lv = new IcarusLevel(branch);
+                        if (Campaign.Instance.unlocked.Contains(branch) && lv.leads != null && lv.leads.Length > 0) {
                             leadsCompleted = true;
                         }
                     }
@@ -762,10 +762,10 @@ public class Menu : MonoBehaviour {
         // pixels.
         for (int i = 0; i < 3; i++) {
             if (i < Campaign.CampaignList.Count) {
-                int cmp = Campaign.CampaignList[i];
-                string bg = cmp == Campaign.SaveSlot ? "MapCurrentCampaign" : "MapCampaign";
+                int slot = Campaign.CampaignList[i];
+                string bg = slot == Campaign.SaveSlot ? "MapCurrentCampaign" : "MapCampaign";
                 GUILayout.BeginHorizontal();
-                    if (cmp != Campaign.SaveSlot) {
+                    if (slot != Campaign.SaveSlot) {
                         GUILayout.Space(12);
                     }
                     GUILayout.BeginVertical(bg);
@@ -775,15 +775,15 @@ public class Menu : MonoBehaviour {
                             // so the last one can never be deleted from here. deletionCandidate is
                             // -1 when no deletion is pending.
                             if (Campaign.CampaignList.Count > 1 && GUILayout.Button("X", "CampaignClose")) {
-                                deletionCandidate = cmp;
+                                deletionCandidate = slot;
                             }
                         GUILayout.EndHorizontal();
                         // Switching slots reloads prefs for that slot, recalculates upgrades and
                         // rebuilds the map's unlocked set. The order matters, because each step
                         // reads the state set by the step before it.
-                        if (GUILayout.Button(Strings.campaignTitle + (cmp + 1), bg + "Txt")) {
+                        if (GUILayout.Button(Strings.campaignTitle + (slot + 1), bg + "Txt")) {
                             MenuSounds.Instance.PlaySmallClick();
-                            Campaign.SaveSlot = cmp;
+                            Campaign.SaveSlot = slot;
                             Campaign.LoadFromPrefs();
                             Campaign.Instance.CalculateUpgrades();
                             BuildUnlocked();

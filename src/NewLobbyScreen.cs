@@ -415,7 +415,7 @@ public class NewLobbyScreen : MonoBehaviour {
 	private void BuildLevelGuiContents() {
 		levelContent = new GUIContent[mgr.availableLevels.Length];
 		for(int i = 0; i < levelContent.Length; i++) {
-			MuseLevel temp = mgr.availableLevels[i];
+			MuseLevel level = mgr.availableLevels[i];
 			// && binds tighter than ||, so the lit image goes to level 0 when there is no lobby,
 			// to the lobby's current level, or to every level for a non-host. Only a host sees
 			// unselected levels with the "off" image.
@@ -423,9 +423,9 @@ public class NewLobbyScreen : MonoBehaviour {
 				(mgr.Lobby == null && i == 0) ||
 					(mgr.Lobby != null && mgr.Lobby.level == i || !mgr.IsGameHost)
 				)
-				levelContent[i] = new GUIContent(temp.levelName, temp.levelImage, temp.levelName);
+				levelContent[i] = new GUIContent(level.levelName, level.levelImage, level.levelName);
 			else
-				levelContent[i] = new GUIContent(temp.levelName, temp.levelImageOff, temp.levelName);
+				levelContent[i] = new GUIContent(level.levelName, level.levelImageOff, level.levelName);
 		}
 	}
 

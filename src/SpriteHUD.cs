@@ -212,49 +212,49 @@ public class SpriteHUD : MonoBehaviour{
 						 HUDSprites.RedArrow));
 			switch (r.name){
 			case "Zeppelin":
-				UIMutableText rzepUma = ui.AddSpriteText(	Strings.rZeppelin, 
+				UIMutableText zeppelinLabel = ui.AddSpriteText(	Strings.rZeppelin, 
 										TrajanProBold30, 
 										new Vector2(0f, 0f), 
 										new Vector2(.65f, .65f));
-				rzepUma.SetColor = new Color(.94509804f,.9098039f,.65882355f);
-				repairLabels.Add (rzepUma);
-				rzepUma.Deactivate(0f);
+				zeppelinLabel.SetColor = new Color(.94509804f,.9098039f,.65882355f);
+				repairLabels.Add (zeppelinLabel);
+				zeppelinLabel.Deactivate(0f);
 				break;
 			case "R. Engine":
-				UIMutableText rrUma = ui.AddSpriteText(	Strings.rREngine, 
+				UIMutableText rightEngineLabel = ui.AddSpriteText(	Strings.rREngine, 
 										TrajanProBold30, 
 										new Vector2(0f, 0f), 
 										new Vector2(.65f, .65f));
-				rrUma.SetColor = new Color(.94509804f,.9098039f,.65882355f);
-				repairLabels.Add (rrUma);
-				rrUma.Deactivate(0f);
+				rightEngineLabel.SetColor = new Color(.94509804f,.9098039f,.65882355f);
+				repairLabels.Add (rightEngineLabel);
+				rightEngineLabel.Deactivate(0f);
 				break;
 			case "L. Engine":
-				UIMutableText rlUma = ui.AddSpriteText(	Strings.rLEngine, 
+				UIMutableText leftEngineLabel = ui.AddSpriteText(	Strings.rLEngine, 
 										TrajanProBold30, 
 										new Vector2(0f, 0f), 
 										new Vector2(.65f, .65f));
-				rlUma.SetColor = new Color(.94509804f,.9098039f,.65882355f);
-				repairLabels.Add (rlUma);
-				rlUma.Deactivate(0f);
+				leftEngineLabel.SetColor = new Color(.94509804f,.9098039f,.65882355f);
+				repairLabels.Add (leftEngineLabel);
+				leftEngineLabel.Deactivate(0f);
 				break;
 			case "Rigging":
-				UIMutableText rtrUma = ui.AddSpriteText(	Strings.rRigging, 
+				UIMutableText riggingLabel = ui.AddSpriteText(	Strings.rRigging, 
 										TrajanProBold30, 
 										new Vector2(0f, 0f), 
 										new Vector2(.65f, .65f));
-				rtrUma.SetColor = new Color(.94509804f,.9098039f,.65882355f);
-				repairLabels.Add (rtrUma);
-				rtrUma.Deactivate(0f);
+				riggingLabel.SetColor = new Color(.94509804f,.9098039f,.65882355f);
+				repairLabels.Add (riggingLabel);
+				riggingLabel.Deactivate(0f);
 				break;
 			case "Cargo Bay":
-				UIMutableText rhUma = ui.AddSpriteText(	Strings.rCargoBay, 
+				UIMutableText cargoBayLabel = ui.AddSpriteText(	Strings.rCargoBay, 
 										TrajanProBold30, 
 										new Vector2(0f, 0f), 
 										new Vector2(.65f, .65f));
-				rhUma.SetColor = new Color(.94509804f,.9098039f,.65882355f);
-				repairLabels.Add (rhUma);
-				rhUma.Deactivate(0f);
+				cargoBayLabel.SetColor = new Color(.94509804f,.9098039f,.65882355f);
+				repairLabels.Add (cargoBayLabel);
+				cargoBayLabel.Deactivate(0f);
 				break;
 			}
 		}

@@ -164,12 +164,12 @@ public class UISpriteManager : MonoBehaviour
 	/// </summary>
 	public void SetLength(int length)
 	{
-		int num = UISpritesTemp.Count;
+		int oldCount = UISpritesTemp.Count;
 		// Existing sprites are kept and only new slots are appended. Lowering the length cuts the
 		// visible count but leaves the extra objects in the list.
 		if (length > UISpritesTemp.Capacity) UISpritesTemp.Capacity = length;
 		spriteCount = length;
-		for (int i = num; i < spriteCount; i++) {
+		for (int i = oldCount; i < spriteCount; i++) {
 			UISpritesTemp.Add(CreateNewSprite());
 		}
 		UpdateArray();
