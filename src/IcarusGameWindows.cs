@@ -338,8 +338,8 @@ public class IcarusGameWindows : MonoBehaviour
 	{
 		Rect rect = new Rect((Screen.width - width) * 0.5f,
 		                     (Screen.height - height) * 0.5f,
-		                     (float)width,
-		                     (float)height);
+		                     width,
+		                     height);
 		GUI.BeginGroup(rect);
 	}
 

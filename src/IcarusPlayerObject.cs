@@ -256,14 +256,14 @@ public class IcarusPlayerObject : MonoBehaviour {
 
 	public void ScoreKill (string type) {
 		if(killsByType.ContainsKey(type)) {
-			killsByType[type] = ( (int)(killsByType[type]) + 1);
+			killsByType[type] = killsByType[type] + 1;
 		} else {
 			killsByType[type] = 1;
 		}
 	}
 
 	public int GetKills(string type) {
-		if(killsByType.ContainsKey(type)) return (int)(killsByType[type]);
+		if(killsByType.ContainsKey(type)) return killsByType[type];
 		else return 0;
 	}
 

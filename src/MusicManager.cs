@@ -105,7 +105,7 @@ public class MusicManager : MonoBehaviour {
 		if( idx >= 0 && idx < tracks.Length ) {
 			canceled = true;
 			sequence++;
-			StartCoroutine( "InnerPlay", tracks[ idx ] as AudioClip );
+			StartCoroutine( "InnerPlay", tracks[ idx ] );
 		}
 	}
 	

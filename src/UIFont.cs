@@ -34,8 +34,8 @@ public class UIFont : ScriptableObject {
     characters = chars;
     int maxChar = 0;
     foreach (UIChar u in chars) {
-      if ((int)u.Character > maxChar)
-        maxChar = (int)u.Character;
+      if (u.Character > maxChar)
+        maxChar = u.Character;
     }
     arraySize = maxChar + 1;
     characters = new UIChar[arraySize];
@@ -44,7 +44,7 @@ public class UIFont : ScriptableObject {
       characters[i] = nullChar;
     }
     foreach (UIChar u in chars) {
-      characters[(int)u.Character] = u;
+      characters[u.Character] = u;
     }
   }
 

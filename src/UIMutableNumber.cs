@@ -42,7 +42,7 @@ public class UIMutableNumber : UIGroup {
       if (!negs) {
         // A zero decPoint means no point is ever inserted.
         if (decPoint != 0 && decPoint == i) {
-          chars[tmpLen - 1 - i] = (UIChar)font.Character('.');
+          chars[tmpLen - 1 - i] = font.Character('.');
         }
         else {
           int t;
@@ -55,7 +55,7 @@ public class UIMutableNumber : UIGroup {
                 if (!positive)
                   chars[tmpLen - 1 - i] = font.Character('-');
                 else
-                  chars[tmpLen - 1 - i] = (UIChar)UIFont.nullChar;
+                  chars[tmpLen - 1 - i] = UIFont.nullChar;
               }
               else chars[tmpLen - 1 - i] = font.Integer(0);
             }
@@ -73,7 +73,7 @@ public class UIMutableNumber : UIGroup {
           }
         }
       }
-      else chars[tmpLen - 1 - i] = (UIChar)UIFont.nullChar;
+      else chars[tmpLen - 1 - i] = UIFont.nullChar;
     }
   }
 

@@ -63,7 +63,7 @@ public class WaypointSeeker : MonoBehaviour
 	{
 		if(MuseMultiplayerGame.IsNetworkGame)
 		{
-			remote = GetComponent<MuseRemoteObject>() as MuseRemoteObject;
+			remote = GetComponent<MuseRemoteObject>();
 			if(remote != null)
 			{
 				remote.onRemoteUpdate += OnRemoteUpdate;
