@@ -552,10 +552,10 @@ public class MissionManager : MonoBehaviour
         // hostAlive for MissionLag.
         if (!remoteObject.IsLocal)
         {
-            Int64 distance = remoteObject.MyView.GetInteger(DistanceField);
-            Int64 time = remoteObject.MyView.GetInteger(TimeField);
-            Int64 cargo = remoteObject.MyView.GetInteger(CargoField);
-            Boolean done = remoteObject.MyView.GetFlag(0);
+            long distance = remoteObject.MyView.GetInteger(DistanceField);
+            long time = remoteObject.MyView.GetInteger(TimeField);
+            long cargo = remoteObject.MyView.GetInteger(CargoField);
+            bool done = remoteObject.MyView.GetFlag(0);
 
             ShipManager.Instance.cargo.currentCargo = (int)cargo;
             missionTime = time * 0.001f;

@@ -16,7 +16,7 @@ public class UIFont : ScriptableObject {
   /// <summary>
   /// Builds a lookup table indexed by character code through Initialize.
   /// </summary>
-  public UIFont(String nam, bool normalLayer, float fHeight, float kern, UIChar[] chars) {
+  public UIFont(string nam, bool normalLayer, float fHeight, float kern, UIChar[] chars) {
     kerning = kern;
     fontHeight = fHeight;
     name = nam;
