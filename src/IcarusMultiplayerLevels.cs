@@ -9,10 +9,6 @@ public class IcarusMultiplayerLevels : MonoBehaviour
 	
 	public void Awake ()
 	{
-		// MPC is fetched but not used below.
-		MuseBase.Multiplayer.Unity.MuseMultiplayerClient MPC = 
-			this.GetComponent (typeof(MuseBase.Multiplayer.Unity.MuseMultiplayerClient)) as MuseBase.Multiplayer.Unity.MuseMultiplayerClient;
-
 		foreach (IcarusLevel level in IcarusLevel.OrderedLevels ()) {
 			if (System.Array.IndexOf (unusable, level.sceneName) == -1) {
 				// Every other level is enabled exactly when it is unlocked, in the order

@@ -246,11 +246,10 @@ public class IcarusPlayerObject : MonoBehaviour {
 					RankPlayers();
 				}
 			}
-			Quaternion rotateX = Quaternion.identity;
 			Vector3 r = StandardFields.GetVector3(remoteObject.MyView, 12);
-			rotateX = Quaternion.Euler(r);
+			Quaternion rotation = Quaternion.Euler(r);
 			Vector3 pos = StandardFields.GetVector3(remoteObject.MyView, 11);
-			lerp.AddDataPoint(rotateX, pos);
+			lerp.AddDataPoint(rotation, pos);
 		}
 	}
 

@@ -1221,9 +1221,7 @@ public class NewLobbyScreen : MonoBehaviour {
 							mgr.SetLevel(selected);
 						}
 						else {
-							int tmp = mgr.Lobby.level;
-							mapSelData.selected = tmp;
-							selected = tmp;
+							mapSelData.selected = mgr.Lobby.level;
 						}
 
 						BuildLevelGuiContents();

@@ -274,7 +274,7 @@ public class Target : MonoBehaviour {
     
     void OnDeath() {
         if(deathEffect) {
-            GameObject effect = Instantiate(deathEffect, me.position + me.rotation * damageEmissionCenter, Quaternion.identity) as GameObject;
+            Instantiate(deathEffect, me.position + me.rotation * damageEmissionCenter, Quaternion.identity);
         }
     }
     

@@ -60,8 +60,7 @@ public class UIMutableNumber : UIGroup {
               else chars[tmpLen - 1 - i] = font.Integer(0);
             }
             else {
-              t = tmp;
-              chars[tmpLen - 1 - i] = font.Integer(t);
+              chars[tmpLen - 1 - i] = font.Integer(tmp);
               tmp = 0;
             }
           }

@@ -136,58 +136,47 @@ public partial class UISprite : UINode
 	public float Left {
 		get { return localPosition.x - (Width * 0.5f); }
 		set {
-			float x = value + (Width * 0.5f); // scaleWidth / 2f;
-			Vector2 temp = new Vector2(x,localPosition.y);
-			localPosition = temp;
+			localPosition = new Vector2(value + (Width * 0.5f), localPosition.y);
 		}
 	}
 	
 	public Vector2 WorldUpperLeft {
 		get {
-			Vector2 retVal = new Vector2(position.x - ((scale.x * theSprite.pWidth) * 0.5f),
+			return new Vector2(position.x - ((scale.x * theSprite.pWidth) * 0.5f),
 				position.y - ((scale.y * theSprite.pHeight) * 0.5f));
-			return retVal;
 		}
 	}
 		
 	public Vector2 UpperLeft {
 		get {
-			Vector2 retVal = new Vector2(localPosition.x - (Width * 0.5f), localPosition.y - (Height * 0.5f));
-			return retVal;
+			return new Vector2(localPosition.x - (Width * 0.5f), localPosition.y - (Height * 0.5f));
 		}
 		set {
-			Vector2 temp = new Vector2(value.x + (Width * 0.5f), value.y + (Height * 0.5f));
-			localPosition = temp;
+			localPosition = new Vector2(value.x + (Width * 0.5f), value.y + (Height * 0.5f));
 		}
 	}
 	public Vector2 UpperRight{
 		get {
-			Vector2 retVal = new Vector2(localPosition.x + (Width * 0.5f), localPosition.y - (Height * 0.5f));
-			return retVal;
+			return new Vector2(localPosition.x + (Width * 0.5f), localPosition.y - (Height * 0.5f));
 		}
 		set {
-			Vector2 temp = new Vector2(value.x - (Width * 0.5f), value.y + (Height * 0.5f));
-			localPosition = temp;
+			localPosition = new Vector2(value.x - (Width * 0.5f), value.y + (Height * 0.5f));
 		}
 	}
 	public Vector2 LowerRight{
 		get {
-			Vector2 retVal = new Vector2(localPosition.x + (Width * 0.5f), localPosition.y + (Height * 0.5f));
-			return retVal;
+			return new Vector2(localPosition.x + (Width * 0.5f), localPosition.y + (Height * 0.5f));
 		}
 		set {
-			Vector2 temp = new Vector2(value.x - (Width * 0.5f), value.y - (Height * 0.5f));
-			localPosition = temp;
+			localPosition = new Vector2(value.x - (Width * 0.5f), value.y - (Height * 0.5f));
 		}
 	}
 	public Vector2 LowerLeft {
 		get {
-			Vector2 retVal = new Vector2(localPosition.x - (Width * 0.5f), localPosition.y + (Height * 0.5f));
-			return retVal;
+			return new Vector2(localPosition.x - (Width * 0.5f), localPosition.y + (Height * 0.5f));
 		}
 		set {
-			Vector2 temp = new Vector2(value.x + (Width * 0.5f), value.y - (Height * 0.5f));
-			localPosition = temp;
+			localPosition = new Vector2(value.x + (Width * 0.5f), value.y - (Height * 0.5f));
 		}
 	}
 	
@@ -272,9 +261,8 @@ public partial class UISprite : UINode
 		get {
 			// Screen.height minus the sprite's bottom edge flips Y for GUI space. For example,
 			// with height 600, screenPos.y 100 and a sprite 50 high, the rect's y is 450.
-			Rect retVal = new Rect(screenPos.x, Screen.height - (screenPos.y + theSprite.pHeight * scale.y),
+			return new Rect(screenPos.x, Screen.height - (screenPos.y + theSprite.pHeight * scale.y),
 				theSprite.pWidth * scale.x, theSprite.pHeight * scale.y);
-			return retVal;
 		}
 	}
 	

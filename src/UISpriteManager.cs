@@ -353,8 +353,7 @@ public class UISpriteManager : MonoBehaviour
     }
 	private UISprite CreateNewSprite()
 	{
-		UISprite retSprite = new UISprite();
-		return retSprite;
+		return new UISprite();
 	}
 	#endregion
 
