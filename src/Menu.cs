@@ -760,7 +760,7 @@ public class Menu : MonoBehaviour {
         GUILayout.Label(Strings.yourCampaigns, "CampaignHeading");
         // There are at most three save slots. Slots that are not current are indented by 12
         // pixels.
-        for (int i = 0; i < 3; i++) {
+        for (int i = 0; i < Campaign.MaxCampaigns; i++) {
             if (i < Campaign.CampaignList.Count) {
                 int slot = Campaign.CampaignList[i];
                 string bg = slot == Campaign.SaveSlot ? "MapCurrentCampaign" : "MapCampaign";
@@ -817,7 +817,7 @@ public class Menu : MonoBehaviour {
             GUILayout.EndHorizontal();
             GUILayout.Space(10);
         }
-        if (Campaign.CampaignList.Count < 3) {
+        if (Campaign.CampaignList.Count < Campaign.MaxCampaigns) {
             GUILayout.BeginHorizontal();
                 GUILayout.Space(24);
                 if (GUILayout.Button(Strings.addACampaign, "AddCampaign")) {

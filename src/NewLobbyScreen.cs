@@ -682,8 +682,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			}
 			GUILayout.BeginVertical();
 			GUILayout.Label(typeName + " GAME", "glGameTypeSelected");
-			Color newColor = new Color( 1.0f, 1.0f, 1.0f, 1.0f);
-			GUI.color = newColor;
+			GUI.color = Color.white;
 
 			// Map Name
 			GUILayout.Label("Map: " + levelContent[game.level].text, "glMapName");
@@ -737,8 +736,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			GUI.color = gameTypeColor;
 			GUILayout.Label("QUICK GAME", "glGameTypeSelected");
 			
-			Color newColor = new Color( 1.0f, 1.0f, 1.0f, 1.0f);
-			GUI.color = newColor;
+			GUI.color = Color.white;
 			
 			GUILayout.EndHorizontal();
 			
@@ -889,8 +887,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			Color youColor = new Color(146.0f/256.0f, 146.0f/256.0f, 146.0f/256.0f, 146.0f/256.0f);
 			GUI.color = youColor;
 			GUILayout.Label(" (YOU)", "giPlayerName");
-			Color newColor = new Color( 1.0f, 1.0f, 1.0f, 1.0f);
-			GUI.color = newColor;
+			GUI.color = Color.white;
 		}
 
 		// Player number 1 is labelled as host.
@@ -898,8 +895,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			Color hostColor = new Color(146.0f/256.0f, 146.0f/256.0f, 146.0f/256.0f, 146.0f/256.0f);
 			GUI.color = hostColor;
 			GUILayout.Label(" (HOST)", "giPlayerName");
-			Color newColor = new Color( 1.0f, 1.0f, 1.0f, 1.0f);
-			GUI.color = newColor;
+			GUI.color = Color.white;
 		}
 		
 		GUILayout.FlexibleSpace();
@@ -1084,8 +1080,7 @@ public class NewLobbyScreen : MonoBehaviour {
 			Color gameTypeColor = new Color(104.0f/256.0f, 136.0f/256.0f, 128.0f/256.0f, 1.0f);
 			GUI.color = gameTypeColor;
 			GUILayout.Label(typeName + " GAME", "giGameType");
-			Color newColor = new Color( 1.0f, 1.0f, 1.0f, 1.0f);
-			GUI.color = newColor;
+			GUI.color = Color.white;
 
 			GUILayout.BeginHorizontal();
 			GUILayout.FlexibleSpace();

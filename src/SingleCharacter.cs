@@ -29,7 +29,7 @@ public class SingleCharacter : MonoBehaviour
 
     public void Click(int i)
     {
-        txt.FadeColor(new Color(1, 0, 0, 1), 0.5f);
+        txt.FadeColor(Color.red, 0.5f);
     }
 
     public void Enter(UINode n)
@@ -39,6 +39,6 @@ public class SingleCharacter : MonoBehaviour
 
     public void Exit(UINode n)
     {
-        n.FadeColor(new Color(1, 1, 1, 1), 0.5f);
+        n.FadeColor(Color.white, 0.5f);
     }
 }

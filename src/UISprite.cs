@@ -230,12 +230,10 @@ public partial class UISprite : UINode
 		
 		if (act) {
 			active = true;
-			Color col = new Color(1,1,1,1);
-			SetColor(col);
+			SetColor(Color.white);
 		}
 		else {
-			Color col = new Color(1,1,1,0);
-			SetColor(col);	
+			SetColor(new Color(1,1,1,0));
 		}
 		SetSprite(sprite);
 		
