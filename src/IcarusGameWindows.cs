@@ -887,7 +887,7 @@ public class IcarusGameWindows : MonoBehaviour
 		GUILayout.EndHorizontal();
 		
 		// Tier 1 is clickable only above 40% cargo. GUI.enabled stays in effect for everything
-		// drawn until line 921 resets it.
+		// drawn until the tier 2 check resets it.
 		GUI.enabled = ShipManager.Instance.cargo.PercentCargo > .4f;
 
 		GUILayout.Space(16);

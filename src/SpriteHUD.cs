@@ -817,8 +817,7 @@ public class SpriteHUD : MonoBehaviour{
 		/// callers must pass values of zero or more.
 		/// </summary>
 		public void Update(int display){
-			// The i < sprites.Length test is always true here.
-			for (int i = sprites.Length-1; i >= 0 && i < sprites.Length; i--){
+			for (int i = sprites.Length-1; i >= 0; i--){
 				var toShow	= display % 10;
 				sprites[i].SwapEqualSprite(myDigits[toShow]);
 				display		/= 10;
