@@ -145,9 +145,7 @@ public class DamageTests : PlayerTest
 			Assert.DoesNotContain(Sprites(), l => l.Contains(Strings.clickToRepair));
 			Assert.Null(RepairPoint.Manned);
 			EngineHost.SetButton("Fire1", false);
-			EngineHost.SetAxis("Horizontal", 1f);
-			Use("Horizontal");
-			EngineHost.SetAxis("Horizontal", 0f);
+			StepOffTheGun();
 		}
 		Assert.Equal(0f, IcarusPlayerObject.LocalPlayer.myRepairTime);
 	}

@@ -27,8 +27,12 @@ public class NetworkTests : PlayerTest
 		Seconds(1f);
 		key = MuseMultiplayerClient.Instance.Lobby.uniqueKey.ToString();
 		Assert.Equal("joined", MuseConfig.Request("JOIN " + key + " " + bee + " bee"));
-		string other = third == null ? null : MuseConfig.Request("LOGIN " + third);
-		if (third != null) MuseConfig.Request("JOIN " + key + " " + other + " " + third);
+		string other = null;
+		if (third != null)
+		{
+			other = MuseConfig.Request("LOGIN " + third);
+			MuseConfig.Request("JOIN " + key + " " + other + " " + third);
+		}
 		Seconds(1f);
 		Press("Start!");
 		Seconds(1f);
@@ -248,9 +252,7 @@ public class NetworkTests : PlayerTest
 
 		// A seat without a network object of its own takes the player as offline.
 		Seconds(0.5f);
-		EngineHost.SetAxis("Horizontal", 1f);
-		Use("Horizontal");
-		EngineHost.SetAxis("Horizontal", 0f);
+		StepOffTheGun();
 		GunSeat bow = GameObject.Find("Bow_Gatling").GetComponent<GunSeat>();
 		bow.remote = null;
 		IcarusPlayerObject.LocalPlayer.transform.position = bow.transform.position;

@@ -206,4 +206,12 @@ public abstract class PlayerTest : EngineTest
 		EngineHost.SetButton(button, false);
 		Frames(1);
 	}
+
+	/// <summary>A sideways press, which takes a seated player off the gun.</summary>
+	protected void StepOffTheGun()
+	{
+		EngineHost.SetAxis("Horizontal", 1f);
+		Use("Horizontal");
+		EngineHost.SetAxis("Horizontal", 0f);
+	}
 }

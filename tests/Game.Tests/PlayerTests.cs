@@ -89,9 +89,7 @@ public class PlayerTests : PlayerTest
 		Assert.Equal(30, Field<int>(seat, "currentAmmunition"));
 
 		// A sideways step gets the player up, at the mount's dismount point.
-		EngineHost.SetAxis("Horizontal", 1f);
-		Use("Horizontal");
-		EngineHost.SetAxis("Horizontal", 0f);
+		StepOffTheGun();
 		Assert.False(seat.InUse);
 		Assert.Equal(PointOfView.Third, PlayerCamera.playerCam.View);
 		Assert.True((Player.position - new Vector3(0, 2, 8.5f)).magnitude < 0.1f);
